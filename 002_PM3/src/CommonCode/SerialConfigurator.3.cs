@@ -227,9 +227,7 @@ namespace CommonCode
 
 			if(db.OriginalRxConfig.DiffType!=db.DataRxConfig.DiffType && db.DataRxConfig.DiffType!="")
 			{
-				// No comma is placed between TYPE and the value, so the value is appended directly
-				// to the keyword.
-				OnWriteLine(sPrefix+"$JDIFF,TYPE"+db.DataRxConfig.DiffType+sSuffix);
+				OnWriteLine(sPrefix+"$JDIFF,TYPE,"+db.DataRxConfig.DiffType+sSuffix);
 				db.SaveStatusString	= "Change Diff Type to "+db.DataRxConfig.DiffType;
 				System.Threading.Thread.Sleep(iPauseTime);
 			}
@@ -596,6 +594,90 @@ namespace CommonCode
 			}
 			db.SaveStatusString = "Configuration Complete.";
 			System.Threading.Thread.Sleep(1000);
+		}
+
+		private void WriteOutChangedPortASettings()	{ WriteOutChangedPortSettings(db.OriginalConfigPortA, db.DataConfigPortA, "PORTA"); }
+		private void WriteOutChangedPortBSettings()	{ WriteOutChangedPortSettings(db.OriginalConfigPortB, db.DataConfigPortB, "PORTB"); }
+		private void WriteOutChangedPortCSettings()	{ WriteOutChangedPortSettings(db.OriginalConfigPortC, db.DataConfigPortC, "PORTC"); }
+		private void WriteOutChangedPortTSettings()	{ WriteOutChangedPortSettings(db.OriginalConfigPortT, db.DataConfigPortT, "PORTT"); }
+		private void WriteOutChangedPortUSettings()	{ WriteOutChangedPortSettings(db.OriginalConfigPortU, db.DataConfigPortU, "PORTU"); }
+		private void WriteOutChangedBT1Settings()	{ WriteOutChangedPortSettings(db.OriginalConfigBT1, db.DataConfigBT1, "BT1"); }
+		private void WriteOutChangedBT2Settings()	{ WriteOutChangedPortSettings(db.OriginalConfigBT2, db.DataConfigBT2, "BT2"); }
+		private void WriteOutChangedPortMSettings()	{ WriteOutChangedPortSettings(db.OriginalConfigPortM, db.DataConfigPortM, "PORTM"); }
+
+		private void RestoreOriginalPortASettings()	{ RestoreOriginalPortSettings(db.OriginalConfigPortA, "PORTA"); }
+		private void RestoreOriginalPortBSettings()	{ RestoreOriginalPortSettings(db.OriginalConfigPortB, "PORTB"); }
+		private void RestoreOriginalPortCSettings()	{ RestoreOriginalPortSettings(db.OriginalConfigPortC, "PORTC"); }
+		private void RestoreOriginalPortTSettings()	{ RestoreOriginalPortSettings(db.OriginalConfigPortT, "PORTT"); }
+		private void RestoreOriginalPortUSettings()	{ RestoreOriginalPortSettings(db.OriginalConfigPortU, "PORTU"); }
+		private void RestoreOriginalBT1Settings()	{ RestoreOriginalPortSettings(db.OriginalConfigBT1, "BT1"); }
+		private void RestoreOriginalBT2Settings()	{ RestoreOriginalPortSettings(db.OriginalConfigBT2, "BT2"); }
+		private void RestoreOriginalPortMSettings()	{ RestoreOriginalPortSettings(db.OriginalConfigPortM, "PORTM"); }
+
+		/// <summary>
+		/// The port messages as GPSDatabase writes them to a profile file, each with its rate.
+		/// </summary>
+		private static string[] PortMessageCommands = {
+			"$JBIN,100", "$JBIN,1", "$JBIN,2", "$JBIN,62", "$JBIN,65", "$JBIN,66", "$JBIN,69", "$JBIN,76",
+			"$JBIN,80", "$JBIN,89", "$JBIN,93", "$JBIN,94", "$JBIN,95", "$JBIN,96", "$JBIN,97", "$JBIN,98",
+			"$JBIN,99", "$JASC,CMR", "$JASC,DFX", "$JASC,GPHEV", "$JASC,GPGGA", "$JASC,GLGSV", "$JASC,GPGLL",
+			"$JASC,GNGNS", "$JASC,GNGSA", "$JASC,GPGNS", "$JASC,GPGRS", "$JASC,GPGSA", "$JASC,GPGST",
+			"$JASC,GPGSV", "$JASC,GPHDT", "$JASC,GPHPR", "$JASC,PASHR", "$JASC,PTSS1", "$JASC,PSAT,RTKSTAT",
+			"$JASC,D1", "$JASC,GPRMC", "$JASC,GPROT", "$JASC,ROX", "$JASC,GPRRE", "$JASC,RTCM3", "$JASC,GPVTG",
+			"$JASC,GPZDA" };
+
+		private static float[] PortMessageRates(PortDataConfig c)
+		{
+			return new float[] {
+				c.fBin100Rate, c.fBin1Rate, c.fBin2Rate, c.fBin62Rate, c.fBin65Rate, c.fBin66Rate, c.fBin69Rate, c.fBin76Rate,
+				c.fBin80Rate, c.fBin89Rate, c.fBin93Rate, c.fBin94Rate, c.fBin95Rate, c.fBin96Rate, c.fBin97Rate, c.fBin98Rate,
+				c.fBin99Rate, c.fCMRRate, c.fDFXRate, c.fHEVRate, c.fGGARate, c.fGLGSVRate, c.fGLLRate,
+				c.fGNGNSRate, c.fGNGSARate, c.fGNSRate, c.fGRSRate, c.fGSARate, c.fGSTRate,
+				c.fGSVRate, c.fHDTRate, c.fHPRRate, c.fPASHRRate, c.fPTSS1Rate, c.fRTKSTATRate,
+				c.fRD1Rate, c.fRMCRate, c.fROTRate, c.fROXRate, c.fRRERate, c.fRTCM3Rate, c.fVTGRate,
+				c.fZDARate };
+		}
+
+		private void WriteOutPortRate(string command, float rate, string port)
+		{
+			OnWriteLine(command + "," + rate.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + port);
+			db.SaveStatusString = port + ": " + command.Substring(6) + " " + rate.ToString();
+			System.Threading.Thread.Sleep(iPauseTime);
+		}
+
+		/// <summary>
+		/// Sends each message rate of the port that differs from the one read from the receiver,
+		/// then the baud rate if that changed, so the rates still go out at the old rate.
+		/// </summary>
+		private void WriteOutChangedPortSettings(PortDataConfig original, PortDataConfig changed, string port)
+		{
+			float[] before = PortMessageRates(original);
+			float[] after = PortMessageRates(changed);
+			for (int i = 0; i < after.Length; i++)
+			{
+				if (before[i] != after[i])
+					WriteOutPortRate(PortMessageCommands[i], after[i], port);
+			}
+			if (changed.iBaudRate > 0 && changed.iBaudRate != original.iBaudRate)
+			{
+				db.SaveStatusString = port + ": Baud " + changed.iBaudRate.ToString();
+				ChangePortBaudRate(changed.iBaudRate, port);
+				System.Threading.Thread.Sleep(iPauseTime);
+			}
+		}
+
+		/// <summary>
+		/// Sends again every message the port had on when the receiver was first read, after the
+		/// program's own messages were turned off.
+		/// </summary>
+		private void RestoreOriginalPortSettings(PortDataConfig original, string port)
+		{
+			float[] rates = PortMessageRates(original);
+			for (int i = 0; i < rates.Length; i++)
+			{
+				if (rates[i] > 0)
+					WriteOutPortRate(PortMessageCommands[i], rates[i], port);
+			}
 		}
 
 		//-----------------------------

@@ -8,7 +8,7 @@ namespace CommonCode
 	/// reads the answers back through the shared GPSDatabase bValid flags that replies set while
 	/// this class sleeps.
 	/// </summary>
-	public class SerialConfigurator : ISerialConfigurator
+	public partial class SerialConfigurator : ISerialConfigurator
 	{
 		/// <summary>
 		/// Private delegates behind the explicit event accessors, so raising goes through

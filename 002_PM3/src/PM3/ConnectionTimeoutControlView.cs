@@ -140,7 +140,7 @@ namespace PM3
                 this.labelDataRx.Text = value;
             }
         }
-        public CommonCode.FormDialogResult FormDialogResult
+        public FormDialogResult FormDialogResult
         {
             get { return _FormDialogResult; }
             set { _FormDialogResult = value; }

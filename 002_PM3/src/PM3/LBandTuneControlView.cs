@@ -3,9 +3,6 @@ namespace PM3
 	using System;
 	using System.Windows.Forms;
 	
-	using SREF = SR.References;
-	using SRES = SR.Resources;
-	using SRCC = SR.CommonCode;
 	
 	using CommonCode;
 	/// <summary>

@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using CommonCode;
-using PPCPieces;
 using System.Threading;
-using PPCDialogControls;
 using PM3;
 
 namespace PM3

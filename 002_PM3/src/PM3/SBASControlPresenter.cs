@@ -2,7 +2,6 @@ using System;
 using CommonCode;
 using System.Drawing;
 using System.Windows.Forms;
-using TextFilesControl;
 
 namespace PM3
 {

@@ -8,7 +8,6 @@ using System.Threading;
 
 using CustomControls;
 using CommonCode;
-using SR = DeviceConfigLibrary.Properties;
 
 namespace PM3
 {

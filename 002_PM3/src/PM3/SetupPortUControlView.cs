@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using CommonCode;
 
 using CustomControls;
-using DeviceObjects;
-using TKSystem;
-using SR = DeviceConfigLibrary.Properties;
 
 
 namespace PM3

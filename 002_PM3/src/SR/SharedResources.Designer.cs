@@ -125,6 +125,12 @@ namespace SR {
             }
         }
         
+        public static string ApplicationNameMELTANO {
+            get {
+                return ResourceManager.GetString("ApplicationNameMELTANO", resourceCulture);
+            }
+        }
+        
         public static string Azimuth {
             get {
                 return ResourceManager.GetString("Azimuth", resourceCulture);
@@ -328,6 +334,13 @@ namespace SR {
             get {
                 object obj = ResourceManager.GetObject("DemoData", resourceCulture);
                 return ((byte[])(obj));
+            }
+        }
+        
+        public static System.Drawing.Icon dorvivo {
+            get {
+                object obj = ResourceManager.GetObject("dorvivo", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
             }
         }
         
