@@ -18,6 +18,7 @@ namespace PM3
 
         System.Windows.Forms.Timer timer1 = new System.Windows.Forms.Timer();
         private bool TimerEnabled = false;
+        private string ProductName = "";
 
         #region Constructors
         public AboutControlPresenter(IAboutControlView View)
@@ -32,6 +33,8 @@ namespace PM3
         #region privateMethods
         void view_ControlLoaded(object sender, EventArgs e)
         {
+            // The view set the product name before the presenter was made.
+            ProductName = view.labelPocketMaxVersionInfo_Text;
 
             timer1.Interval = 5000;
             timer1.Enabled = true;
@@ -54,9 +57,9 @@ namespace PM3
         {
             if (TimerEnabled) //Only update this when
             {
-                // Cleared first because the next line appends; without it the version text would
-                // grow on every tick.
-                view.labelPocketMaxVersionInfo_Text = "";
+                // Reset to the product name first because the next line appends; without it the
+                // version text would grow on every tick.
+                view.labelPocketMaxVersionInfo_Text = ProductName;
 
                 view.labelPocketMaxVersionInfo_Text += " v" +this.GetType().Assembly.GetName().Version.ToString();
 
