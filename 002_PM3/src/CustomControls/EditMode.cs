@@ -5,7 +5,7 @@ namespace CustomControls
 {
     #region Public Enum
     /// <summary>
-    /// The explicit values 0 to 4 set how a property row is edited.
+    /// The explicit values 0 to 5 set how a property row is edited.
     /// </summary>
     public enum EditMode
     {
@@ -13,7 +13,8 @@ namespace CustomControls
         TextBox = 1,
         ComboBox = 2,
         SaveFileDialog = 3,
-        OpenFileDialog = 4
+        OpenFileDialog = 4,
+        List = 5
     }
     #endregion Public Enum
 
