@@ -918,6 +918,15 @@ namespace CommonCode
 				        else if (db.DataRxConfig.Thisport.StartsWith("PORTC")){
 					        db.DataConfigPortC.iBaudRate = Int32.Parse(cmdsplit[2]);
 				        }
+				        else if (db.DataRxConfig.Thisport.StartsWith("PORTU")){
+					        db.DataConfigPortU.iBaudRate = Int32.Parse(cmdsplit[2]);
+				        }
+				        else if (db.DataRxConfig.Thisport.StartsWith("BT1")){
+					        db.DataConfigBT1.iBaudRate = Int32.Parse(cmdsplit[2]);
+				        }
+				        else if (db.DataRxConfig.Thisport.StartsWith("BT2")){
+					        db.DataConfigBT2.iBaudRate = Int32.Parse(cmdsplit[2]);
+				        }
 			        } else if (cmdsplit.Length == 4){ //has log name
 				        if (cmdsplit[3].StartsWith("PORTA")){
 					        db.DataConfigPortA.iBaudRate = Int32.Parse(cmdsplit[2]);
@@ -927,6 +936,15 @@ namespace CommonCode
 				        }
 				        else if (cmdsplit[3].StartsWith("PORTC")){
 					        db.DataConfigPortC.iBaudRate = Int32.Parse(cmdsplit[2]);
+				        }
+				        else if (cmdsplit[3].StartsWith("PORTU")){
+					        db.DataConfigPortU.iBaudRate = Int32.Parse(cmdsplit[2]);
+				        }
+				        else if (cmdsplit[3].StartsWith("BT1")){
+					        db.DataConfigBT1.iBaudRate = Int32.Parse(cmdsplit[2]);
+				        }
+				        else if (cmdsplit[3].StartsWith("BT2")){
+					        db.DataConfigBT2.iBaudRate = Int32.Parse(cmdsplit[2]);
 				        } else if (cmdsplit[3].StartsWith("OTHER")){
 					        if (db.DataRxConfig.Thisport.StartsWith("PORTA")){
 						        db.DataConfigPortB.iBaudRate = Int32.Parse(cmdsplit[2]);
@@ -1252,9 +1270,9 @@ namespace CommonCode
                 db.bValidMenuReply = true;
             }
 			else if (str.StartsWith("$>JVERSION,")){
-				// 11 is the length of "$>JVERSION,". The rest of the raw line, including its
-				// CR/LF, is stored.
-				db.ControlVersion = str.Substring(11);
+				// 11 is the length of "$>JVERSION,". The rest of the raw line is stored without
+				// its CR/LF, which would show in the About page's version box.
+				db.ControlVersion = str.Substring(11).Trim();
                 db.RxKnowsJVERSION = true;
                 db.bValidJVersion = true;
             }

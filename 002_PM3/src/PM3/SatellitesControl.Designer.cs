@@ -395,6 +395,8 @@ namespace PM3
       // 
       // tabPageSNRGPS
       // 
+      this.tabPageSNRGPS.Controls.Add( this.radioButtonSlave );
+      this.tabPageSNRGPS.Controls.Add( this.radioButtonMaster );
       this.tabPageSNRGPS.Controls.Add( this.vProgressBarGPS16 );
       this.tabPageSNRGPS.Controls.Add( this.vProgressBarGPS15 );
       this.tabPageSNRGPS.Controls.Add( this.vProgressBarGPS14 );
@@ -411,8 +413,6 @@ namespace PM3
       this.tabPageSNRGPS.Controls.Add( this.vProgressBarGPS03 );
       this.tabPageSNRGPS.Controls.Add( this.vProgressBarGPS02 );
       this.tabPageSNRGPS.Controls.Add( this.vProgressBarGPS01 );
-      this.tabPageSNRGPS.Controls.Add( this.radioButtonSlave );
-      this.tabPageSNRGPS.Controls.Add( this.radioButtonMaster );
       this.tabPageSNRGPS.Location = new System.Drawing.Point( 0, 0 );
       this.tabPageSNRGPS.Name = "tabPageSNRGPS";
       this.tabPageSNRGPS.Size = new System.Drawing.Size( 410, 65 );

@@ -232,12 +232,13 @@ namespace PM3
                 }
             }
 
-            // Hiding runs after filling, so a bar filled above but past the count is still hidden.
-            for (int c = totalgpschan; c < 12; c++)
+            // Hiding runs after filling, so a bar filled above but past the count is still hidden,
+            // and so is a bar no satellite filled this time, which would show stale values.
+            for (int c = Math.Min(pos, totalgpschan); c < 12; c++)
             {
                 view.vGPSProgressBars[c].Visible = false;
             }
-            for (int c = 12 + remainingChans; c < 16; c++)
+            for (int c = Math.Min(it2, 12 + remainingChans); c < 16; c++)
             {
                 view.vGPSProgressBars[c].Visible = false;
             }

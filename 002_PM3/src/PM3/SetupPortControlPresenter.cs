@@ -82,7 +82,7 @@ namespace PM3
 
         private void AddRow(string label, string propertyName, string[] choices)
         {
-            CustomRow row = new CustomRow(propertyName);
+            CustomRow row = new CustomRow(label);
             row.Items.Add(label);
             row.Items.Add(OriginalConfig, propertyName, EditMode.ReadOnly, true);
             row.Items.Add(DataConfig, propertyName, EditMode.ComboBox, choices, true, true);
