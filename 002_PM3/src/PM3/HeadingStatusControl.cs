@@ -215,7 +215,7 @@ namespace PM3
             // textBoxROT
             // 
             this.textBoxROT.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxROT.Location = new System.Drawing.Point(52, 155);
+            this.textBoxROT.Location = new System.Drawing.Point(52, 173);
             this.textBoxROT.Multiline = true;
             this.textBoxROT.Name = "textBoxROT";
             this.textBoxROT.Size = new System.Drawing.Size(58, 19);
@@ -225,7 +225,7 @@ namespace PM3
             // textBoxCOG
             // 
             this.textBoxCOG.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxCOG.Location = new System.Drawing.Point(52, 173);
+            this.textBoxCOG.Location = new System.Drawing.Point(52, 155);
             this.textBoxCOG.Multiline = true;
             this.textBoxCOG.Name = "textBoxCOG";
             this.textBoxCOG.Size = new System.Drawing.Size(58, 19);

@@ -50,36 +50,36 @@ namespace PM3
         {
             if(TimerEnabled)
             {
-                // The frequency is matched as text rounded to four decimals, so 1557.845 formats
-                // as "1557.8450" and matches. A value that rounds to any other string falls
-                // through to "Unknown".
-                if(db.Omnistar_FreqUsed.ToString("0.0000") == "1557.8450")
+                // The frequency is matched as text rounded to four decimals with a '.' decimal, so
+                // 1557.845 formats as "1557.8450" and matches. A value that rounds to any other
+                // string falls through to "Unknown".
+                if(db.Omnistar_FreqUsed.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture) == "1557.8450")
                 {
                     view.textBoxSpotBeam_Text = "Eastern U.S. - MSV-E";
                 }
-                else if(db.Omnistar_FreqUsed.ToString("0.0000") == "1557.8350")
+                else if(db.Omnistar_FreqUsed.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture) == "1557.8350")
                 {
                     view.textBoxSpotBeam_Text = "Central U.S. - MSV-C";
                 }
-                else if(db.Omnistar_FreqUsed.ToString("0.0000") == "1557.8550")
+                else if(db.Omnistar_FreqUsed.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture) == "1557.8550")
                 {
                     view.textBoxSpotBeam_Text = "Western U.S. - MSV-W";
                 }
-                else if(db.Omnistar_FreqUsed.ToString("0.0000") == "1539.9325" && db.DataRxConfig.fApproximateLongitude < 0.0)
+                else if(db.Omnistar_FreqUsed.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture) == "1539.9325" && db.DataRxConfig.fApproximateLongitude < 0.0)
                 {
                     //Americas/Caribean
                     view.textBoxSpotBeam_Text = "Americas,Caribbean - ASAT";
                 }
-                else if (db.Omnistar_FreqUsed.ToString("0.0000") == "1539.9225" && db.DataRxConfig.fApproximateLongitude > 0.0)
+                else if (db.Omnistar_FreqUsed.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture) == "1539.9225" && db.DataRxConfig.fApproximateLongitude > 0.0)
                 {
                     //Asia/Pacific Island
                     view.textBoxSpotBeam_Text = "Asia,Pacific Islands - PASAT";
                 }
-                else if (db.Omnistar_FreqUsed.ToString("0.0000") == "1537.4400")
+                else if (db.Omnistar_FreqUsed.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture) == "1537.4400")
                 {
                     view.textBoxSpotBeam_Text = "Europe,Africa,Middle East - EUSAT";
                 }
-                else if (db.Omnistar_FreqUsed.ToString("0.0000") == "1535.1850")
+                else if (db.Omnistar_FreqUsed.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture) == "1535.1850")
                 {
                     view.textBoxSpotBeam_Text = "Australia,Far East - AUSAT";
                 }

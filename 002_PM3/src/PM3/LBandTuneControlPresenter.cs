@@ -109,8 +109,9 @@ namespace PM3
                 // The entry is read in the user's number format and multiplied by 1000 before
                 // sending. For example, 1557.845 becomes 1557845 in the command, matching the
                 // scale of the fixed beam commands below. "#.##" drops trailing zeros and keeps at
-                // most two decimals. Input that does not parse throws here and nothing is sent.
-                string txString = "$JFREQ," + (double.Parse(view.comboBoxManualFreq_Text, cr.userNFI) * 1000).ToString("#.##") + "," + view.comboBoxManualDatarate_Text;
+                // most two decimals, written with a '.' decimal whatever the user's culture. Input
+                // that does not parse throws here and nothing is sent.
+                string txString = "$JFREQ," + (double.Parse(view.comboBoxManualFreq_Text, cr.userNFI) * 1000).ToString("#.##", cr.defaultNFI) + "," + view.comboBoxManualDatarate_Text;
                 OnWriteLine(txString);
             }
         }
