@@ -302,6 +302,16 @@ namespace CustomControls
         #endregion
         #region #Private Methods
 
+        /// <summary>
+        /// The bars are painted by the child panel, which an Invalidate of this control does not
+        /// reach; every invalidation is passed on to it, so a new value shows.
+        /// </summary>
+        protected override void OnInvalidated(InvalidateEventArgs e)
+        {
+            base.OnInvalidated(e);
+            panelBars.Invalidate();
+        }
+
         ///         
         ///         Draws the progress bar
         ///        

@@ -91,7 +91,7 @@ namespace PM3
             this.propertiesControlView1.ListViewFont = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
             this.propertiesControlView1.Location = new System.Drawing.Point(0, 20);
             this.propertiesControlView1.Name = "propertiesControlView1";
-            this.propertiesControlView1.Size = new System.Drawing.Size(240, 130);
+            this.propertiesControlView1.Size = new System.Drawing.Size(240, 142);
             this.propertiesControlView1.TabIndex = 1;
             this.propertiesControlView1.textBox1_Text = "";
             this.propertiesControlView1.textBox1_Visible = false;
@@ -99,7 +99,7 @@ namespace PM3
             // labelSS
             // 
             this.labelSS.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelSS.Location = new System.Drawing.Point(12, 156);
+            this.labelSS.Location = new System.Drawing.Point(12, 164);
             this.labelSS.Name = "labelSS";
             this.labelSS.Size = new System.Drawing.Size(40, 14);
             this.labelSS.Text = "SS";
@@ -108,15 +108,15 @@ namespace PM3
             // verticalProgressBar1
             // 
             this.verticalProgressBar1.Bars = 1;
-            this.verticalProgressBar1.Location = new System.Drawing.Point(20, 172);
+            this.verticalProgressBar1.Location = new System.Drawing.Point(20, 180);
             this.verticalProgressBar1.Name = "verticalProgressBar1";
-            this.verticalProgressBar1.Size = new System.Drawing.Size(24, 74);
+            this.verticalProgressBar1.Size = new System.Drawing.Size(24, 66);
             this.verticalProgressBar1.Value1 = 0;
             // 
             // labelSNR
             // 
             this.labelSNR.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelSNR.Location = new System.Drawing.Point(68, 156);
+            this.labelSNR.Location = new System.Drawing.Point(68, 164);
             this.labelSNR.Name = "labelSNR";
             this.labelSNR.Size = new System.Drawing.Size(40, 14);
             this.labelSNR.Text = "SNR";
@@ -125,15 +125,15 @@ namespace PM3
             // verticalProgressBar2
             // 
             this.verticalProgressBar2.Bars = 1;
-            this.verticalProgressBar2.Location = new System.Drawing.Point(76, 172);
+            this.verticalProgressBar2.Location = new System.Drawing.Point(76, 180);
             this.verticalProgressBar2.Name = "verticalProgressBar2";
-            this.verticalProgressBar2.Size = new System.Drawing.Size(24, 74);
+            this.verticalProgressBar2.Size = new System.Drawing.Size(24, 66);
             this.verticalProgressBar2.Value1 = 0;
             // 
             // labelMTP
             // 
             this.labelMTP.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelMTP.Location = new System.Drawing.Point(124, 156);
+            this.labelMTP.Location = new System.Drawing.Point(124, 164);
             this.labelMTP.Name = "labelMTP";
             this.labelMTP.Size = new System.Drawing.Size(40, 14);
             this.labelMTP.Text = "MTP";
@@ -142,15 +142,15 @@ namespace PM3
             // verticalProgressBar3
             // 
             this.verticalProgressBar3.Bars = 1;
-            this.verticalProgressBar3.Location = new System.Drawing.Point(132, 172);
+            this.verticalProgressBar3.Location = new System.Drawing.Point(132, 180);
             this.verticalProgressBar3.Name = "verticalProgressBar3";
-            this.verticalProgressBar3.Size = new System.Drawing.Size(24, 74);
+            this.verticalProgressBar3.Size = new System.Drawing.Size(24, 66);
             this.verticalProgressBar3.Value1 = 0;
             // 
             // labelWER
             // 
             this.labelWER.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelWER.Location = new System.Drawing.Point(180, 156);
+            this.labelWER.Location = new System.Drawing.Point(180, 164);
             this.labelWER.Name = "labelWER";
             this.labelWER.Size = new System.Drawing.Size(40, 14);
             this.labelWER.Text = "WER";
@@ -159,9 +159,9 @@ namespace PM3
             // verticalProgressBar4
             // 
             this.verticalProgressBar4.Bars = 1;
-            this.verticalProgressBar4.Location = new System.Drawing.Point(188, 172);
+            this.verticalProgressBar4.Location = new System.Drawing.Point(188, 180);
             this.verticalProgressBar4.Name = "verticalProgressBar4";
-            this.verticalProgressBar4.Size = new System.Drawing.Size(24, 74);
+            this.verticalProgressBar4.Size = new System.Drawing.Size(24, 66);
             this.verticalProgressBar4.Value1 = 0;
             // 
             // BeaconStatusControl

@@ -15,7 +15,7 @@ namespace PM3
         /// <summary>
         /// Editable: a frequency in kHz, e.g. 304.0.
         /// </summary>
-        protected System.Windows.Forms.ComboBox comboBoxManualFreq;
+        protected System.Windows.Forms.TextBox textBoxManualFreq;
         protected System.Windows.Forms.ComboBox comboBoxManualBitRate;
         protected System.Windows.Forms.Button buttonManualTune;
         protected System.Windows.Forms.TextBox textBoxFrequency;
@@ -53,7 +53,7 @@ namespace PM3
             this.buttonAutomaticTune = new System.Windows.Forms.Button();
             this.labelManual = new System.Windows.Forms.Label();
             this.labelManualFreq = new System.Windows.Forms.Label();
-            this.comboBoxManualFreq = new System.Windows.Forms.ComboBox();
+            this.textBoxManualFreq = new System.Windows.Forms.TextBox();
             this.labelManualBitRate = new System.Windows.Forms.Label();
             this.comboBoxManualBitRate = new System.Windows.Forms.ComboBox();
             this.buttonManualTune = new System.Windows.Forms.Button();
@@ -119,13 +119,13 @@ namespace PM3
             this.labelManualFreq.Size = new System.Drawing.Size(80, 18);
             this.labelManualFreq.Text = "Freq (kHz):";
             // 
-            // comboBoxManualFreq
+            // textBoxManualFreq
             // 
-            this.comboBoxManualFreq.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.comboBoxManualFreq.Location = new System.Drawing.Point(84, 68);
-            this.comboBoxManualFreq.Name = "comboBoxManualFreq";
-            this.comboBoxManualFreq.Size = new System.Drawing.Size(90, 21);
-            this.comboBoxManualFreq.TabIndex = 2;
+            this.textBoxManualFreq.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
+            this.textBoxManualFreq.Location = new System.Drawing.Point(84, 68);
+            this.textBoxManualFreq.Name = "textBoxManualFreq";
+            this.textBoxManualFreq.Size = new System.Drawing.Size(90, 19);
+            this.textBoxManualFreq.TabIndex = 2;
             // 
             // labelManualBitRate
             // 
@@ -235,7 +235,7 @@ namespace PM3
             this.Controls.Add(this.buttonManualTune);
             this.Controls.Add(this.comboBoxManualBitRate);
             this.Controls.Add(this.labelManualBitRate);
-            this.Controls.Add(this.comboBoxManualFreq);
+            this.Controls.Add(this.textBoxManualFreq);
             this.Controls.Add(this.labelManualFreq);
             this.Controls.Add(this.labelManual);
             this.Controls.Add(this.buttonAutomaticTune);

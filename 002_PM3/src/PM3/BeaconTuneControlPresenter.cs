@@ -70,9 +70,9 @@ namespace PM3
         /// </summary>
         private void view_buttonManualTuneClick(object sender, EventArgs e)
         {
-            if (view.comboBoxManualFreq_Text != "" && view.comboBoxManualBitRate_Text != "")
+            if (view.textBoxManualFreq_Text != "" && view.comboBoxManualBitRate_Text != "")
             {
-                string txString = "$GPMSK," + double.Parse(view.comboBoxManualFreq_Text, cr.userNFI).ToString("0.0", cr.defaultNFI) + ",M," + view.comboBoxManualBitRate_Text + ",M";
+                string txString = "$GPMSK," + double.Parse(view.textBoxManualFreq_Text, cr.userNFI).ToString("0.0", cr.defaultNFI) + ",M," + view.comboBoxManualBitRate_Text + ",M";
                 OnWriteLine(txString);
             }
         }

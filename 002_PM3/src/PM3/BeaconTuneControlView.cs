@@ -78,10 +78,10 @@ namespace PM3
 
 		#region IBeaconTuneControlView Members
 
-		public string comboBoxManualFreq_Text
+		public string textBoxManualFreq_Text
 		{
-			get{return this.comboBoxManualFreq.Text;}
-			set{if(this.comboBoxManualFreq.Text != value){this.comboBoxManualFreq.Text = value;}}
+			get{return this.textBoxManualFreq.Text;}
+			set{if(this.textBoxManualFreq.Text != value){this.textBoxManualFreq.Text = value;}}
 		}
 
 		public string comboBoxManualBitRate_Text

@@ -16,7 +16,7 @@ namespace PM3
 
         SerialConnection SerialConnection { get; }
 
-        string comboBoxManualFreq_Text { get; set; }
+        string textBoxManualFreq_Text { get; set; }
         string comboBoxManualBitRate_Text { get; set; }
         string textBoxFrequency_Text { set; }
         string textBoxTuneMode_Text { set; }
