@@ -1135,7 +1135,7 @@ namespace VitalsDiagnostic
 			
 			if ((mGlobal.SerialPort.Mode == 101))
 			{
-				mGlobal.SerialPort.SerialPort_Send("0$");
+				mGlobal.SerialPort.SerialPort_Send("X0$");
 			}
 			else
 			{
