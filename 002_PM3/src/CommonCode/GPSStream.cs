@@ -177,7 +177,9 @@ namespace CommonCode
 			}
 			catch (Exception ex)
 			{
-				OnPropertyChanged("Status1", ex.Message);
+				// A search cancelled by Close fails on the closed link; that is no news.
+				if (open)
+					OnPropertyChanged("Status1", ex.Message);
 				found = false;
 			}
 			if (!open)

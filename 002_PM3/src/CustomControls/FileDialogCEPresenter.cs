@@ -64,23 +64,22 @@ namespace CustomControls
         }
 
         /// <summary>
-        /// This fills the whole subtree recursively. Each node's Tag holds its DirectoryInfo, which
-        /// the other handlers cast back. The start node is only found on an exact, case-sensitive
-        /// FullName match with InitialDirectory.
+        /// This fills the subtree only on the way down to InitialDirectory; other folders are read
+        /// when they are expanded. Each node's Tag holds its DirectoryInfo, which the other
+        /// handlers cast back. The start node is only found on an exact, case-sensitive FullName
+        /// match with InitialDirectory.
         /// </summary>
         private void GetDirectories(DirectoryInfo[] subDirs, TreeNode nodeToAddTo)
         {
 
             TreeNode aNode = new TreeNode();
-            DirectoryInfo[] subSubDirs;
             foreach (DirectoryInfo subDir_Renamed in subDirs)
             {
                 aNode = new TreeNode(subDir_Renamed.Name);
                 aNode.Tag = subDir_Renamed;
-                subSubDirs = subDir_Renamed.GetDirectories();
-                if (subSubDirs.Length != 0)
+                if (view.InitialDirectory.StartsWith(subDir_Renamed.FullName))
                 {
-                    GetDirectories(subSubDirs, aNode);
+                    GetDirectories(subDir_Renamed.GetDirectories(), aNode);
                 }
                 if (subDir_Renamed.FullName == view.InitialDirectory)
                 {
@@ -96,7 +95,7 @@ namespace CustomControls
             DirectoryInfo info = null;
             // The tree starts at the filesystem root. If the root is missing, the tree and the
             // list stay empty.
-            info = new DirectoryInfo(@"\");
+            info = new DirectoryInfo(Path.DirectorySeparatorChar.ToString());
             if (info.Exists)
             {
                 rootNode = new TreeNode(info.Name);
@@ -132,10 +131,17 @@ namespace CustomControls
                 TreeNode child = expandedNode.Nodes[i];
                 if (child.Nodes.Count == 0)
                 {
-                    DirectoryInfo[] subSubDirs = ((DirectoryInfo)(child.Tag)).GetDirectories();
-                    if (subSubDirs.Length != 0)
+                    // A folder this user may not read is left without children.
+                    try
                     {
-                        GetDirectories(subSubDirs, child);
+                        DirectoryInfo[] subSubDirs = ((DirectoryInfo)(child.Tag)).GetDirectories();
+                        if (subSubDirs.Length != 0)
+                        {
+                            GetDirectories(subSubDirs, child);
+                        }
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
                     }
                 }
             }
@@ -207,9 +213,7 @@ namespace CustomControls
             
             // The chosen file name is cleared whenever the folder changes.
             view.textBox1_Text =  "";
-            // The root node's text is "\", and FullPath adds another "\" separator after it, so
-            // the doubled separator is collapsed.
-            view.textBox2_Text = view.treeView1_SelectedNode.FullPath.Replace("\\\\", "\\");
+            view.textBox2_Text = selectedInfo.FullName;
         }
         private void view_listView1ItemActivate(object sender, EventArgs e)
         {

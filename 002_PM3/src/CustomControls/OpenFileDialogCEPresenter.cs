@@ -20,10 +20,9 @@ namespace CustomControls
 
         public void view_menuItem1Click(object sender, EventArgs e)
         {
-            // FullPath can contain a doubled backslash where a node text already ends in one, and
-            // this collapses it. The call needs a selected node.
-            view.FileName = view.treeView1_SelectedNode.FullPath.Replace(@"\\",@"\")
-                            + @"\" + view.textBox1_Text;
+            // The folder comes from the selected node's DirectoryInfo, so the path has this
+            // machine's separators. The call needs a selected node.
+            view.FileName = Path.Combine(((DirectoryInfo)view.treeView1_SelectedNode.Tag).FullName, view.textBox1_Text);
             // When the check is off, any typed name is accepted, including an empty one or a
             // missing file.
             if (view.CheckFileExists == true)

@@ -20,9 +20,9 @@ namespace CustomControls
 
         private void view_menuItem1Click(object sender, EventArgs e)
         {
-            // Doubled backslashes from the tree path are collapsed to single ones, so a root node
-            // does not produce a path like "\\\\name".
-            view.FileName = view.treeView1_SelectedNode.FullPath.Replace("\\\\", "\\") + "\\" + view.textBox1_Text;
+            // The folder comes from the selected node's DirectoryInfo, so the path has this
+            // machine's separators.
+            view.FileName = Path.Combine(((DirectoryInfo)view.treeView1_SelectedNode.Tag).FullName, view.textBox1_Text);
 
             if (view.OverwritePrompt)
             {

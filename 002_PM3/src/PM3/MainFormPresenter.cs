@@ -306,9 +306,8 @@ namespace PM3
         {
             OpenFileDialogCEView dlgOpenFile = new OpenFileDialogCEView();
             dlgOpenFile.Filter = "All files (*.*)|*.*";
-            // CodeBase is a file URI. Taking the directory name leaves a "file:\" prefix, which is
-            // stripped so the dialog opens in the program folder.
-            dlgOpenFile.InitialDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Replace("file:\\", "");
+            // The dialog opens in the program folder.
+            dlgOpenFile.InitialDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             dlgOpenFile.CheckFileExists = true;  
             if (dlgOpenFile.ShowDialog() == DialogResult.OK)
             {

@@ -203,7 +203,7 @@ namespace PM3
             view.Refresh();
             CustomControls.SaveFileDialogCEView d = new CustomControls.SaveFileDialogCEView();
             d.Filter = "All files (*.*)|*.*";
-            d.InitialDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            d.InitialDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
             // If the file dialog is cancelled, nothing is sent to the receiver and the lines after
             // this block restore the panel and buttons.
