@@ -9,7 +9,8 @@ namespace CustomControls
 	/// item, chosen by the item's EditMode: the text box for text and file cells (with the browse
 	/// button for files), the combo box for combo and list cells. The value is written back to the
 	/// item, and through it to the bound property, when the editor loses focus, when a combo
-	/// choice is made or on Enter; Escape closes the editor without writing.
+	/// choice is made, when a file is chosen through Browse, or on Enter; Escape closes the editor
+	/// without writing.
 	/// </summary>
 	public class PropertiesControlPresenter
 	{
@@ -26,6 +27,7 @@ namespace CustomControls
 			view.ComboBox1LostFocus += new EventHandler(view_ComboBox1LostFocus);
 			view.ComboBox1SelectedIndexChanged += new EventHandler(view_ComboBox1SelectedIndexChanged);
 			view.ControlKeyUp += new KeyEventHandler(view_ControlKeyUp);
+			view.Button1Clicked += new EventHandler(view_Button1Clicked);
 		}
 
 		private void view_ListView1SelectedIndexChanged(object sender, EventArgs e)
@@ -120,6 +122,26 @@ namespace CustomControls
 		{
 			if (!loading && view.comboBox1_Visible)
 				Commit(view.comboBox1_Text);
+		}
+
+		/// <summary>
+		/// Browse for a file cell: the file chosen in the save or open dialog becomes its value.
+		/// </summary>
+		private void view_Button1Clicked(object sender, EventArgs e)
+		{
+			if (editItem == null)
+				return;
+			FileDialogCEView dialog;
+			if (editItem.Editable == EditMode.SaveFileDialog)
+				dialog = new SaveFileDialogCEView();
+			else
+				dialog = new OpenFileDialogCEView();
+			if (dialog.ShowDialog() == DialogResult.OK)
+			{
+				view.textBox1_Text = dialog.FileName;
+				Commit(dialog.FileName);
+			}
+			dialog.Dispose();
 		}
 
 		private void view_ControlKeyUp(object sender, KeyEventArgs e)
