@@ -1,4 +1,4 @@
 using Xunit;
 
-// The programs keep their state in static singletons (GPSDatabase, mGlobal), so tests run one at a time.
+// The programs keep their state in statics (GPSDatabase, mGlobal), data files and settings files, so tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
