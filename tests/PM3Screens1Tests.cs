@@ -300,12 +300,22 @@ public class PM3Screens1Tests
             Pump(300);
             Assert.Equal("DIRECT", Cell(ui, "GSM Mode", 1));
 
-            Find<ComboBox>(ui, "comboBoxSendSMS").Text = "Base moved";
-            Find<ComboBox>(ui, "comboBoxRecipientSMS").Text = "5550101";
-            Find<Button>(ui, "buttonSendSMS").PerformClick();
+            // A click with no mode chosen keeps the mode read back.
+            Find<ComboBox>(ui, "comboBoxSetup").SelectedIndex = -1;
+            Find<Button>(ui, "buttonSetup").PerformClick();
+            Assert.Equal("DIRECT", db.DataS320Config.sGSMMode);
+
+            // The same message sent twice is kept once in the history.
+            for (int i = 0; i < 2; i++)
+            {
+                Find<ComboBox>(ui, "comboBoxSendSMS").Text = "Base moved";
+                Find<ComboBox>(ui, "comboBoxRecipientSMS").Text = "5550101";
+                Find<Button>(ui, "buttonSendSMS").PerformClick();
+            }
             Assert.True(link.Rx.WaitForCommand("$JRELAY,PORTC,$JSMS,SEND", 2000));
             Pump(200);
             Assert.Contains("5550101,Base moved", link.Rx.State.S320.SmsSent);
+            Assert.Equal(1, Find<ComboBox>(ui, "comboBoxSendSMS").Items.Count);
 
             var about = link.Show(new S320AboutControlView(link.Conn), "S320 - About");
             Assert.Equal("Yes", Cell(about, "GSM", 1));

@@ -67,9 +67,8 @@ namespace PM3
         void view_buttonSendSMSClick(object sender, EventArgs e)
         {
             OnWriteLine("$JRELAY,PORTC,$JSMS,SEND," + view.comboBoxRecipientSMS_Text + "," + view.comboBoxSendSMS_Text);
-            // The lookup uses the upper-cased text, but the item is added as typed. An entry is
-            // therefore skipped only when the list already holds the upper-case form.
-            if (!view.comboBoxSendSMS_Items.Contains(view.comboBoxSendSMS_Text.ToUpper()))
+            // A message already in the history list is not added again.
+            if (!view.comboBoxSendSMS_Items.Contains(view.comboBoxSendSMS_Text))
             {
                 view.comboBoxSendSMS_Items.Add(view.comboBoxSendSMS_Text);
             }
@@ -629,7 +628,7 @@ namespace PM3
                 HideSMSControls();
             }
             // Sets the edit-column GSM mode to match the mode just set up. It maps both 0 and 1 to
-            // "DIRECT". The radio indexes 6 and 7, and no selection, clear it to "".
+            // "DIRECT". The radio indexes 6 and 7, and no selection, leave it as read back.
             switch (view.comboBoxSetup_SelectedIndex)
             {
                 case 0: db.DataS320Config.sGSMMode = "DIRECT";  break;
@@ -638,7 +637,7 @@ namespace PM3
                 case 3: db.DataS320Config.sGSMMode = "LINK"; break;
                 case 4: db.DataS320Config.sGSMMode = "SERVER"; break;
                 case 5: db.DataS320Config.sGSMMode = "NTRIP"; break;
-                default: db.DataS320Config.sGSMMode = "";  break;
+                default: break;
             }
         }
 
