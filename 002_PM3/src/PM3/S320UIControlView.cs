@@ -117,7 +117,7 @@ namespace PM3
 		public bool panelStatus_Visible
 		{
 			get { return panelStatus.Visible; }
-			set { panelStatus.Visible = value; panelStatus.Update(); }
+			set { panelStatus.Visible = value; panelStatus.Update(); labelStatus.Update(); }
 		}
 
 		public string buttonSetup_Text
