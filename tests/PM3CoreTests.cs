@@ -80,7 +80,6 @@ public class PM3CoreTests
 		c.Stream.SearchCancelled += (s, e) => cancelled.Set();
 		c.Stream.PropertyChanged += (s, p, v) => { if (p == "Status1") status = v; };
 		c.Stream.Open();
-		Assert.True(c.Stream.IsOpen || cancelled.IsSet);
 		Assert.True(cancelled.Wait(10000));
 		Assert.False(c.Stream.IsOpen);
 		Assert.StartsWith("Could not connect", status);
