@@ -131,7 +131,8 @@ namespace CustomControls
                 TreeNode child = expandedNode.Nodes[i];
                 if (child.Nodes.Count == 0)
                 {
-                    // A folder this user may not read is left without children.
+                    // A folder that cannot be read (not permitted, or gone since it was listed)
+                    // is left without children.
                     try
                     {
                         DirectoryInfo[] subSubDirs = ((DirectoryInfo)(child.Tag)).GetDirectories();
@@ -140,7 +141,7 @@ namespace CustomControls
                             GetDirectories(subSubDirs, child);
                         }
                     }
-                    catch (UnauthorizedAccessException)
+                    catch (Exception)
                     {
                     }
                 }
