@@ -169,6 +169,8 @@ namespace PM3
 			view.buttonSearch_Enabled=false;
 			view.buttonDemo_Enabled=true;
 			db.DataRxConfig.Thisport = "PORTA";
+			// A demo finds no baud rate, so a launch keeps the one remembered.
+			ConnectedBaudRate=registryHandler.LastGoodBaudRate;
 			
 			// With no open connection a demo file stream is opened; otherwise the same button
 			// closes the current one.
