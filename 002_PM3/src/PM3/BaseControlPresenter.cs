@@ -172,7 +172,7 @@ namespace PM3
             }
 
             // All strings were converted/validated, send info to GPS
-            OnWriteLine("$JRTK,1," + lat_base.ToString("#.########") + "," + lon_base.ToString("#.########") + "," + height_base.ToString("#.###"));
+            OnWriteLine("$JRTK,1," + lat_base.ToString("0.########", cr.defaultNFI) + "," + lon_base.ToString("0.########", cr.defaultNFI) + "," + height_base.ToString("0.###", cr.defaultNFI));
             // The new reference goes out first; after 250 ms it is queried back. The status is
             // then cleared and a 300 countdown is started, so the label reads not converged until
             // the receiver reports again.

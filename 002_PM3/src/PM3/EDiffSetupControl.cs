@@ -147,7 +147,7 @@ namespace PM3
             this.labelHgt.Location = new System.Drawing.Point(4, 132);
             this.labelHgt.Name = "labelHgt";
             this.labelHgt.Size = new System.Drawing.Size(62, 18);
-            this.labelHgt.Text = "Height:";
+            this.labelHgt.Text = "Hgt (m):";
             // 
             // textBoxLat
             // 

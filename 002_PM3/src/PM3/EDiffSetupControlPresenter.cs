@@ -53,14 +53,18 @@ namespace PM3
 
         void view_ControlLoaded(object sender, EventArgs e)
         {
-            // Temporarily switches the coordinate format to "DDD" so the known-coordinate boxes
-            // are filled in that format. The user's format is restored right after.
+            // Temporarily switches the coordinate format to "DDD" and the height to metres, the
+            // units $JRAD,1 takes, so the known-coordinate boxes are filled in them. The user's
+            // formats are restored right after.
             int orgDMSTypeIndex = PocketMaxRegistryHandler.Instance.DMSTypeIndex;
+            int orgHeightTypeIndex = PocketMaxRegistryHandler.Instance.HeightTypeIndex;
             PocketMaxRegistryHandler.Instance.sDMSTypeIndex = "DDD";
+            PocketMaxRegistryHandler.Instance.HeightTypeIndex = 0;
             view.textBoxLat_Text = db.sLatitude;
             view.textBoxLon_Text = db.sLongitude;
             view.textBoxHgt_Text = db.sHeight;
             PocketMaxRegistryHandler.Instance.DMSTypeIndex = orgDMSTypeIndex;
+            PocketMaxRegistryHandler.Instance.HeightTypeIndex = orgHeightTypeIndex;
 
             // Poll every 5000 ms, which is 5 s.
             timer1.Interval = 5000;
@@ -114,7 +118,7 @@ namespace PM3
             // extra fields.
             OnWriteLine("$JRAD,1," + view.textBoxLat_Text + "," + view.textBoxLon_Text + "," + view.textBoxHgt_Text);
             db.edifOK = false;
-            db.edifStatus = "Initialiizing with known coordinates...";
+            db.edifStatus = "Initializing with known coordinates...";
             timer1_Tick(null, null);
         }
 

@@ -307,7 +307,7 @@ namespace PM3
         void view_buttonCommandSendClick(object sender, EventArgs e)
         {
             OnWriteLine(view.comboBoxTerminalCommands_Text);                       
-            if (!view.comboBoxTerminalCommands_Items.Contains(view.comboBoxTerminalCommands_Text.ToUpper()))
+            if (!view.comboBoxTerminalCommands_Items.Contains(view.comboBoxTerminalCommands_Text))
             {
                 view.comboBoxTerminalCommands_Items.Add(view.comboBoxTerminalCommands_Text);
             }
