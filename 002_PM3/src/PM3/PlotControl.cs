@@ -172,121 +172,121 @@ namespace PM3
             // labelPlotUpperScale
             // 
             this.labelPlotUpperScale.Font = new System.Drawing.Font("Verdana", 7F, System.Drawing.FontStyle.Regular);
-            this.labelPlotUpperScale.Location = new System.Drawing.Point(0, 2);
+            this.labelPlotUpperScale.Location = new System.Drawing.Point(0, 3);
             this.labelPlotUpperScale.Name = "labelPlotUpperScale";
-            this.labelPlotUpperScale.Size = new System.Drawing.Size(36, 12);
+            this.labelPlotUpperScale.Size = new System.Drawing.Size(33, 12);
             this.labelPlotUpperScale.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // labelPlotMiddleUpScale
             // 
             this.labelPlotMiddleUpScale.Font = new System.Drawing.Font("Verdana", 7F, System.Drawing.FontStyle.Regular);
-            this.labelPlotMiddleUpScale.Location = new System.Drawing.Point(0, 28);
+            this.labelPlotMiddleUpScale.Location = new System.Drawing.Point(0, 30);
             this.labelPlotMiddleUpScale.Name = "labelPlotMiddleUpScale";
-            this.labelPlotMiddleUpScale.Size = new System.Drawing.Size(36, 12);
+            this.labelPlotMiddleUpScale.Size = new System.Drawing.Size(33, 12);
             this.labelPlotMiddleUpScale.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // labelMiddleLowScale
             // 
             this.labelMiddleLowScale.Font = new System.Drawing.Font("Verdana", 7F, System.Drawing.FontStyle.Regular);
-            this.labelMiddleLowScale.Location = new System.Drawing.Point(0, 88);
+            this.labelMiddleLowScale.Location = new System.Drawing.Point(0, 90);
             this.labelMiddleLowScale.Name = "labelMiddleLowScale";
-            this.labelMiddleLowScale.Size = new System.Drawing.Size(36, 12);
+            this.labelMiddleLowScale.Size = new System.Drawing.Size(33, 12);
             this.labelMiddleLowScale.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // labelPlotLowerScale
             // 
             this.labelPlotLowerScale.Font = new System.Drawing.Font("Verdana", 7F, System.Drawing.FontStyle.Regular);
-            this.labelPlotLowerScale.Location = new System.Drawing.Point(0, 113);
+            this.labelPlotLowerScale.Location = new System.Drawing.Point(0, 117);
             this.labelPlotLowerScale.Name = "labelPlotLowerScale";
-            this.labelPlotLowerScale.Size = new System.Drawing.Size(36, 12);
+            this.labelPlotLowerScale.Size = new System.Drawing.Size(33, 12);
             this.labelPlotLowerScale.TextAlign = System.Drawing.ContentAlignment.BottomRight;
             // 
             // panelPositionErrorPlot
             // 
-            this.panelPositionErrorPlot.Location = new System.Drawing.Point(38, 4);
+            this.panelPositionErrorPlot.Location = new System.Drawing.Point(34, 6);
             this.panelPositionErrorPlot.Name = "panelPositionErrorPlot";
-            this.panelPositionErrorPlot.Size = new System.Drawing.Size(198, 121);
+            this.panelPositionErrorPlot.Size = new System.Drawing.Size(185, 121);
             // 
             // labelPlotScaleX1
             // 
             this.labelPlotScaleX1.Font = new System.Drawing.Font("Verdana", 7F, System.Drawing.FontStyle.Regular);
-            this.labelPlotScaleX1.Location = new System.Drawing.Point(57, 126);
+            this.labelPlotScaleX1.Location = new System.Drawing.Point(56, 128);
             this.labelPlotScaleX1.Name = "labelPlotScaleX1";
-            this.labelPlotScaleX1.Size = new System.Drawing.Size(40, 12);
+            this.labelPlotScaleX1.Size = new System.Drawing.Size(28, 12);
             this.labelPlotScaleX1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // labelPlotScaleX2
             // 
             this.labelPlotScaleX2.Font = new System.Drawing.Font("Verdana", 7F, System.Drawing.FontStyle.Regular);
-            this.labelPlotScaleX2.Location = new System.Drawing.Point(96, 126);
+            this.labelPlotScaleX2.Location = new System.Drawing.Point(93, 128);
             this.labelPlotScaleX2.Name = "labelPlotScaleX2";
-            this.labelPlotScaleX2.Size = new System.Drawing.Size(40, 12);
+            this.labelPlotScaleX2.Size = new System.Drawing.Size(28, 12);
             this.labelPlotScaleX2.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // labelPlotScaleX3
             // 
             this.labelPlotScaleX3.Font = new System.Drawing.Font("Verdana", 7F, System.Drawing.FontStyle.Regular);
-            this.labelPlotScaleX3.Location = new System.Drawing.Point(136, 126);
+            this.labelPlotScaleX3.Location = new System.Drawing.Point(130, 128);
             this.labelPlotScaleX3.Name = "labelPlotScaleX3";
-            this.labelPlotScaleX3.Size = new System.Drawing.Size(40, 12);
+            this.labelPlotScaleX3.Size = new System.Drawing.Size(28, 12);
             this.labelPlotScaleX3.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // labelPlotScaleX4
             // 
             this.labelPlotScaleX4.Font = new System.Drawing.Font("Verdana", 7F, System.Drawing.FontStyle.Regular);
-            this.labelPlotScaleX4.Location = new System.Drawing.Point(175, 126);
+            this.labelPlotScaleX4.Location = new System.Drawing.Point(167, 128);
             this.labelPlotScaleX4.Name = "labelPlotScaleX4";
-            this.labelPlotScaleX4.Size = new System.Drawing.Size(40, 12);
+            this.labelPlotScaleX4.Size = new System.Drawing.Size(28, 12);
             this.labelPlotScaleX4.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // labelPlotScaleX5
             // 
             this.labelPlotScaleX5.Font = new System.Drawing.Font("Verdana", 7F, System.Drawing.FontStyle.Regular);
-            this.labelPlotScaleX5.Location = new System.Drawing.Point(196, 126);
+            this.labelPlotScaleX5.Location = new System.Drawing.Point(196, 128);
             this.labelPlotScaleX5.Name = "labelPlotScaleX5";
-            this.labelPlotScaleX5.Size = new System.Drawing.Size(40, 12);
+            this.labelPlotScaleX5.Size = new System.Drawing.Size(24, 12);
             this.labelPlotScaleX5.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // buttonZoomIn
             // 
             this.buttonZoomIn.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
-            this.buttonZoomIn.Location = new System.Drawing.Point(3, 141);
+            this.buttonZoomIn.Location = new System.Drawing.Point(1, 143);
             this.buttonZoomIn.Name = "buttonZoomIn";
-            this.buttonZoomIn.Size = new System.Drawing.Size(56, 20);
+            this.buttonZoomIn.Size = new System.Drawing.Size(53, 20);
             this.buttonZoomIn.TabIndex = 1;
             this.buttonZoomIn.Text = "Y +";
             // 
             // buttonZoomOut
             // 
             this.buttonZoomOut.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
-            this.buttonZoomOut.Location = new System.Drawing.Point(62, 141);
+            this.buttonZoomOut.Location = new System.Drawing.Point(56, 143);
             this.buttonZoomOut.Name = "buttonZoomOut";
-            this.buttonZoomOut.Size = new System.Drawing.Size(56, 20);
+            this.buttonZoomOut.Size = new System.Drawing.Size(53, 20);
             this.buttonZoomOut.TabIndex = 2;
             this.buttonZoomOut.Text = "Y -";
             // 
             // buttonXLeft
             // 
             this.buttonXLeft.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
-            this.buttonXLeft.Location = new System.Drawing.Point(121, 141);
+            this.buttonXLeft.Location = new System.Drawing.Point(111, 143);
             this.buttonXLeft.Name = "buttonXLeft";
-            this.buttonXLeft.Size = new System.Drawing.Size(56, 20);
+            this.buttonXLeft.Size = new System.Drawing.Size(53, 20);
             this.buttonXLeft.TabIndex = 3;
             this.buttonXLeft.Text = "<<";
             // 
             // buttonXRight
             // 
             this.buttonXRight.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
-            this.buttonXRight.Location = new System.Drawing.Point(180, 141);
+            this.buttonXRight.Location = new System.Drawing.Point(166, 143);
             this.buttonXRight.Name = "buttonXRight";
-            this.buttonXRight.Size = new System.Drawing.Size(56, 20);
+            this.buttonXRight.Size = new System.Drawing.Size(53, 20);
             this.buttonXRight.TabIndex = 4;
             this.buttonXRight.Text = ">>";
             // 
             // labelNorthingError
             // 
             this.labelNorthingError.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
-            this.labelNorthingError.Location = new System.Drawing.Point(3, 168);
+            this.labelNorthingError.Location = new System.Drawing.Point(1, 170);
             this.labelNorthingError.Name = "labelNorthingError";
             this.labelNorthingError.Size = new System.Drawing.Size(16, 18);
             this.labelNorthingError.Text = "N:";
@@ -295,17 +295,17 @@ namespace PM3
             // textBoxPlotNorthingError
             // 
             this.textBoxPlotNorthingError.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxPlotNorthingError.Location = new System.Drawing.Point(19, 166);
+            this.textBoxPlotNorthingError.Location = new System.Drawing.Point(16, 168);
             this.textBoxPlotNorthingError.Multiline = true;
             this.textBoxPlotNorthingError.Name = "textBoxPlotNorthingError";
-            this.textBoxPlotNorthingError.Size = new System.Drawing.Size(57, 19);
+            this.textBoxPlotNorthingError.Size = new System.Drawing.Size(52, 19);
             this.textBoxPlotNorthingError.TabIndex = 5;
             this.textBoxPlotNorthingError.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelEastingError
             // 
             this.labelEastingError.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
-            this.labelEastingError.Location = new System.Drawing.Point(81, 168);
+            this.labelEastingError.Location = new System.Drawing.Point(73, 170);
             this.labelEastingError.Name = "labelEastingError";
             this.labelEastingError.Size = new System.Drawing.Size(16, 18);
             this.labelEastingError.Text = "E:";
@@ -314,17 +314,17 @@ namespace PM3
             // textBoxPlotEastingError
             // 
             this.textBoxPlotEastingError.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxPlotEastingError.Location = new System.Drawing.Point(97, 166);
+            this.textBoxPlotEastingError.Location = new System.Drawing.Point(88, 168);
             this.textBoxPlotEastingError.Multiline = true;
             this.textBoxPlotEastingError.Name = "textBoxPlotEastingError";
-            this.textBoxPlotEastingError.Size = new System.Drawing.Size(57, 19);
+            this.textBoxPlotEastingError.Size = new System.Drawing.Size(52, 19);
             this.textBoxPlotEastingError.TabIndex = 6;
             this.textBoxPlotEastingError.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelAltitudeError
             // 
             this.labelAltitudeError.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
-            this.labelAltitudeError.Location = new System.Drawing.Point(159, 168);
+            this.labelAltitudeError.Location = new System.Drawing.Point(145, 170);
             this.labelAltitudeError.Name = "labelAltitudeError";
             this.labelAltitudeError.Size = new System.Drawing.Size(18, 18);
             this.labelAltitudeError.Text = "H:";
@@ -332,36 +332,36 @@ namespace PM3
             // textBoxPlotAltitudeError
             // 
             this.textBoxPlotAltitudeError.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxPlotAltitudeError.Location = new System.Drawing.Point(177, 166);
+            this.textBoxPlotAltitudeError.Location = new System.Drawing.Point(162, 168);
             this.textBoxPlotAltitudeError.Multiline = true;
             this.textBoxPlotAltitudeError.Name = "textBoxPlotAltitudeError";
-            this.textBoxPlotAltitudeError.Size = new System.Drawing.Size(57, 19);
+            this.textBoxPlotAltitudeError.Size = new System.Drawing.Size(56, 19);
             this.textBoxPlotAltitudeError.TabIndex = 7;
             this.textBoxPlotAltitudeError.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelReferencePosition
             // 
             this.labelReferencePosition.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
-            this.labelReferencePosition.Location = new System.Drawing.Point(3, 190);
+            this.labelReferencePosition.Location = new System.Drawing.Point(1, 192);
             this.labelReferencePosition.Name = "labelReferencePosition";
-            this.labelReferencePosition.Size = new System.Drawing.Size(231, 18);
+            this.labelReferencePosition.Size = new System.Drawing.Size(217, 18);
             this.labelReferencePosition.Text = "Reference Position";
             // 
             // labelReferenceLatitude
             // 
             this.labelReferenceLatitude.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelReferenceLatitude.Location = new System.Drawing.Point(3, 210);
+            this.labelReferenceLatitude.Location = new System.Drawing.Point(1, 212);
             this.labelReferenceLatitude.Name = "labelReferenceLatitude";
-            this.labelReferenceLatitude.Size = new System.Drawing.Size(36, 18);
+            this.labelReferenceLatitude.Size = new System.Drawing.Size(33, 18);
             this.labelReferenceLatitude.Text = "Lat:";
             // 
             // textBoxPlotReferenceLatitude
             // 
             this.textBoxPlotReferenceLatitude.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxPlotReferenceLatitude.Location = new System.Drawing.Point(38, 208);
+            this.textBoxPlotReferenceLatitude.Location = new System.Drawing.Point(34, 210);
             this.textBoxPlotReferenceLatitude.Multiline = true;
             this.textBoxPlotReferenceLatitude.Name = "textBoxPlotReferenceLatitude";
-            this.textBoxPlotReferenceLatitude.Size = new System.Drawing.Size(142, 19);
+            this.textBoxPlotReferenceLatitude.Size = new System.Drawing.Size(128, 19);
             this.textBoxPlotReferenceLatitude.TabIndex = 8;
             this.textBoxPlotReferenceLatitude.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
@@ -372,26 +372,26 @@ namespace PM3
             this.comboBoxPlotReferenceDMSLatitude.Items.Add("DMS");
             this.comboBoxPlotReferenceDMSLatitude.Items.Add("DMM");
             this.comboBoxPlotReferenceDMSLatitude.Items.Add("DDD");
-            this.comboBoxPlotReferenceDMSLatitude.Location = new System.Drawing.Point(184, 208);
+            this.comboBoxPlotReferenceDMSLatitude.Location = new System.Drawing.Point(166, 210);
             this.comboBoxPlotReferenceDMSLatitude.Name = "comboBoxPlotReferenceDMSLatitude";
-            this.comboBoxPlotReferenceDMSLatitude.Size = new System.Drawing.Size(50, 19);
+            this.comboBoxPlotReferenceDMSLatitude.Size = new System.Drawing.Size(52, 19);
             this.comboBoxPlotReferenceDMSLatitude.TabIndex = 9;
             // 
             // labelReferenceLongitude
             // 
             this.labelReferenceLongitude.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelReferenceLongitude.Location = new System.Drawing.Point(3, 232);
+            this.labelReferenceLongitude.Location = new System.Drawing.Point(1, 234);
             this.labelReferenceLongitude.Name = "labelReferenceLongitude";
-            this.labelReferenceLongitude.Size = new System.Drawing.Size(36, 18);
+            this.labelReferenceLongitude.Size = new System.Drawing.Size(33, 18);
             this.labelReferenceLongitude.Text = "Lon:";
             // 
             // textBoxPlotReferenceLongitude
             // 
             this.textBoxPlotReferenceLongitude.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxPlotReferenceLongitude.Location = new System.Drawing.Point(38, 230);
+            this.textBoxPlotReferenceLongitude.Location = new System.Drawing.Point(34, 232);
             this.textBoxPlotReferenceLongitude.Multiline = true;
             this.textBoxPlotReferenceLongitude.Name = "textBoxPlotReferenceLongitude";
-            this.textBoxPlotReferenceLongitude.Size = new System.Drawing.Size(142, 19);
+            this.textBoxPlotReferenceLongitude.Size = new System.Drawing.Size(128, 19);
             this.textBoxPlotReferenceLongitude.TabIndex = 10;
             this.textBoxPlotReferenceLongitude.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
@@ -402,26 +402,26 @@ namespace PM3
             this.comboBoxPlotReferenceDMSLongitude.Items.Add("DMS");
             this.comboBoxPlotReferenceDMSLongitude.Items.Add("DMM");
             this.comboBoxPlotReferenceDMSLongitude.Items.Add("DDD");
-            this.comboBoxPlotReferenceDMSLongitude.Location = new System.Drawing.Point(184, 230);
+            this.comboBoxPlotReferenceDMSLongitude.Location = new System.Drawing.Point(166, 232);
             this.comboBoxPlotReferenceDMSLongitude.Name = "comboBoxPlotReferenceDMSLongitude";
-            this.comboBoxPlotReferenceDMSLongitude.Size = new System.Drawing.Size(50, 19);
+            this.comboBoxPlotReferenceDMSLongitude.Size = new System.Drawing.Size(52, 19);
             this.comboBoxPlotReferenceDMSLongitude.TabIndex = 11;
             // 
             // labelReferenceAltitude
             // 
             this.labelReferenceAltitude.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelReferenceAltitude.Location = new System.Drawing.Point(3, 254);
+            this.labelReferenceAltitude.Location = new System.Drawing.Point(1, 256);
             this.labelReferenceAltitude.Name = "labelReferenceAltitude";
-            this.labelReferenceAltitude.Size = new System.Drawing.Size(36, 18);
+            this.labelReferenceAltitude.Size = new System.Drawing.Size(33, 18);
             this.labelReferenceAltitude.Text = "Hgt:";
             // 
             // textBoxPlotReferenceAltitude
             // 
             this.textBoxPlotReferenceAltitude.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxPlotReferenceAltitude.Location = new System.Drawing.Point(38, 252);
+            this.textBoxPlotReferenceAltitude.Location = new System.Drawing.Point(34, 254);
             this.textBoxPlotReferenceAltitude.Multiline = true;
             this.textBoxPlotReferenceAltitude.Name = "textBoxPlotReferenceAltitude";
-            this.textBoxPlotReferenceAltitude.Size = new System.Drawing.Size(142, 19);
+            this.textBoxPlotReferenceAltitude.Size = new System.Drawing.Size(128, 19);
             this.textBoxPlotReferenceAltitude.TabIndex = 12;
             this.textBoxPlotReferenceAltitude.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
@@ -431,26 +431,26 @@ namespace PM3
             this.comboBoxPlotReferenceAltitudeUnits.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxPlotReferenceAltitudeUnits.Items.Add("m");
             this.comboBoxPlotReferenceAltitudeUnits.Items.Add("ft");
-            this.comboBoxPlotReferenceAltitudeUnits.Location = new System.Drawing.Point(184, 252);
+            this.comboBoxPlotReferenceAltitudeUnits.Location = new System.Drawing.Point(166, 254);
             this.comboBoxPlotReferenceAltitudeUnits.Name = "comboBoxPlotReferenceAltitudeUnits";
-            this.comboBoxPlotReferenceAltitudeUnits.Size = new System.Drawing.Size(50, 19);
+            this.comboBoxPlotReferenceAltitudeUnits.Size = new System.Drawing.Size(52, 19);
             this.comboBoxPlotReferenceAltitudeUnits.TabIndex = 13;
             // 
             // buttonSnapshot
             // 
             this.buttonSnapshot.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
-            this.buttonSnapshot.Location = new System.Drawing.Point(3, 276);
+            this.buttonSnapshot.Location = new System.Drawing.Point(1, 278);
             this.buttonSnapshot.Name = "buttonSnapshot";
-            this.buttonSnapshot.Size = new System.Drawing.Size(113, 20);
+            this.buttonSnapshot.Size = new System.Drawing.Size(106, 20);
             this.buttonSnapshot.TabIndex = 14;
             this.buttonSnapshot.Text = "Snapshot";
             // 
             // buttonUseThisPoint
             // 
             this.buttonUseThisPoint.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
-            this.buttonUseThisPoint.Location = new System.Drawing.Point(121, 276);
+            this.buttonUseThisPoint.Location = new System.Drawing.Point(112, 278);
             this.buttonUseThisPoint.Name = "buttonUseThisPoint";
-            this.buttonUseThisPoint.Size = new System.Drawing.Size(113, 20);
+            this.buttonUseThisPoint.Size = new System.Drawing.Size(106, 20);
             this.buttonUseThisPoint.TabIndex = 15;
             this.buttonUseThisPoint.Text = "Use this point";
             // 

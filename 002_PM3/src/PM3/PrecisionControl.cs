@@ -7,7 +7,7 @@ namespace PM3
     /// Layout only: a 20-pixel title strip, then a scrolling body with the DOPs, the northing,
     /// easting and altitude precision with their unit and probability combos, the error ellipse
     /// values, and the ellipse panel. The panel is 201x201 so that, once the presenter takes one
-    /// pixel off, its half width is the 100 pixels its scale labels assume.
+    /// pixel off, its half width is the 100 pixels its corner scale labels assume.
     /// </summary>
     public class PrecisionControl : System.Windows.Forms.UserControl
     {
@@ -32,7 +32,7 @@ namespace PM3
         private System.Windows.Forms.Label labelProbability;
         /// <summary>
         /// Items follow the PrecisionTypeIndex scaling in GPSDatabase: 0 one sigma, 1 two sigma
-        /// (95%), 2 the rms factor, 3 three sigma (99%).
+        /// (95%), 2 the rms factor (CEP), 3 three sigma (99%).
         /// </summary>
         protected System.Windows.Forms.ComboBox comboBoxPrecisionProbability;
         private System.Windows.Forms.Label labelErrorEllipse;
@@ -164,72 +164,72 @@ namespace PM3
             // labelHDOP
             // 
             this.labelHDOP.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelHDOP.Location = new System.Drawing.Point(3, 5);
+            this.labelHDOP.Location = new System.Drawing.Point(1, 5);
             this.labelHDOP.Name = "labelHDOP";
-            this.labelHDOP.Size = new System.Drawing.Size(38, 18);
+            this.labelHDOP.Size = new System.Drawing.Size(36, 18);
             this.labelHDOP.Text = "HDOP:";
             // 
             // textBoxPrecisionHDOP
             // 
             this.textBoxPrecisionHDOP.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxPrecisionHDOP.Location = new System.Drawing.Point(40, 3);
+            this.textBoxPrecisionHDOP.Location = new System.Drawing.Point(36, 3);
             this.textBoxPrecisionHDOP.Multiline = true;
             this.textBoxPrecisionHDOP.Name = "textBoxPrecisionHDOP";
-            this.textBoxPrecisionHDOP.Size = new System.Drawing.Size(38, 19);
+            this.textBoxPrecisionHDOP.Size = new System.Drawing.Size(36, 19);
             this.textBoxPrecisionHDOP.TabIndex = 1;
             this.textBoxPrecisionHDOP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelVDOP
             // 
             this.labelVDOP.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelVDOP.Location = new System.Drawing.Point(81, 5);
+            this.labelVDOP.Location = new System.Drawing.Point(74, 5);
             this.labelVDOP.Name = "labelVDOP";
-            this.labelVDOP.Size = new System.Drawing.Size(38, 18);
+            this.labelVDOP.Size = new System.Drawing.Size(36, 18);
             this.labelVDOP.Text = "VDOP:";
             // 
             // textBoxPrecisionVDOP
             // 
             this.textBoxPrecisionVDOP.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxPrecisionVDOP.Location = new System.Drawing.Point(118, 3);
+            this.textBoxPrecisionVDOP.Location = new System.Drawing.Point(109, 3);
             this.textBoxPrecisionVDOP.Multiline = true;
             this.textBoxPrecisionVDOP.Name = "textBoxPrecisionVDOP";
-            this.textBoxPrecisionVDOP.Size = new System.Drawing.Size(38, 19);
+            this.textBoxPrecisionVDOP.Size = new System.Drawing.Size(36, 19);
             this.textBoxPrecisionVDOP.TabIndex = 2;
             this.textBoxPrecisionVDOP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelPDOP
             // 
             this.labelPDOP.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelPDOP.Location = new System.Drawing.Point(159, 5);
+            this.labelPDOP.Location = new System.Drawing.Point(147, 5);
             this.labelPDOP.Name = "labelPDOP";
-            this.labelPDOP.Size = new System.Drawing.Size(38, 18);
+            this.labelPDOP.Size = new System.Drawing.Size(36, 18);
             this.labelPDOP.Text = "PDOP:";
             // 
             // textBoxPrecisionPDOP
             // 
             this.textBoxPrecisionPDOP.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxPrecisionPDOP.Location = new System.Drawing.Point(196, 3);
+            this.textBoxPrecisionPDOP.Location = new System.Drawing.Point(182, 3);
             this.textBoxPrecisionPDOP.Multiline = true;
             this.textBoxPrecisionPDOP.Name = "textBoxPrecisionPDOP";
-            this.textBoxPrecisionPDOP.Size = new System.Drawing.Size(38, 19);
+            this.textBoxPrecisionPDOP.Size = new System.Drawing.Size(36, 19);
             this.textBoxPrecisionPDOP.TabIndex = 3;
             this.textBoxPrecisionPDOP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelNorthingPrecision
             // 
             this.labelNorthingPrecision.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelNorthingPrecision.Location = new System.Drawing.Point(3, 28);
+            this.labelNorthingPrecision.Location = new System.Drawing.Point(1, 28);
             this.labelNorthingPrecision.Name = "labelNorthingPrecision";
-            this.labelNorthingPrecision.Size = new System.Drawing.Size(80, 18);
+            this.labelNorthingPrecision.Size = new System.Drawing.Size(76, 18);
             this.labelNorthingPrecision.Text = "Northing:";
             // 
             // textBoxNorthingPrecision
             // 
             this.textBoxNorthingPrecision.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxNorthingPrecision.Location = new System.Drawing.Point(86, 26);
+            this.textBoxNorthingPrecision.Location = new System.Drawing.Point(78, 26);
             this.textBoxNorthingPrecision.Multiline = true;
             this.textBoxNorthingPrecision.Name = "textBoxNorthingPrecision";
-            this.textBoxNorthingPrecision.Size = new System.Drawing.Size(90, 19);
+            this.textBoxNorthingPrecision.Size = new System.Drawing.Size(82, 19);
             this.textBoxNorthingPrecision.TabIndex = 4;
             this.textBoxNorthingPrecision.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
@@ -239,7 +239,7 @@ namespace PM3
             this.comboBoxPrecisionUnitsLatitude.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxPrecisionUnitsLatitude.Items.Add("m");
             this.comboBoxPrecisionUnitsLatitude.Items.Add("ft");
-            this.comboBoxPrecisionUnitsLatitude.Location = new System.Drawing.Point(180, 26);
+            this.comboBoxPrecisionUnitsLatitude.Location = new System.Drawing.Point(164, 26);
             this.comboBoxPrecisionUnitsLatitude.Name = "comboBoxPrecisionUnitsLatitude";
             this.comboBoxPrecisionUnitsLatitude.Size = new System.Drawing.Size(54, 19);
             this.comboBoxPrecisionUnitsLatitude.TabIndex = 5;
@@ -247,18 +247,18 @@ namespace PM3
             // labelEastingPrecision
             // 
             this.labelEastingPrecision.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelEastingPrecision.Location = new System.Drawing.Point(3, 50);
+            this.labelEastingPrecision.Location = new System.Drawing.Point(1, 50);
             this.labelEastingPrecision.Name = "labelEastingPrecision";
-            this.labelEastingPrecision.Size = new System.Drawing.Size(80, 18);
+            this.labelEastingPrecision.Size = new System.Drawing.Size(76, 18);
             this.labelEastingPrecision.Text = "Easting:";
             // 
             // textBoxEastingPrecision
             // 
             this.textBoxEastingPrecision.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxEastingPrecision.Location = new System.Drawing.Point(86, 48);
+            this.textBoxEastingPrecision.Location = new System.Drawing.Point(78, 48);
             this.textBoxEastingPrecision.Multiline = true;
             this.textBoxEastingPrecision.Name = "textBoxEastingPrecision";
-            this.textBoxEastingPrecision.Size = new System.Drawing.Size(90, 19);
+            this.textBoxEastingPrecision.Size = new System.Drawing.Size(82, 19);
             this.textBoxEastingPrecision.TabIndex = 6;
             this.textBoxEastingPrecision.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
@@ -268,7 +268,7 @@ namespace PM3
             this.comboBoxPrecisionUnitsLongitude.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxPrecisionUnitsLongitude.Items.Add("m");
             this.comboBoxPrecisionUnitsLongitude.Items.Add("ft");
-            this.comboBoxPrecisionUnitsLongitude.Location = new System.Drawing.Point(180, 48);
+            this.comboBoxPrecisionUnitsLongitude.Location = new System.Drawing.Point(164, 48);
             this.comboBoxPrecisionUnitsLongitude.Name = "comboBoxPrecisionUnitsLongitude";
             this.comboBoxPrecisionUnitsLongitude.Size = new System.Drawing.Size(54, 19);
             this.comboBoxPrecisionUnitsLongitude.TabIndex = 7;
@@ -276,27 +276,27 @@ namespace PM3
             // labelAltitudePrecision
             // 
             this.labelAltitudePrecision.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelAltitudePrecision.Location = new System.Drawing.Point(3, 72);
+            this.labelAltitudePrecision.Location = new System.Drawing.Point(1, 72);
             this.labelAltitudePrecision.Name = "labelAltitudePrecision";
-            this.labelAltitudePrecision.Size = new System.Drawing.Size(80, 18);
+            this.labelAltitudePrecision.Size = new System.Drawing.Size(76, 18);
             this.labelAltitudePrecision.Text = "Altitude:";
             // 
             // textBoxAltitudePrecision
             // 
             this.textBoxAltitudePrecision.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxAltitudePrecision.Location = new System.Drawing.Point(86, 70);
+            this.textBoxAltitudePrecision.Location = new System.Drawing.Point(78, 70);
             this.textBoxAltitudePrecision.Multiline = true;
             this.textBoxAltitudePrecision.Name = "textBoxAltitudePrecision";
-            this.textBoxAltitudePrecision.Size = new System.Drawing.Size(90, 19);
+            this.textBoxAltitudePrecision.Size = new System.Drawing.Size(82, 19);
             this.textBoxAltitudePrecision.TabIndex = 8;
             this.textBoxAltitudePrecision.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelProbability
             // 
             this.labelProbability.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelProbability.Location = new System.Drawing.Point(3, 94);
+            this.labelProbability.Location = new System.Drawing.Point(1, 94);
             this.labelProbability.Name = "labelProbability";
-            this.labelProbability.Size = new System.Drawing.Size(80, 18);
+            this.labelProbability.Size = new System.Drawing.Size(76, 18);
             this.labelProbability.Text = "Probability:";
             // 
             // comboBoxPrecisionProbability
@@ -307,109 +307,109 @@ namespace PM3
             this.comboBoxPrecisionProbability.Items.Add("95%");
             this.comboBoxPrecisionProbability.Items.Add("CEP");
             this.comboBoxPrecisionProbability.Items.Add("99%");
-            this.comboBoxPrecisionProbability.Location = new System.Drawing.Point(86, 92);
+            this.comboBoxPrecisionProbability.Location = new System.Drawing.Point(78, 92);
             this.comboBoxPrecisionProbability.Name = "comboBoxPrecisionProbability";
-            this.comboBoxPrecisionProbability.Size = new System.Drawing.Size(90, 19);
+            this.comboBoxPrecisionProbability.Size = new System.Drawing.Size(82, 19);
             this.comboBoxPrecisionProbability.TabIndex = 9;
             // 
             // labelErrorEllipse
             // 
             this.labelErrorEllipse.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
-            this.labelErrorEllipse.Location = new System.Drawing.Point(3, 116);
+            this.labelErrorEllipse.Location = new System.Drawing.Point(1, 116);
             this.labelErrorEllipse.Name = "labelErrorEllipse";
-            this.labelErrorEllipse.Size = new System.Drawing.Size(231, 18);
+            this.labelErrorEllipse.Size = new System.Drawing.Size(217, 18);
             this.labelErrorEllipse.Text = "Error ellipse (A, B, azimuth):";
             // 
             // labelErrorEllipseA
             // 
             this.labelErrorEllipseA.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelErrorEllipseA.Location = new System.Drawing.Point(3, 136);
+            this.labelErrorEllipseA.Location = new System.Drawing.Point(1, 136);
             this.labelErrorEllipseA.Name = "labelErrorEllipseA";
-            this.labelErrorEllipseA.Size = new System.Drawing.Size(18, 18);
+            this.labelErrorEllipseA.Size = new System.Drawing.Size(17, 18);
             this.labelErrorEllipseA.Text = "A:";
             // 
             // textBoxErrorEllipseA
             // 
             this.textBoxErrorEllipseA.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxErrorEllipseA.Location = new System.Drawing.Point(20, 134);
+            this.textBoxErrorEllipseA.Location = new System.Drawing.Point(18, 134);
             this.textBoxErrorEllipseA.Multiline = true;
             this.textBoxErrorEllipseA.Name = "textBoxErrorEllipseA";
-            this.textBoxErrorEllipseA.Size = new System.Drawing.Size(52, 19);
+            this.textBoxErrorEllipseA.Size = new System.Drawing.Size(48, 19);
             this.textBoxErrorEllipseA.TabIndex = 10;
             this.textBoxErrorEllipseA.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelErrorEllipseB
             // 
             this.labelErrorEllipseB.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelErrorEllipseB.Location = new System.Drawing.Point(78, 136);
+            this.labelErrorEllipseB.Location = new System.Drawing.Point(72, 136);
             this.labelErrorEllipseB.Name = "labelErrorEllipseB";
-            this.labelErrorEllipseB.Size = new System.Drawing.Size(18, 18);
+            this.labelErrorEllipseB.Size = new System.Drawing.Size(17, 18);
             this.labelErrorEllipseB.Text = "B:";
             // 
             // textBoxErrorEllipseB
             // 
             this.textBoxErrorEllipseB.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxErrorEllipseB.Location = new System.Drawing.Point(95, 134);
+            this.textBoxErrorEllipseB.Location = new System.Drawing.Point(89, 134);
             this.textBoxErrorEllipseB.Multiline = true;
             this.textBoxErrorEllipseB.Name = "textBoxErrorEllipseB";
-            this.textBoxErrorEllipseB.Size = new System.Drawing.Size(52, 19);
+            this.textBoxErrorEllipseB.Size = new System.Drawing.Size(48, 19);
             this.textBoxErrorEllipseB.TabIndex = 11;
             this.textBoxErrorEllipseB.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelErrorEllipseAzimuth
             // 
             this.labelErrorEllipseAzimuth.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.labelErrorEllipseAzimuth.Location = new System.Drawing.Point(152, 136);
+            this.labelErrorEllipseAzimuth.Location = new System.Drawing.Point(142, 136);
             this.labelErrorEllipseAzimuth.Name = "labelErrorEllipseAzimuth";
-            this.labelErrorEllipseAzimuth.Size = new System.Drawing.Size(26, 18);
+            this.labelErrorEllipseAzimuth.Size = new System.Drawing.Size(25, 18);
             this.labelErrorEllipseAzimuth.Text = "Az:";
             // 
             // textBoxErrorEllipseAzimuth
             // 
             this.textBoxErrorEllipseAzimuth.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.textBoxErrorEllipseAzimuth.Location = new System.Drawing.Point(178, 134);
+            this.textBoxErrorEllipseAzimuth.Location = new System.Drawing.Point(166, 134);
             this.textBoxErrorEllipseAzimuth.Multiline = true;
             this.textBoxErrorEllipseAzimuth.Name = "textBoxErrorEllipseAzimuth";
-            this.textBoxErrorEllipseAzimuth.Size = new System.Drawing.Size(56, 19);
+            this.textBoxErrorEllipseAzimuth.Size = new System.Drawing.Size(52, 19);
             this.textBoxErrorEllipseAzimuth.TabIndex = 12;
             this.textBoxErrorEllipseAzimuth.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // labelPrecisionScaleTopLeft
             // 
             this.labelPrecisionScaleTopLeft.Font = new System.Drawing.Font("Verdana", 7F, System.Drawing.FontStyle.Regular);
-            this.labelPrecisionScaleTopLeft.Location = new System.Drawing.Point(18, 157);
+            this.labelPrecisionScaleTopLeft.Location = new System.Drawing.Point(9, 157);
             this.labelPrecisionScaleTopLeft.Name = "labelPrecisionScaleTopLeft";
-            this.labelPrecisionScaleTopLeft.Size = new System.Drawing.Size(90, 14);
+            this.labelPrecisionScaleTopLeft.Size = new System.Drawing.Size(100, 14);
             this.labelPrecisionScaleTopLeft.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             // 
             // labelPrecisionScaleTopRight
             // 
             this.labelPrecisionScaleTopRight.Font = new System.Drawing.Font("Verdana", 7F, System.Drawing.FontStyle.Regular);
-            this.labelPrecisionScaleTopRight.Location = new System.Drawing.Point(130, 157);
+            this.labelPrecisionScaleTopRight.Location = new System.Drawing.Point(110, 157);
             this.labelPrecisionScaleTopRight.Name = "labelPrecisionScaleTopRight";
-            this.labelPrecisionScaleTopRight.Size = new System.Drawing.Size(90, 14);
+            this.labelPrecisionScaleTopRight.Size = new System.Drawing.Size(100, 14);
             this.labelPrecisionScaleTopRight.TextAlign = System.Drawing.ContentAlignment.BottomRight;
             // 
             // panelPrecisionErrorEllipse
             // 
-            this.panelPrecisionErrorEllipse.Location = new System.Drawing.Point(19, 172);
+            this.panelPrecisionErrorEllipse.Location = new System.Drawing.Point(9, 172);
             this.panelPrecisionErrorEllipse.Name = "panelPrecisionErrorEllipse";
             this.panelPrecisionErrorEllipse.Size = new System.Drawing.Size(201, 201);
             // 
             // labelPrecisionScaleBottomLeft
             // 
             this.labelPrecisionScaleBottomLeft.Font = new System.Drawing.Font("Verdana", 7F, System.Drawing.FontStyle.Regular);
-            this.labelPrecisionScaleBottomLeft.Location = new System.Drawing.Point(18, 374);
+            this.labelPrecisionScaleBottomLeft.Location = new System.Drawing.Point(9, 374);
             this.labelPrecisionScaleBottomLeft.Name = "labelPrecisionScaleBottomLeft";
-            this.labelPrecisionScaleBottomLeft.Size = new System.Drawing.Size(90, 14);
+            this.labelPrecisionScaleBottomLeft.Size = new System.Drawing.Size(100, 14);
             this.labelPrecisionScaleBottomLeft.TextAlign = System.Drawing.ContentAlignment.TopLeft;
             // 
             // labelPrecisionScaleBottomRight
             // 
             this.labelPrecisionScaleBottomRight.Font = new System.Drawing.Font("Verdana", 7F, System.Drawing.FontStyle.Regular);
-            this.labelPrecisionScaleBottomRight.Location = new System.Drawing.Point(130, 374);
+            this.labelPrecisionScaleBottomRight.Location = new System.Drawing.Point(110, 374);
             this.labelPrecisionScaleBottomRight.Name = "labelPrecisionScaleBottomRight";
-            this.labelPrecisionScaleBottomRight.Size = new System.Drawing.Size(90, 14);
+            this.labelPrecisionScaleBottomRight.Size = new System.Drawing.Size(100, 14);
             this.labelPrecisionScaleBottomRight.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // PrecisionControl
