@@ -290,14 +290,14 @@ namespace PM3
             this.textBoxTerminal.Name = "textBoxTerminal";
             this.textBoxTerminal.ReadOnly = true;
             this.textBoxTerminal.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.textBoxTerminal.Size = new System.Drawing.Size(232, 94);
+            this.textBoxTerminal.Size = new System.Drawing.Size(232, 80);
             this.textBoxTerminal.TabIndex = 1;
             this.textBoxTerminal.WordWrap = false;
             // 
             // comboBoxTerminalCommands
             // 
             this.comboBoxTerminalCommands.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.comboBoxTerminalCommands.Location = new System.Drawing.Point(0, 96);
+            this.comboBoxTerminalCommands.Location = new System.Drawing.Point(0, 82);
             this.comboBoxTerminalCommands.Name = "comboBoxTerminalCommands";
             this.comboBoxTerminalCommands.Size = new System.Drawing.Size(176, 20);
             this.comboBoxTerminalCommands.TabIndex = 2;
@@ -305,7 +305,7 @@ namespace PM3
             // buttonCommandSend
             // 
             this.buttonCommandSend.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
-            this.buttonCommandSend.Location = new System.Drawing.Point(178, 96);
+            this.buttonCommandSend.Location = new System.Drawing.Point(178, 82);
             this.buttonCommandSend.Name = "buttonCommandSend";
             this.buttonCommandSend.Size = new System.Drawing.Size(54, 20);
             this.buttonCommandSend.TabIndex = 3;
@@ -314,7 +314,7 @@ namespace PM3
             // buttonTerminalPause
             // 
             this.buttonTerminalPause.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
-            this.buttonTerminalPause.Location = new System.Drawing.Point(0, 119);
+            this.buttonTerminalPause.Location = new System.Drawing.Point(0, 105);
             this.buttonTerminalPause.Name = "buttonTerminalPause";
             this.buttonTerminalPause.Size = new System.Drawing.Size(54, 20);
             this.buttonTerminalPause.TabIndex = 4;
@@ -323,7 +323,7 @@ namespace PM3
             // checkBoxJShowUpdateEnabled
             // 
             this.checkBoxJShowUpdateEnabled.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-            this.checkBoxJShowUpdateEnabled.Location = new System.Drawing.Point(58, 119);
+            this.checkBoxJShowUpdateEnabled.Location = new System.Drawing.Point(58, 105);
             this.checkBoxJShowUpdateEnabled.Name = "checkBoxJShowUpdateEnabled";
             this.checkBoxJShowUpdateEnabled.Size = new System.Drawing.Size(174, 20);
             this.checkBoxJShowUpdateEnabled.TabIndex = 5;
@@ -336,10 +336,10 @@ namespace PM3
             this.tabControlHotKeyButtons.Controls.Add(this.tabPageButtonsLvl2);
             this.tabControlHotKeyButtons.Controls.Add(this.tabPageButtonsLvl3);
             this.tabControlHotKeyButtons.Controls.Add(this.tabPageButtonsLvl4);
-            this.tabControlHotKeyButtons.Location = new System.Drawing.Point(0, 141);
+            this.tabControlHotKeyButtons.Location = new System.Drawing.Point(0, 127);
             this.tabControlHotKeyButtons.Name = "tabControlHotKeyButtons";
             this.tabControlHotKeyButtons.SelectedIndex = 0;
-            this.tabControlHotKeyButtons.Size = new System.Drawing.Size(232, 62);
+            this.tabControlHotKeyButtons.Size = new System.Drawing.Size(232, 76);
             // 
             // tabPageButtonsLvl1
             // 
@@ -351,7 +351,7 @@ namespace PM3
             this.tabPageButtonsLvl1.Controls.Add(this.button6Lvl1);
             this.tabPageButtonsLvl1.Location = new System.Drawing.Point(4, 20);
             this.tabPageButtonsLvl1.Name = "tabPageButtonsLvl1";
-            this.tabPageButtonsLvl1.Size = new System.Drawing.Size(224, 38);
+            this.tabPageButtonsLvl1.Size = new System.Drawing.Size(224, 52);
             this.tabPageButtonsLvl1.Text = "Level 1";
             // 
             // button1Lvl1
@@ -359,7 +359,7 @@ namespace PM3
             this.button1Lvl1.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
             this.button1Lvl1.Location = new System.Drawing.Point(1, 1);
             this.button1Lvl1.Name = "button1Lvl1";
-            this.button1Lvl1.Size = new System.Drawing.Size(72, 19);
+            this.button1Lvl1.Size = new System.Drawing.Size(72, 23);
             this.button1Lvl1.TabIndex = 11;
             // 
             // button2Lvl1
@@ -367,7 +367,7 @@ namespace PM3
             this.button2Lvl1.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
             this.button2Lvl1.Location = new System.Drawing.Point(75, 1);
             this.button2Lvl1.Name = "button2Lvl1";
-            this.button2Lvl1.Size = new System.Drawing.Size(72, 19);
+            this.button2Lvl1.Size = new System.Drawing.Size(72, 23);
             this.button2Lvl1.TabIndex = 12;
             // 
             // button3Lvl1
@@ -375,31 +375,31 @@ namespace PM3
             this.button3Lvl1.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
             this.button3Lvl1.Location = new System.Drawing.Point(149, 1);
             this.button3Lvl1.Name = "button3Lvl1";
-            this.button3Lvl1.Size = new System.Drawing.Size(72, 19);
+            this.button3Lvl1.Size = new System.Drawing.Size(72, 23);
             this.button3Lvl1.TabIndex = 13;
             // 
             // button4Lvl1
             // 
             this.button4Lvl1.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
-            this.button4Lvl1.Location = new System.Drawing.Point(1, 21);
+            this.button4Lvl1.Location = new System.Drawing.Point(1, 26);
             this.button4Lvl1.Name = "button4Lvl1";
-            this.button4Lvl1.Size = new System.Drawing.Size(72, 19);
+            this.button4Lvl1.Size = new System.Drawing.Size(72, 23);
             this.button4Lvl1.TabIndex = 14;
             // 
             // button5Lvl1
             // 
             this.button5Lvl1.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
-            this.button5Lvl1.Location = new System.Drawing.Point(75, 21);
+            this.button5Lvl1.Location = new System.Drawing.Point(75, 26);
             this.button5Lvl1.Name = "button5Lvl1";
-            this.button5Lvl1.Size = new System.Drawing.Size(72, 19);
+            this.button5Lvl1.Size = new System.Drawing.Size(72, 23);
             this.button5Lvl1.TabIndex = 15;
             // 
             // button6Lvl1
             // 
             this.button6Lvl1.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
-            this.button6Lvl1.Location = new System.Drawing.Point(149, 21);
+            this.button6Lvl1.Location = new System.Drawing.Point(149, 26);
             this.button6Lvl1.Name = "button6Lvl1";
-            this.button6Lvl1.Size = new System.Drawing.Size(72, 19);
+            this.button6Lvl1.Size = new System.Drawing.Size(72, 23);
             this.button6Lvl1.TabIndex = 16;
             // 
             // tabPageButtonsLvl2
@@ -412,7 +412,7 @@ namespace PM3
             this.tabPageButtonsLvl2.Controls.Add(this.button6Lvl2);
             this.tabPageButtonsLvl2.Location = new System.Drawing.Point(4, 20);
             this.tabPageButtonsLvl2.Name = "tabPageButtonsLvl2";
-            this.tabPageButtonsLvl2.Size = new System.Drawing.Size(224, 38);
+            this.tabPageButtonsLvl2.Size = new System.Drawing.Size(224, 52);
             this.tabPageButtonsLvl2.Text = "Level 2";
             // 
             // button1Lvl2
@@ -420,7 +420,7 @@ namespace PM3
             this.button1Lvl2.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
             this.button1Lvl2.Location = new System.Drawing.Point(1, 1);
             this.button1Lvl2.Name = "button1Lvl2";
-            this.button1Lvl2.Size = new System.Drawing.Size(72, 19);
+            this.button1Lvl2.Size = new System.Drawing.Size(72, 23);
             this.button1Lvl2.TabIndex = 11;
             // 
             // button2Lvl2
@@ -428,7 +428,7 @@ namespace PM3
             this.button2Lvl2.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
             this.button2Lvl2.Location = new System.Drawing.Point(75, 1);
             this.button2Lvl2.Name = "button2Lvl2";
-            this.button2Lvl2.Size = new System.Drawing.Size(72, 19);
+            this.button2Lvl2.Size = new System.Drawing.Size(72, 23);
             this.button2Lvl2.TabIndex = 12;
             // 
             // button3Lvl2
@@ -436,31 +436,31 @@ namespace PM3
             this.button3Lvl2.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
             this.button3Lvl2.Location = new System.Drawing.Point(149, 1);
             this.button3Lvl2.Name = "button3Lvl2";
-            this.button3Lvl2.Size = new System.Drawing.Size(72, 19);
+            this.button3Lvl2.Size = new System.Drawing.Size(72, 23);
             this.button3Lvl2.TabIndex = 13;
             // 
             // button4Lvl2
             // 
             this.button4Lvl2.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
-            this.button4Lvl2.Location = new System.Drawing.Point(1, 21);
+            this.button4Lvl2.Location = new System.Drawing.Point(1, 26);
             this.button4Lvl2.Name = "button4Lvl2";
-            this.button4Lvl2.Size = new System.Drawing.Size(72, 19);
+            this.button4Lvl2.Size = new System.Drawing.Size(72, 23);
             this.button4Lvl2.TabIndex = 14;
             // 
             // button5Lvl2
             // 
             this.button5Lvl2.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
-            this.button5Lvl2.Location = new System.Drawing.Point(75, 21);
+            this.button5Lvl2.Location = new System.Drawing.Point(75, 26);
             this.button5Lvl2.Name = "button5Lvl2";
-            this.button5Lvl2.Size = new System.Drawing.Size(72, 19);
+            this.button5Lvl2.Size = new System.Drawing.Size(72, 23);
             this.button5Lvl2.TabIndex = 15;
             // 
             // button6Lvl2
             // 
             this.button6Lvl2.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
-            this.button6Lvl2.Location = new System.Drawing.Point(149, 21);
+            this.button6Lvl2.Location = new System.Drawing.Point(149, 26);
             this.button6Lvl2.Name = "button6Lvl2";
-            this.button6Lvl2.Size = new System.Drawing.Size(72, 19);
+            this.button6Lvl2.Size = new System.Drawing.Size(72, 23);
             this.button6Lvl2.TabIndex = 16;
             // 
             // tabPageButtonsLvl3
@@ -473,7 +473,7 @@ namespace PM3
             this.tabPageButtonsLvl3.Controls.Add(this.button6Lvl3);
             this.tabPageButtonsLvl3.Location = new System.Drawing.Point(4, 20);
             this.tabPageButtonsLvl3.Name = "tabPageButtonsLvl3";
-            this.tabPageButtonsLvl3.Size = new System.Drawing.Size(224, 38);
+            this.tabPageButtonsLvl3.Size = new System.Drawing.Size(224, 52);
             this.tabPageButtonsLvl3.Text = "Level 3";
             // 
             // button1Lvl3
@@ -481,7 +481,7 @@ namespace PM3
             this.button1Lvl3.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
             this.button1Lvl3.Location = new System.Drawing.Point(1, 1);
             this.button1Lvl3.Name = "button1Lvl3";
-            this.button1Lvl3.Size = new System.Drawing.Size(72, 19);
+            this.button1Lvl3.Size = new System.Drawing.Size(72, 23);
             this.button1Lvl3.TabIndex = 11;
             // 
             // button2Lvl3
@@ -489,7 +489,7 @@ namespace PM3
             this.button2Lvl3.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
             this.button2Lvl3.Location = new System.Drawing.Point(75, 1);
             this.button2Lvl3.Name = "button2Lvl3";
-            this.button2Lvl3.Size = new System.Drawing.Size(72, 19);
+            this.button2Lvl3.Size = new System.Drawing.Size(72, 23);
             this.button2Lvl3.TabIndex = 12;
             // 
             // button3Lvl3
@@ -497,31 +497,31 @@ namespace PM3
             this.button3Lvl3.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
             this.button3Lvl3.Location = new System.Drawing.Point(149, 1);
             this.button3Lvl3.Name = "button3Lvl3";
-            this.button3Lvl3.Size = new System.Drawing.Size(72, 19);
+            this.button3Lvl3.Size = new System.Drawing.Size(72, 23);
             this.button3Lvl3.TabIndex = 13;
             // 
             // button4Lvl3
             // 
             this.button4Lvl3.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
-            this.button4Lvl3.Location = new System.Drawing.Point(1, 21);
+            this.button4Lvl3.Location = new System.Drawing.Point(1, 26);
             this.button4Lvl3.Name = "button4Lvl3";
-            this.button4Lvl3.Size = new System.Drawing.Size(72, 19);
+            this.button4Lvl3.Size = new System.Drawing.Size(72, 23);
             this.button4Lvl3.TabIndex = 14;
             // 
             // button5Lvl3
             // 
             this.button5Lvl3.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
-            this.button5Lvl3.Location = new System.Drawing.Point(75, 21);
+            this.button5Lvl3.Location = new System.Drawing.Point(75, 26);
             this.button5Lvl3.Name = "button5Lvl3";
-            this.button5Lvl3.Size = new System.Drawing.Size(72, 19);
+            this.button5Lvl3.Size = new System.Drawing.Size(72, 23);
             this.button5Lvl3.TabIndex = 15;
             // 
             // button6Lvl3
             // 
             this.button6Lvl3.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
-            this.button6Lvl3.Location = new System.Drawing.Point(149, 21);
+            this.button6Lvl3.Location = new System.Drawing.Point(149, 26);
             this.button6Lvl3.Name = "button6Lvl3";
-            this.button6Lvl3.Size = new System.Drawing.Size(72, 19);
+            this.button6Lvl3.Size = new System.Drawing.Size(72, 23);
             this.button6Lvl3.TabIndex = 16;
             // 
             // tabPageButtonsLvl4
@@ -534,7 +534,7 @@ namespace PM3
             this.tabPageButtonsLvl4.Controls.Add(this.button6Lvl4);
             this.tabPageButtonsLvl4.Location = new System.Drawing.Point(4, 20);
             this.tabPageButtonsLvl4.Name = "tabPageButtonsLvl4";
-            this.tabPageButtonsLvl4.Size = new System.Drawing.Size(224, 38);
+            this.tabPageButtonsLvl4.Size = new System.Drawing.Size(224, 52);
             this.tabPageButtonsLvl4.Text = "Level 4";
             // 
             // button1Lvl4
@@ -542,7 +542,7 @@ namespace PM3
             this.button1Lvl4.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
             this.button1Lvl4.Location = new System.Drawing.Point(1, 1);
             this.button1Lvl4.Name = "button1Lvl4";
-            this.button1Lvl4.Size = new System.Drawing.Size(72, 19);
+            this.button1Lvl4.Size = new System.Drawing.Size(72, 23);
             this.button1Lvl4.TabIndex = 11;
             // 
             // button2Lvl4
@@ -550,7 +550,7 @@ namespace PM3
             this.button2Lvl4.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
             this.button2Lvl4.Location = new System.Drawing.Point(75, 1);
             this.button2Lvl4.Name = "button2Lvl4";
-            this.button2Lvl4.Size = new System.Drawing.Size(72, 19);
+            this.button2Lvl4.Size = new System.Drawing.Size(72, 23);
             this.button2Lvl4.TabIndex = 12;
             // 
             // button3Lvl4
@@ -558,31 +558,31 @@ namespace PM3
             this.button3Lvl4.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
             this.button3Lvl4.Location = new System.Drawing.Point(149, 1);
             this.button3Lvl4.Name = "button3Lvl4";
-            this.button3Lvl4.Size = new System.Drawing.Size(72, 19);
+            this.button3Lvl4.Size = new System.Drawing.Size(72, 23);
             this.button3Lvl4.TabIndex = 13;
             // 
             // button4Lvl4
             // 
             this.button4Lvl4.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
-            this.button4Lvl4.Location = new System.Drawing.Point(1, 21);
+            this.button4Lvl4.Location = new System.Drawing.Point(1, 26);
             this.button4Lvl4.Name = "button4Lvl4";
-            this.button4Lvl4.Size = new System.Drawing.Size(72, 19);
+            this.button4Lvl4.Size = new System.Drawing.Size(72, 23);
             this.button4Lvl4.TabIndex = 14;
             // 
             // button5Lvl4
             // 
             this.button5Lvl4.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
-            this.button5Lvl4.Location = new System.Drawing.Point(75, 21);
+            this.button5Lvl4.Location = new System.Drawing.Point(75, 26);
             this.button5Lvl4.Name = "button5Lvl4";
-            this.button5Lvl4.Size = new System.Drawing.Size(72, 19);
+            this.button5Lvl4.Size = new System.Drawing.Size(72, 23);
             this.button5Lvl4.TabIndex = 15;
             // 
             // button6Lvl4
             // 
             this.button6Lvl4.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
-            this.button6Lvl4.Location = new System.Drawing.Point(149, 21);
+            this.button6Lvl4.Location = new System.Drawing.Point(149, 26);
             this.button6Lvl4.Name = "button6Lvl4";
-            this.button6Lvl4.Size = new System.Drawing.Size(72, 19);
+            this.button6Lvl4.Size = new System.Drawing.Size(72, 23);
             this.button6Lvl4.TabIndex = 16;
             // 
             // tabPageHotKeys
