@@ -1,0 +1,452 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using CommonCode;
+using PM3;
+using ReceiverStandIn;
+using Xunit;
+
+/// <summary>
+/// The Base, EDiff Setup, Terminal, Precision, Plot and Log Messages tabs, each built as
+/// MainFormPresenter builds it (the real view, which makes its presenter), hosted in a form and
+/// driven through its controls against the receiver stand-in.
+/// </summary>
+public class PM3Screens3Tests
+{
+	static GPSDatabase db = GPSDatabase.Instance;
+	static PocketMaxRegistryHandler reg = PocketMaxRegistryHandler.Instance;
+
+	static Form Host(Control view)
+	{
+		var form = new Form { ClientSize = new Size(250, 290) };
+		view.Dock = DockStyle.Fill;
+		form.Controls.Add(view);
+		form.Show();
+		return form;
+	}
+
+	/// <summary>Runs the message loop (the screens' timers) until the condition holds.</summary>
+	static bool Pump(Func<bool> condition, int ms = 10000)
+	{
+		var sw = Stopwatch.StartNew();
+		while (!condition())
+		{
+			if (sw.ElapsedMilliseconds > ms)
+				return false;
+			Application.DoEvents();
+			Thread.Sleep(20);
+		}
+		return true;
+	}
+
+	static T Get<T>(Control view, string name) where T : Control
+	{
+		return (T)view.Controls.Find(name, true).Single();
+	}
+
+	static void Click(Control view, string name)
+	{
+		Get<Button>(view, name).PerformClick();
+	}
+
+	/// <summary>The receiver gets no line: a connection that was never opened drops every write.</summary>
+	static SerialConnection Unconnected()
+	{
+		return new SocketFactory().GetSerialConnection();
+	}
+
+	static Color Centre(PictureBox box)
+	{
+		Bitmap b = (Bitmap)box.Image;
+		return b.GetPixel(b.Width / 2, b.Height / 2);
+	}
+
+	static int Pixels(Control panel, Func<Color, bool> match)
+	{
+		using (var bmp = new Bitmap(panel.Width, panel.Height))
+		{
+			panel.DrawToBitmap(bmp, new Rectangle(0, 0, panel.Width, panel.Height));
+			int n = 0;
+			for (int x = 0; x < bmp.Width; x++)
+				for (int y = 0; y < bmp.Height; y++)
+					if (match(bmp.GetPixel(x, y)))
+						n++;
+			return n;
+		}
+	}
+
+	/// <summary>Keeps the display formats the screens write to the registry, and puts them back.</summary>
+	sealed class Formats : IDisposable
+	{
+		readonly int dms = reg.DMSTypeIndex, height = reg.HeightTypeIndex, precision = reg.PrecisionTypeIndex;
+		public Formats(int dmsIndex, int heightIndex)
+		{
+			reg.DMSTypeIndex = dmsIndex;
+			reg.HeightTypeIndex = heightIndex;
+		}
+		public void Dispose()
+		{
+			reg.DMSTypeIndex = dms;
+			reg.HeightTypeIndex = height;
+			reg.PrecisionTypeIndex = precision;
+		}
+	}
+
+	static string Ddd(double v)
+	{
+		return v.ToString("###.########");
+	}
+
+	// ---------------- Base ----------------
+
+	[Fact]
+	public void BaseShowsTheConvergedReferenceSetsANewOneAndReAverages()
+	{
+		var rx = new Receiver("base");
+		var c = PM3CoreTests.ConnectTcp(rx);
+		db.sBaseReferenceStatus = "";
+		db.BaseReferenceTimeToConverge = 300;
+		using (new Formats(2, 0))
+		{
+			var view = new BaseControlView(c) { Name = "Base" };
+			var form = Host(view);
+			try
+			{
+				Label status = Get<Label>(view, "labelBaseStatus"), coords = Get<Label>(view, "labelBaseConvergedCoords");
+				Assert.True(Pump(() => status.Text == "Converged"), "status: " + status.Text);
+				Assert.Contains(Ddd(rx.State.BaseReference[0]), coords.Text);
+				Assert.Contains(Ddd(rx.State.BaseReference[1]), coords.Text);
+
+				Get<TextBox>(view, "textBoxLatitude").Text = "51.25";
+				Get<TextBox>(view, "textBoxLongitude").Text = "-1.5";
+				Get<TextBox>(view, "textBoxHeight").Text = "80.5";
+				Click(view, "buttonSetNewReference");
+				Assert.True(rx.WaitForCommand("$JRTK,1,51.25,-1.5,80.5", 3000));
+				Assert.Equal(new[] { 51.25, -1.5, 80.5 }, rx.State.BaseReference);
+				Assert.True(Pump(() => status.Text.StartsWith("Time to converge: ")), "status: " + status.Text);
+				Assert.Equal("", coords.Text);
+
+				Click(view, "buttonReAverage");
+				Assert.True(rx.WaitForCommand("$JRTK,1,R", 3000));
+				Assert.True((DateTime.UtcNow - rx.State.AveragingStart).TotalSeconds < 5);
+				// The receiver's minute of averaging, cut short.
+				rx.State.ConvergeAt = DateTime.UtcNow;
+				Assert.True(Pump(() => status.Text == "Converged"), "status: " + status.Text);
+				Assert.Contains("51.25", coords.Text);
+				Assert.Contains("-1.5", coords.Text);
+			}
+			finally { form.Dispose(); c.Stream.Close(); rx.Stop(); }
+		}
+	}
+
+	[Fact]
+	public void BaseSendsTheTypedReferenceInDegreesAndMetresWhateverTheCulture()
+	{
+		var rx = new Receiver("base");
+		var c = PM3CoreTests.ConnectTcp(rx);
+		CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+		using (new Formats(0, 1))
+		{
+			var view = new BaseControlView(c) { Name = "Base" };
+			var form = Host(view);
+			try
+			{
+				Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+				// Degrees, minutes and seconds; a longitude of exactly zero; a height in feet.
+				Get<TextBox>(view, "textBoxLatitude").Text = "-45 30 0";
+				Get<TextBox>(view, "textBoxLongitude").Text = "0 0 0";
+				Get<TextBox>(view, "textBoxHeight").Text = "100";
+				Click(view, "buttonSetNewReference");
+				Assert.True(rx.WaitForCommand("$JRTK,1,-45.5,0,30.48", 3000), string.Join(" ", rx.CommandsReceived.Where(l => l.StartsWith("$JRTK,1,"))));
+
+				// A box that does not parse sends nothing.
+				int sent = rx.CommandsReceived.Count(l => l.StartsWith("$JRTK,1,-"));
+				Get<TextBox>(view, "textBoxLongitude").Text = "east";
+				Click(view, "buttonSetNewReference");
+				Thread.Sleep(500);
+				Assert.Equal(sent, rx.CommandsReceived.Count(l => l.StartsWith("$JRTK,1,-")));
+			}
+			finally { Thread.CurrentThread.CurrentCulture = culture; form.Dispose(); c.Stream.Close(); rx.Stop(); }
+		}
+	}
+
+	// ---------------- EDiff Setup ----------------
+
+	[Fact]
+	public void EDiffCalibrationCommandsReachTheReceiverAndTheLightFollows()
+	{
+		var rx = new Receiver("ediff");
+		var c = PM3CoreTests.ConnectTcp(rx);
+		db.edifOK = false;
+		db.edifStatus = "";
+		var view = new EDiffSetupControlView(c) { Name = "EDiff - Setup" };
+		var form = Host(view);
+		try
+		{
+			Label status = Get<Label>(view, "labelStatusInformation");
+			PictureBox led = Get<PictureBox>(view, "pictureBoxeDifLED");
+			Func<bool> green = () => Centre(led).G > 128 && Centre(led).R < 128;
+			Func<bool> red = () => Centre(led).R > 128 && Centre(led).G < 128;
+			Assert.True(Pump(() => status.Text == "Reference Position Missing"), "status: " + status.Text);
+			Assert.True(red());
+
+			Click(view, "buttonMRUCPInitialize");
+			Assert.True(rx.WaitForCommand("$JRAD,1,P", 3000));
+			Assert.NotNull(rx.State.EdifReference);
+			Assert.Equal("Initializing with current position...", status.Text);
+			Assert.True(red());
+			Assert.True(Pump(() => status.Text == "Reference set."), "status: " + status.Text);
+			Assert.True(green());
+
+			Click(view, "buttonMRUCPRecalibrate");
+			Assert.True(rx.WaitForCommand("$JRAD,2", 3000));
+			Assert.True(red());
+			Assert.True(Pump(() => green()));
+
+			Get<TextBox>(view, "textBoxLat").Text = "51.25";
+			Get<TextBox>(view, "textBoxLon").Text = "-1.5";
+			Get<TextBox>(view, "textBoxHgt").Text = "80.5";
+			Click(view, "buttonMRKCPInitialize");
+			Assert.True(rx.WaitForCommand("$JRAD,1,51.25,-1.5,80.5", 3000));
+			Assert.Equal(new[] { 51.25, -1.5, 80.5 }, rx.State.EdifReference);
+
+			Click(view, "buttonSRInitialize");
+			Assert.True(rx.WaitForCommand("$JRAD,3", 3000));
+			Assert.Equal("Initializing...", status.Text);
+		}
+		finally { form.Dispose(); c.Stream.Close(); rx.Stop(); }
+	}
+
+	[Fact]
+	public void EDiffFillsTheKnownCoordinatesInDegreesAndMetres()
+	{
+		db.Latitude = 45.5;
+		db.Height = 100f;
+		using (new Formats(0, 1))
+		{
+			var view = new EDiffSetupControlView(Unconnected()) { Name = "EDiff - Setup" };
+			try
+			{
+				Assert.Equal("45.50000000", Get<TextBox>(view, "textBoxLat").Text);
+				Assert.Equal("100.000", Get<TextBox>(view, "textBoxHgt").Text);
+				// The shown formats are left as they were.
+				Assert.Equal(0, reg.DMSTypeIndex);
+				Assert.Equal(1, reg.HeightTypeIndex);
+			}
+			finally { view.Dispose(); }
+		}
+	}
+
+	// ---------------- Terminal ----------------
+
+	[Fact]
+	public void TerminalSendsCommandsShowsRepliesKeepsHistoryPausesAndSendsHotKeys()
+	{
+		var rx = new Receiver("plain");
+		var c = PM3CoreTests.ConnectTcp(rx);
+		HotKeyRegistryHandler keys = HotKeyRegistryHandler.Instance;
+		string oldName = keys.HotKeyName4Lvl3, oldValue = keys.HotKeyValue4Lvl3;
+		db.PauseTerminal = false;
+		var view = new TerminalControlView(c) { Name = "Terminal" };
+		var form = Host(view);
+		try
+		{
+			TextBox text = Get<TextBox>(view, "textBoxTerminal");
+			ComboBox command = Get<ComboBox>(view, "comboBoxTerminalCommands");
+			// The screen starts from an empty buffer on its first refresh.
+			Assert.True(Pump(() => text.Text.Length > 0));
+			command.Text = "$JI";
+			Click(view, "buttonCommandSend");
+			Assert.True(rx.WaitForCommand("$JI", 3000));
+			Assert.True(Pump(() => text.Text.Contains("$>JI," + rx.State.SerialNumber)), text.Text);
+
+			// History: each command once, as typed, and recalled by choosing it.
+			command.Text = "$jt";
+			Click(view, "buttonCommandSend");
+			command.Text = "$jt";
+			Click(view, "buttonCommandSend");
+			Assert.Equal(new object[] { "$JI", "$jt" }, command.Items.Cast<object>().ToArray());
+			Assert.Equal("", command.Text);
+			command.SelectedIndex = 0;
+			Assert.Equal("$JI", command.Text);
+
+			// Pause freezes the text while the receiver keeps talking; resume catches up.
+			Click(view, "buttonTerminalPause");
+			Assert.Equal("resume", Get<Button>(view, "buttonTerminalPause").Text);
+			string frozen = text.Text, data = db.TerminalData;
+			Assert.True(Pump(() => db.TerminalData != data, 5000));
+			Pump(() => false, 500);
+			Assert.Equal(frozen, text.Text);
+			Click(view, "buttonTerminalPause");
+			Assert.Equal("pause", Get<Button>(view, "buttonTerminalPause").Text);
+			Assert.True(Pump(() => text.Text != frozen));
+
+			// A hot key of level 3 renamed and given a command: its button says so and sends it.
+			Get<TextBox>(view, "textBoxName4Lvl3").Text = "Time";
+			Get<TextBox>(view, "textBoxValue4Lvl3").Text = "$JT";
+			Button key = Get<Button>(view, "button4Lvl3");
+			Assert.Equal("Time", key.Text);
+			Get<TabControl>(view, "tabControlHotKeyButtons").SelectedIndex = 2;
+			Application.DoEvents();
+			int before = rx.CommandsReceived.Count(l => l == "$JT");
+			key.PerformClick();
+			Assert.True(PM3CoreTests.WaitUntil(() => rx.CommandsReceived.Count(l => l == "$JT") == before + 1, 3000));
+
+			// Kept for the next start.
+			form.Dispose();
+			view = new TerminalControlView(c) { Name = "Terminal" };
+			form = Host(view);
+			Assert.Equal("Time", Get<Button>(view, "button4Lvl3").Text);
+			Assert.Equal("$JT", Get<TextBox>(view, "textBoxValue4Lvl3").Text);
+		}
+		finally
+		{
+			form.Dispose();
+			keys.HotKeyName4Lvl3 = oldName;
+			keys.HotKeyValue4Lvl3 = oldValue;
+			c.Stream.Close();
+			rx.Stop();
+		}
+	}
+
+	// ---------------- Precision ----------------
+
+	[Fact]
+	public void PrecisionShowsDopsPrecisionAndTheErrorEllipseFromTheLiveData()
+	{
+		var rx = new Receiver("sbas");
+		var c = PM3CoreTests.ConnectTcp(rx);
+		c.Configurator.SetupRequiredMessages(false);
+		using (new Formats(2, 0))
+		{
+			reg.PrecisionTypeIndex = 0;
+			Assert.True(PM3CoreTests.WaitUntil(() => db.HDOP > 0 && db.fErrorEllipseSigmaA > 0));
+			var view = new PrecisionControlView { Name = "Precision" };
+			var form = Host(view);
+			try
+			{
+				Assert.True(Pump(() => Get<TextBox>(view, "textBoxPrecisionHDOP").Text != "0.00"));
+				Assert.Equal(db.HDOP.ToString("0.00"), Get<TextBox>(view, "textBoxPrecisionHDOP").Text);
+				Assert.Equal(db.VDOP.ToString("0.00"), Get<TextBox>(view, "textBoxPrecisionVDOP").Text);
+				Assert.Equal(db.PDOP.ToString("0.00"), Get<TextBox>(view, "textBoxPrecisionPDOP").Text);
+				Assert.NotEqual("0", Get<TextBox>(view, "textBoxNorthingPrecision").Text);
+				Assert.NotEqual("0.00", Get<TextBox>(view, "textBoxErrorEllipseA").Text);
+
+				// The ellipse is drawn in yellow on the grid, its size given at the corners.
+				Panel ellipse = Get<Panel>(view, "panelPrecisionErrorEllipse");
+				Assert.True(Pixels(ellipse, p => p.R > 200 && p.G > 200 && p.B < 80) > 100);
+				Assert.Matches(@"^\([0-9.]+,[0-9.]+\)$", Get<Label>(view, "labelPrecisionScaleTopRight").Text);
+			}
+			finally { form.Dispose(); c.Stream.Close(); rx.Stop(); }
+		}
+	}
+
+	[Fact]
+	public void PrecisionProbabilityAndUnitChoicesScaleAsTheDatabaseDoes()
+	{
+		db.sigmaLatitude = 1f;
+		using (new Formats(2, 0))
+		{
+			reg.PrecisionTypeIndex = 0;
+			var view = new PrecisionControlView { Name = "Precision" };
+			var form = Host(view);
+			try
+			{
+				ComboBox probability = Get<ComboBox>(view, "comboBoxPrecisionProbability");
+				TextBox northing = Get<TextBox>(view, "textBoxNorthingPrecision");
+				Assert.Equal("1", northing.Text);
+				probability.SelectedIndex = 1;
+				Assert.Equal("95%", probability.Text);
+				Assert.True(Pump(() => northing.Text == "2", 3000), northing.Text);
+				probability.SelectedIndex = 2;
+				Assert.Equal("CEP", probability.Text);
+				Assert.True(Pump(() => northing.Text == "0.8", 3000), northing.Text);
+				// One unit box sets both, in feet.
+				Get<ComboBox>(view, "comboBoxPrecisionUnitsLongitude").SelectedIndex = 1;
+				Assert.Equal(1, Get<ComboBox>(view, "comboBoxPrecisionUnitsLatitude").SelectedIndex);
+				Assert.True(Pump(() => northing.Text == "2.625", 3000), northing.Text);
+			}
+			finally { form.Dispose(); }
+		}
+	}
+
+	// ---------------- Plot ----------------
+
+	[Fact]
+	public void PlotDrawsThePositionErrorAgainstTheReferenceAndChangesScale()
+	{
+		var rx = new Receiver("sbas");
+		var c = PM3CoreTests.ConnectTcp(rx);
+		c.Configurator.SetupRequiredMessages(false);
+		using (new Formats(2, 0))
+		{
+			Assert.True(PM3CoreTests.WaitUntil(() => Math.Abs(db.Latitude - 45.4215) < 0.01));
+			var view = new PlotControlView { Name = "Plot" };
+			var form = Host(view);
+			try
+			{
+				Click(view, "buttonSnapshot");
+				Assert.True(db.ReferenceSet);
+				Assert.Equal(db.sReferenceLatitude, Get<TextBox>(view, "textBoxPlotReferenceLatitude").Text);
+				Assert.True(Pump(() => db.lRefErrorLat.Count >= 3 && Get<TextBox>(view, "textBoxPlotNorthingError").Text != "0.000", 15000));
+				Assert.True(Pump(() => Get<Label>(view, "labelPlotUpperScale").Text == "2.00"));
+
+				Label upper = Get<Label>(view, "labelPlotUpperScale"), x5 = Get<Label>(view, "labelPlotScaleX5");
+				Click(view, "buttonZoomIn");
+				Assert.True(Pump(() => upper.Text == "1.00"));
+				Click(view, "buttonXRight");
+				Assert.True(Pump(() => x5.Text == "250"));
+				Click(view, "buttonXLeft");
+				Click(view, "buttonXLeft");
+				Assert.True(Pump(() => x5.Text == "1000"));
+				// Out far enough that the stand-in's walk round its circle stays on the plot, and
+				// in to the shortest span, so the few seconds logged spread across it.
+				for (int i = 0; i < 8; i++)
+					Click(view, "buttonZoomOut");
+				for (int i = 0; i < 7; i++)
+					Click(view, "buttonXRight");
+				Assert.True(Pump(() => upper.Text == "256.00" && x5.Text == "50"));
+				Panel plot = Get<Panel>(view, "panelPositionErrorPlot");
+				Assert.True(Pixels(plot, p => p.B > 200 && p.R < 60 && p.G < 60) > 3, "no northing trace");
+				Assert.True(Pixels(plot, p => p.R > 200 && p.G > 100 && p.G < 160 && p.B < 60) > 3, "no easting trace");
+			}
+			finally { form.Dispose(); db.ReferenceSet = false; c.Stream.Close(); rx.Stop(); }
+		}
+	}
+
+	[Fact]
+	public void PlotTakesATypedReferenceInTheShownFormatAndKeepsItForPlaceholders()
+	{
+		using (new Formats(0, 0))
+		{
+			db.ReferenceSet = false;
+			var view = new PlotControlView { Name = "Plot" };
+			var form = Host(view);
+			try
+			{
+				TextBox lat = Get<TextBox>(view, "textBoxPlotReferenceLatitude"), lon = Get<TextBox>(view, "textBoxPlotReferenceLongitude"),
+					hgt = Get<TextBox>(view, "textBoxPlotReferenceAltitude");
+				Assert.Equal("Not set", lat.Text);
+				lat.Text = "45 30 36";
+				lon.Text = "-75 45 0";
+				hgt.Text = "85.5";
+				Click(view, "buttonUseThisPoint");
+				Assert.True(db.ReferenceSet);
+				Assert.Equal(45.51, db.dReferenceLatitude, 6);
+				Assert.Equal(-75.75, db.dReferenceLongitude, 6);
+				Assert.Equal(85.5f, db.fReferenceHeight);
+
+				lat.Text = lon.Text = hgt.Text = "Not set";
+				Click(view, "buttonUseThisPoint");
+				Assert.True(db.ReferenceSet);
+				Assert.Equal(45.51, db.dReferenceLatitude, 6);
+				Assert.Equal(85.5f, db.fReferenceHeight);
+			}
+			finally { form.Dispose(); db.ReferenceSet = false; }
+		}
+	}
+}
