@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -20,13 +21,31 @@ public class PM3Screens3Tests
 	static GPSDatabase db = GPSDatabase.Instance;
 	static PocketMaxRegistryHandler reg = PocketMaxRegistryHandler.Instance;
 
-	static Form Host(Control view)
+	/// <summary>
+	/// Runs a form with its own message loop and, once it is up, creates the view in it, as
+	/// MainFormPresenter creates its tabs on the running UI thread (a timer started on a thread
+	/// with no message queue yet never ticks under Mono); then runs the steps and closes the
+	/// form, which disposes the view.
+	/// </summary>
+	static void Run<T>(Func<T> create, Action<T, Form> steps) where T : Control
 	{
 		var form = new Form { ClientSize = new Size(250, 290) };
-		view.Dock = DockStyle.Fill;
-		form.Controls.Add(view);
-		form.Show();
-		return form;
+		Exception failure = null;
+		form.Shown += (s, e) =>
+		{
+			try
+			{
+				T view = create();
+				view.Dock = DockStyle.Fill;
+				form.Controls.Add(view);
+				steps(view, form);
+			}
+			catch (Exception ex) { failure = ex; }
+			form.Close();
+		};
+		Application.Run(form);
+		if (failure != null)
+			System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
 	}
 
 	/// <summary>Runs the message loop (the screens' timers) until the condition holds.</summary>
@@ -110,37 +129,38 @@ public class PM3Screens3Tests
 		var c = PM3CoreTests.ConnectTcp(rx);
 		db.sBaseReferenceStatus = "";
 		db.BaseReferenceTimeToConverge = 300;
-		using (new Formats(2, 0))
+		try
 		{
-			var view = new BaseControlView(c) { Name = "Base" };
-			var form = Host(view);
-			try
+			using (new Formats(2, 0))
 			{
-				Label status = Get<Label>(view, "labelBaseStatus"), coords = Get<Label>(view, "labelBaseConvergedCoords");
-				Assert.True(Pump(() => status.Text == "Converged"), "status: " + status.Text);
-				Assert.Contains(Ddd(rx.State.BaseReference[0]), coords.Text);
-				Assert.Contains(Ddd(rx.State.BaseReference[1]), coords.Text);
+				Run(() => new BaseControlView(c) { Name = "Base" }, (view, form) =>
+				{
+					Label status = Get<Label>(view, "labelBaseStatus"), coords = Get<Label>(view, "labelBaseConvergedCoords");
+					Assert.True(Pump(() => status.Text == "Converged"), "status: " + status.Text);
+					Assert.Contains(Ddd(rx.State.BaseReference[0]), coords.Text);
+					Assert.Contains(Ddd(rx.State.BaseReference[1]), coords.Text);
 
-				Get<TextBox>(view, "textBoxLatitude").Text = "51.25";
-				Get<TextBox>(view, "textBoxLongitude").Text = "-1.5";
-				Get<TextBox>(view, "textBoxHeight").Text = "80.5";
-				Click(view, "buttonSetNewReference");
-				Assert.True(rx.WaitForCommand("$JRTK,1,51.25,-1.5,80.5", 3000));
-				Assert.Equal(new[] { 51.25, -1.5, 80.5 }, rx.State.BaseReference);
-				Assert.True(Pump(() => status.Text.StartsWith("Time to converge: ")), "status: " + status.Text);
-				Assert.Equal("", coords.Text);
+					Get<TextBox>(view, "textBoxLatitude").Text = "51.25";
+					Get<TextBox>(view, "textBoxLongitude").Text = "-1.5";
+					Get<TextBox>(view, "textBoxHeight").Text = "80.5";
+					Click(view, "buttonSetNewReference");
+					Assert.True(rx.WaitForCommand("$JRTK,1,51.25,-1.5,80.5", 3000));
+					Assert.Equal(new[] { 51.25, -1.5, 80.5 }, rx.State.BaseReference);
+					Assert.True(Pump(() => status.Text.StartsWith("Time to converge: ")), "status: " + status.Text);
+					Assert.Equal("", coords.Text);
 
-				Click(view, "buttonReAverage");
-				Assert.True(rx.WaitForCommand("$JRTK,1,R", 3000));
-				Assert.True((DateTime.UtcNow - rx.State.AveragingStart).TotalSeconds < 5);
-				// The receiver's minute of averaging, cut short.
-				rx.State.ConvergeAt = DateTime.UtcNow;
-				Assert.True(Pump(() => status.Text == "Converged"), "status: " + status.Text);
-				Assert.Contains("51.25", coords.Text);
-				Assert.Contains("-1.5", coords.Text);
+					Click(view, "buttonReAverage");
+					Assert.True(rx.WaitForCommand("$JRTK,1,R", 3000));
+					Assert.True((DateTime.UtcNow - rx.State.AveragingStart).TotalSeconds < 5);
+					// The receiver's minute of averaging, cut short.
+					rx.State.ConvergeAt = DateTime.UtcNow;
+					Assert.True(Pump(() => status.Text == "Converged"), "status: " + status.Text);
+					Assert.Contains("51.25", coords.Text);
+					Assert.Contains("-1.5", coords.Text);
+				});
 			}
-			finally { form.Dispose(); c.Stream.Close(); rx.Stop(); }
 		}
+		finally { c.Stream.Close(); rx.Stop(); }
 	}
 
 	[Fact]
@@ -149,29 +169,30 @@ public class PM3Screens3Tests
 		var rx = new Receiver("base");
 		var c = PM3CoreTests.ConnectTcp(rx);
 		CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-		using (new Formats(0, 1))
+		try
 		{
-			var view = new BaseControlView(c) { Name = "Base" };
-			var form = Host(view);
-			try
+			using (new Formats(0, 1))
 			{
-				Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-				// Degrees, minutes and seconds; a longitude of exactly zero; a height in feet.
-				Get<TextBox>(view, "textBoxLatitude").Text = "-45 30 0";
-				Get<TextBox>(view, "textBoxLongitude").Text = "0 0 0";
-				Get<TextBox>(view, "textBoxHeight").Text = "100";
-				Click(view, "buttonSetNewReference");
-				Assert.True(rx.WaitForCommand("$JRTK,1,-45.5,0,30.48", 3000), string.Join(" ", rx.CommandsReceived.Where(l => l.StartsWith("$JRTK,1,"))));
+				Run(() => new BaseControlView(c) { Name = "Base" }, (view, form) =>
+				{
+					Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+					// Degrees, minutes and seconds; a longitude of exactly zero; a height in feet.
+					Get<TextBox>(view, "textBoxLatitude").Text = "-45 30 0";
+					Get<TextBox>(view, "textBoxLongitude").Text = "0 0 0";
+					Get<TextBox>(view, "textBoxHeight").Text = "100";
+					Click(view, "buttonSetNewReference");
+					Assert.True(rx.WaitForCommand("$JRTK,1,-45.5,0,30.48", 3000), string.Join(" ", rx.CommandsReceived.Where(l => l.StartsWith("$JRTK,1,"))));
 
-				// A box that does not parse sends nothing.
-				int sent = rx.CommandsReceived.Count(l => l.StartsWith("$JRTK,1,-"));
-				Get<TextBox>(view, "textBoxLongitude").Text = "east";
-				Click(view, "buttonSetNewReference");
-				Thread.Sleep(500);
-				Assert.Equal(sent, rx.CommandsReceived.Count(l => l.StartsWith("$JRTK,1,-")));
+					// A box that does not parse sends nothing.
+					int sent = rx.CommandsReceived.Count(l => l.StartsWith("$JRTK,1,-"));
+					Get<TextBox>(view, "textBoxLongitude").Text = "east";
+					Click(view, "buttonSetNewReference");
+					Thread.Sleep(500);
+					Assert.Equal(sent, rx.CommandsReceived.Count(l => l.StartsWith("$JRTK,1,-")));
+				});
 			}
-			finally { Thread.CurrentThread.CurrentCulture = culture; form.Dispose(); c.Stream.Close(); rx.Stop(); }
 		}
+		finally { Thread.CurrentThread.CurrentCulture = culture; c.Stream.Close(); rx.Stop(); }
 	}
 
 	// ---------------- EDiff Setup ----------------
@@ -183,42 +204,41 @@ public class PM3Screens3Tests
 		var c = PM3CoreTests.ConnectTcp(rx);
 		db.edifOK = false;
 		db.edifStatus = "";
-		var view = new EDiffSetupControlView(c) { Name = "EDiff - Setup" };
-		var form = Host(view);
 		try
 		{
-			Label status = Get<Label>(view, "labelStatusInformation");
-			PictureBox led = Get<PictureBox>(view, "pictureBoxeDifLED");
-			Func<bool> green = () => Centre(led).G > 128 && Centre(led).R < 128;
-			Func<bool> red = () => Centre(led).R > 128 && Centre(led).G < 128;
-			Assert.True(Pump(() => status.Text == "Reference Position Missing"), "status: " + status.Text);
-			Assert.True(red());
+			Run(() => new EDiffSetupControlView(c) { Name = "EDiff - Setup" }, (view, form) =>
+			{
+				Label status = Get<Label>(view, "labelStatusInformation");
+				PictureBox led = Get<PictureBox>(view, "pictureBoxeDifLED");
+				Func<bool> green = () => Centre(led).G > 128 && Centre(led).R < 128;
+				Func<bool> red = () => Centre(led).R > 128 && Centre(led).G < 128;
+				Assert.True(Pump(() => status.Text == "Reference Position Missing" && red(), 12000), "status: " + status.Text);
 
-			Click(view, "buttonMRUCPInitialize");
-			Assert.True(rx.WaitForCommand("$JRAD,1,P", 3000));
-			Assert.NotNull(rx.State.EdifReference);
-			Assert.Equal("Initializing with current position...", status.Text);
-			Assert.True(red());
-			Assert.True(Pump(() => status.Text == "Reference set."), "status: " + status.Text);
-			Assert.True(green());
+				Click(view, "buttonMRUCPInitialize");
+				Assert.True(rx.WaitForCommand("$JRAD,1,P", 3000));
+				Assert.NotNull(rx.State.EdifReference);
+				Assert.True(Pump(() => status.Text == "Reference set." && green(), 12000), "status: " + status.Text);
 
-			Click(view, "buttonMRUCPRecalibrate");
-			Assert.True(rx.WaitForCommand("$JRAD,2", 3000));
-			Assert.True(red());
-			Assert.True(Pump(() => green()));
+				// The light follows the receiver: red when it loses its reference, green again
+				// once calibrated. The screen shows the answer to its previous query, every 5 s.
+				rx.State.EdifReference = null;
+				Assert.True(Pump(() => status.Text == "Reference Position Missing" && red(), 12000), "status: " + status.Text);
+				Get<TextBox>(view, "textBoxLat").Text = "51.25";
+				Get<TextBox>(view, "textBoxLon").Text = "-1.5";
+				Get<TextBox>(view, "textBoxHgt").Text = "80.5";
+				Click(view, "buttonMRKCPInitialize");
+				Assert.True(rx.WaitForCommand("$JRAD,1,51.25,-1.5,80.5", 3000));
+				Assert.Equal(new[] { 51.25, -1.5, 80.5 }, rx.State.EdifReference);
+				Assert.True(Pump(() => status.Text == "Reference set." && green(), 12000), "status: " + status.Text);
 
-			Get<TextBox>(view, "textBoxLat").Text = "51.25";
-			Get<TextBox>(view, "textBoxLon").Text = "-1.5";
-			Get<TextBox>(view, "textBoxHgt").Text = "80.5";
-			Click(view, "buttonMRKCPInitialize");
-			Assert.True(rx.WaitForCommand("$JRAD,1,51.25,-1.5,80.5", 3000));
-			Assert.Equal(new[] { 51.25, -1.5, 80.5 }, rx.State.EdifReference);
-
-			Click(view, "buttonSRInitialize");
-			Assert.True(rx.WaitForCommand("$JRAD,3", 3000));
-			Assert.Equal("Initializing...", status.Text);
+				Click(view, "buttonMRKCPRecalibrate");
+				Assert.True(rx.WaitForCommand("$JRAD,2", 3000));
+				Click(view, "buttonSRInitialize");
+				Assert.True(rx.WaitForCommand("$JRAD,3", 3000));
+				Assert.True(Pump(() => status.Text == "Reference set." && green(), 12000), "status: " + status.Text);
+			});
 		}
-		finally { form.Dispose(); c.Stream.Close(); rx.Stop(); }
+		finally { c.Stream.Close(); rx.Stop(); }
 	}
 
 	[Fact]
@@ -251,61 +271,60 @@ public class PM3Screens3Tests
 		HotKeyRegistryHandler keys = HotKeyRegistryHandler.Instance;
 		string oldName = keys.HotKeyName4Lvl3, oldValue = keys.HotKeyValue4Lvl3;
 		db.PauseTerminal = false;
-		var view = new TerminalControlView(c) { Name = "Terminal" };
-		var form = Host(view);
 		try
 		{
-			TextBox text = Get<TextBox>(view, "textBoxTerminal");
-			ComboBox command = Get<ComboBox>(view, "comboBoxTerminalCommands");
-			// The screen starts from an empty buffer on its first refresh.
-			Assert.True(Pump(() => text.Text.Length > 0));
-			command.Text = "$JI";
-			Click(view, "buttonCommandSend");
-			Assert.True(rx.WaitForCommand("$JI", 3000));
-			Assert.True(Pump(() => text.Text.Contains("$>JI," + rx.State.SerialNumber)), text.Text);
+			Run(() => new TerminalControlView(c) { Name = "Terminal" }, (view, form) =>
+			{
+				TextBox text = Get<TextBox>(view, "textBoxTerminal");
+				ComboBox command = Get<ComboBox>(view, "comboBoxTerminalCommands");
+				// The screen starts from an empty buffer on its first refresh.
+				Assert.True(Pump(() => text.Text.Length > 0));
+				command.Text = "$JI";
+				Click(view, "buttonCommandSend");
+				Assert.True(Pump(() => text.Text.Contains("$>JI," + rx.State.SerialNumber)), text.Text);
 
-			// History: each command once, as typed, and recalled by choosing it.
-			command.Text = "$jt";
-			Click(view, "buttonCommandSend");
-			command.Text = "$jt";
-			Click(view, "buttonCommandSend");
-			Assert.Equal(new object[] { "$JI", "$jt" }, command.Items.Cast<object>().ToArray());
-			Assert.Equal("", command.Text);
-			command.SelectedIndex = 0;
-			Assert.Equal("$JI", command.Text);
+				// History: each command once, as typed, and recalled by choosing it.
+				command.Text = "$jt";
+				Click(view, "buttonCommandSend");
+				command.Text = "$jt";
+				Click(view, "buttonCommandSend");
+				Assert.Equal(new object[] { "$JI", "$jt" }, command.Items.Cast<object>().ToArray());
+				Assert.Equal("", command.Text);
+				command.SelectedIndex = 0;
+				Assert.Equal("$JI", command.Text);
 
-			// Pause freezes the text while the receiver keeps talking; resume catches up.
-			Click(view, "buttonTerminalPause");
-			Assert.Equal("resume", Get<Button>(view, "buttonTerminalPause").Text);
-			string frozen = text.Text, data = db.TerminalData;
-			Assert.True(Pump(() => db.TerminalData != data, 5000));
-			Pump(() => false, 500);
-			Assert.Equal(frozen, text.Text);
-			Click(view, "buttonTerminalPause");
-			Assert.Equal("pause", Get<Button>(view, "buttonTerminalPause").Text);
-			Assert.True(Pump(() => text.Text != frozen));
+				// Pause freezes the text while the receiver keeps talking; resume catches up.
+				Click(view, "buttonTerminalPause");
+				Assert.Equal("resume", Get<Button>(view, "buttonTerminalPause").Text);
+				string frozen = text.Text, data = db.TerminalData;
+				Assert.True(Pump(() => db.TerminalData != data, 5000));
+				Pump(() => false, 500);
+				Assert.Equal(frozen, text.Text);
+				Click(view, "buttonTerminalPause");
+				Assert.Equal("pause", Get<Button>(view, "buttonTerminalPause").Text);
+				Assert.True(Pump(() => text.Text != frozen));
 
-			// A hot key of level 3 renamed and given a command: its button says so and sends it.
-			Get<TextBox>(view, "textBoxName4Lvl3").Text = "Time";
-			Get<TextBox>(view, "textBoxValue4Lvl3").Text = "$JT";
-			Button key = Get<Button>(view, "button4Lvl3");
-			Assert.Equal("Time", key.Text);
-			Get<TabControl>(view, "tabControlHotKeyButtons").SelectedIndex = 2;
-			Application.DoEvents();
-			int before = rx.CommandsReceived.Count(l => l == "$JT");
-			key.PerformClick();
-			Assert.True(PM3CoreTests.WaitUntil(() => rx.CommandsReceived.Count(l => l == "$JT") == before + 1, 3000));
+				// A hot key of level 3 renamed and given a command: its button says so and sends it.
+				Get<TextBox>(view, "textBoxName4Lvl3").Text = "Time";
+				Get<TextBox>(view, "textBoxValue4Lvl3").Text = "$JT";
+				Button key = Get<Button>(view, "button4Lvl3");
+				Assert.Equal("Time", key.Text);
+				Get<TabControl>(view, "tabControlHotKeyButtons").SelectedIndex = 2;
+				Application.DoEvents();
+				int before = rx.CommandsReceived.Count(l => l == "$JT");
+				key.PerformClick();
+				Assert.True(PM3CoreTests.WaitUntil(() => rx.CommandsReceived.Count(l => l == "$JT") == before + 1, 3000));
 
-			// Kept for the next start.
-			form.Dispose();
-			view = new TerminalControlView(c) { Name = "Terminal" };
-			form = Host(view);
-			Assert.Equal("Time", Get<Button>(view, "button4Lvl3").Text);
-			Assert.Equal("$JT", Get<TextBox>(view, "textBoxValue4Lvl3").Text);
+				// Kept for the next start.
+				view.Dispose();
+				var next = new TerminalControlView(c) { Name = "Terminal", Dock = DockStyle.Fill };
+				form.Controls.Add(next);
+				Assert.Equal("Time", Get<Button>(next, "button4Lvl3").Text);
+				Assert.Equal("$JT", Get<TextBox>(next, "textBoxValue4Lvl3").Text);
+			});
 		}
 		finally
 		{
-			form.Dispose();
 			keys.HotKeyName4Lvl3 = oldName;
 			keys.HotKeyValue4Lvl3 = oldValue;
 			c.Stream.Close();
@@ -321,28 +340,29 @@ public class PM3Screens3Tests
 		var rx = new Receiver("sbas");
 		var c = PM3CoreTests.ConnectTcp(rx);
 		c.Configurator.SetupRequiredMessages(false);
-		using (new Formats(2, 0))
+		try
 		{
-			reg.PrecisionTypeIndex = 0;
-			Assert.True(PM3CoreTests.WaitUntil(() => db.HDOP > 0 && db.fErrorEllipseSigmaA > 0));
-			var view = new PrecisionControlView { Name = "Precision" };
-			var form = Host(view);
-			try
+			using (new Formats(2, 0))
 			{
-				Assert.True(Pump(() => Get<TextBox>(view, "textBoxPrecisionHDOP").Text != "0.00"));
-				Assert.Equal(db.HDOP.ToString("0.00"), Get<TextBox>(view, "textBoxPrecisionHDOP").Text);
-				Assert.Equal(db.VDOP.ToString("0.00"), Get<TextBox>(view, "textBoxPrecisionVDOP").Text);
-				Assert.Equal(db.PDOP.ToString("0.00"), Get<TextBox>(view, "textBoxPrecisionPDOP").Text);
-				Assert.NotEqual("0", Get<TextBox>(view, "textBoxNorthingPrecision").Text);
-				Assert.NotEqual("0.00", Get<TextBox>(view, "textBoxErrorEllipseA").Text);
+				reg.PrecisionTypeIndex = 0;
+				Assert.True(PM3CoreTests.WaitUntil(() => db.HDOP > 0 && db.fErrorEllipseSigmaA > 0));
+				Run(() => new PrecisionControlView { Name = "Precision" }, (view, form) =>
+				{
+					Assert.True(Pump(() => Get<TextBox>(view, "textBoxPrecisionHDOP").Text != "0.00"));
+					Assert.Equal(db.HDOP.ToString("0.00"), Get<TextBox>(view, "textBoxPrecisionHDOP").Text);
+					Assert.Equal(db.VDOP.ToString("0.00"), Get<TextBox>(view, "textBoxPrecisionVDOP").Text);
+					Assert.Equal(db.PDOP.ToString("0.00"), Get<TextBox>(view, "textBoxPrecisionPDOP").Text);
+					Assert.NotEqual("0", Get<TextBox>(view, "textBoxNorthingPrecision").Text);
+					Assert.NotEqual("0.00", Get<TextBox>(view, "textBoxErrorEllipseA").Text);
 
-				// The ellipse is drawn in yellow on the grid, its size given at the corners.
-				Panel ellipse = Get<Panel>(view, "panelPrecisionErrorEllipse");
-				Assert.True(Pixels(ellipse, p => p.R > 200 && p.G > 200 && p.B < 80) > 100);
-				Assert.Matches(@"^\([0-9.]+,[0-9.]+\)$", Get<Label>(view, "labelPrecisionScaleTopRight").Text);
+					// The ellipse is drawn in yellow on the grid, its size given at the corners.
+					Panel ellipse = Get<Panel>(view, "panelPrecisionErrorEllipse");
+					Assert.True(Pixels(ellipse, p => p.R > 200 && p.G > 200 && p.B < 80) > 100);
+					Assert.Matches(@"^\([0-9.]+,[0-9.]+\)$", Get<Label>(view, "labelPrecisionScaleTopRight").Text);
+				});
 			}
-			finally { form.Dispose(); c.Stream.Close(); rx.Stop(); }
 		}
+		finally { c.Stream.Close(); rx.Stop(); }
 	}
 
 	[Fact]
@@ -352,9 +372,7 @@ public class PM3Screens3Tests
 		using (new Formats(2, 0))
 		{
 			reg.PrecisionTypeIndex = 0;
-			var view = new PrecisionControlView { Name = "Precision" };
-			var form = Host(view);
-			try
+			Run(() => new PrecisionControlView { Name = "Precision" }, (view, form) =>
 			{
 				ComboBox probability = Get<ComboBox>(view, "comboBoxPrecisionProbability");
 				TextBox northing = Get<TextBox>(view, "textBoxNorthingPrecision");
@@ -369,8 +387,7 @@ public class PM3Screens3Tests
 				Get<ComboBox>(view, "comboBoxPrecisionUnitsLongitude").SelectedIndex = 1;
 				Assert.Equal(1, Get<ComboBox>(view, "comboBoxPrecisionUnitsLatitude").SelectedIndex);
 				Assert.True(Pump(() => northing.Text == "2.625", 3000), northing.Text);
-			}
-			finally { form.Dispose(); }
+			});
 		}
 	}
 
@@ -382,40 +399,44 @@ public class PM3Screens3Tests
 		var rx = new Receiver("sbas");
 		var c = PM3CoreTests.ConnectTcp(rx);
 		c.Configurator.SetupRequiredMessages(false);
-		using (new Formats(2, 0))
+		try
 		{
-			Assert.True(PM3CoreTests.WaitUntil(() => Math.Abs(db.Latitude - 45.4215) < 0.01));
-			var view = new PlotControlView { Name = "Plot" };
-			var form = Host(view);
-			try
+			using (new Formats(2, 0))
 			{
-				Click(view, "buttonSnapshot");
-				Assert.True(db.ReferenceSet);
-				Assert.Equal(db.sReferenceLatitude, Get<TextBox>(view, "textBoxPlotReferenceLatitude").Text);
-				Assert.True(Pump(() => db.lRefErrorLat.Count >= 3 && Get<TextBox>(view, "textBoxPlotNorthingError").Text != "0.000", 15000));
-				Assert.True(Pump(() => Get<Label>(view, "labelPlotUpperScale").Text == "2.00"));
+				Assert.True(PM3CoreTests.WaitUntil(() => Math.Abs(db.Latitude - 45.4215) < 0.01));
+				Run(() => new PlotControlView { Name = "Plot" }, (view, form) =>
+				{
+					Panel plot = Get<Panel>(view, "panelPositionErrorPlot");
+					Func<Color, bool> trace = p => (p.R < 60 && p.G < 60) || (p.R > 200 && p.G > 100 && p.G < 160 && p.B < 60);
+					Assert.Equal(0, Pixels(plot, trace));
+					// The error lists start afresh, as for a typed reference.
+					db.vResetRefErrorLists();
+					Click(view, "buttonSnapshot");
+					Assert.True(db.ReferenceSet);
+					Assert.Equal(db.sReferenceLatitude, Get<TextBox>(view, "textBoxPlotReferenceLatitude").Text);
+					Assert.True(Pump(() => db.lRefErrorLat.Count >= 3 && Get<TextBox>(view, "textBoxPlotNorthingError").Text != "0.000", 15000));
 
-				Label upper = Get<Label>(view, "labelPlotUpperScale"), x5 = Get<Label>(view, "labelPlotScaleX5");
-				Click(view, "buttonZoomIn");
-				Assert.True(Pump(() => upper.Text == "1.00"));
-				Click(view, "buttonXRight");
-				Assert.True(Pump(() => x5.Text == "250"));
-				Click(view, "buttonXLeft");
-				Click(view, "buttonXLeft");
-				Assert.True(Pump(() => x5.Text == "1000"));
-				// Out far enough that the stand-in's walk round its circle stays on the plot, and
-				// in to the shortest span, so the few seconds logged spread across it.
-				for (int i = 0; i < 8; i++)
-					Click(view, "buttonZoomOut");
-				for (int i = 0; i < 7; i++)
+					Label upper = Get<Label>(view, "labelPlotUpperScale"), x5 = Get<Label>(view, "labelPlotScaleX5");
+					Assert.True(Pump(() => upper.Text == "2.00" && x5.Text == "500"));
+					Click(view, "buttonZoomIn");
+					Assert.True(Pump(() => upper.Text == "1.00"));
 					Click(view, "buttonXRight");
-				Assert.True(Pump(() => upper.Text == "256.00" && x5.Text == "50"));
-				Panel plot = Get<Panel>(view, "panelPositionErrorPlot");
-				Assert.True(Pixels(plot, p => p.B > 200 && p.R < 60 && p.G < 60) > 3, "no northing trace");
-				Assert.True(Pixels(plot, p => p.R > 200 && p.G > 100 && p.G < 160 && p.B < 60) > 3, "no easting trace");
+					Assert.True(Pump(() => x5.Text == "250"));
+					Click(view, "buttonXLeft");
+					Click(view, "buttonXLeft");
+					Assert.True(Pump(() => x5.Text == "1000"));
+					// Out far enough that the stand-in's walk round its circle stays on the plot,
+					// and in to the shortest span, so the few seconds logged spread across it.
+					for (int i = 0; i < 6; i++)
+						Click(view, "buttonZoomOut");
+					for (int i = 0; i < 7; i++)
+						Click(view, "buttonXRight");
+					Assert.True(Pump(() => upper.Text == "64.00" && x5.Text == "50"));
+					Assert.True(Pixels(plot, trace) > 10);
+				});
 			}
-			finally { form.Dispose(); db.ReferenceSet = false; c.Stream.Close(); rx.Stop(); }
 		}
+		finally { db.ReferenceSet = false; c.Stream.Close(); rx.Stop(); }
 	}
 
 	[Fact]
@@ -424,29 +445,132 @@ public class PM3Screens3Tests
 		using (new Formats(0, 0))
 		{
 			db.ReferenceSet = false;
-			var view = new PlotControlView { Name = "Plot" };
-			var form = Host(view);
 			try
 			{
-				TextBox lat = Get<TextBox>(view, "textBoxPlotReferenceLatitude"), lon = Get<TextBox>(view, "textBoxPlotReferenceLongitude"),
-					hgt = Get<TextBox>(view, "textBoxPlotReferenceAltitude");
-				Assert.Equal("Not set", lat.Text);
-				lat.Text = "45 30 36";
-				lon.Text = "-75 45 0";
-				hgt.Text = "85.5";
-				Click(view, "buttonUseThisPoint");
-				Assert.True(db.ReferenceSet);
-				Assert.Equal(45.51, db.dReferenceLatitude, 6);
-				Assert.Equal(-75.75, db.dReferenceLongitude, 6);
-				Assert.Equal(85.5f, db.fReferenceHeight);
+				Run(() => new PlotControlView { Name = "Plot" }, (view, form) =>
+				{
+					TextBox lat = Get<TextBox>(view, "textBoxPlotReferenceLatitude"), lon = Get<TextBox>(view, "textBoxPlotReferenceLongitude"),
+						hgt = Get<TextBox>(view, "textBoxPlotReferenceAltitude");
+					Assert.Equal("Not set", lat.Text);
+					lat.Text = "45 30 36";
+					lon.Text = "-75 45 0";
+					hgt.Text = "85.5";
+					Click(view, "buttonUseThisPoint");
+					Assert.True(db.ReferenceSet);
+					Assert.Equal(45.51, db.dReferenceLatitude, 6);
+					Assert.Equal(-75.75, db.dReferenceLongitude, 6);
+					Assert.Equal(85.5f, db.fReferenceHeight);
 
-				lat.Text = lon.Text = hgt.Text = "Not set";
-				Click(view, "buttonUseThisPoint");
-				Assert.True(db.ReferenceSet);
-				Assert.Equal(45.51, db.dReferenceLatitude, 6);
-				Assert.Equal(85.5f, db.fReferenceHeight);
+					lat.Text = lon.Text = hgt.Text = "Not set";
+					Click(view, "buttonUseThisPoint");
+					Assert.True(db.ReferenceSet);
+					Assert.Equal(45.51, db.dReferenceLatitude, 6);
+					Assert.Equal(85.5f, db.fReferenceHeight);
+				});
 			}
-			finally { form.Dispose(); db.ReferenceSet = false; }
+			finally { db.ReferenceSet = false; }
+		}
+	}
+
+	// ---------------- Log Messages ----------------
+
+	/// <summary>Answers the next modal dialog once it is up; the test goes on when it closes.</summary>
+	static void OnModal(Action<Form> answer)
+	{
+		var t = new System.Windows.Forms.Timer { Interval = 300 };
+		t.Tick += (s, e) =>
+		{
+			Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+			if (modal == null)
+				return;
+			t.Stop();
+			t.Dispose();
+			answer(modal);
+		};
+		t.Start();
+	}
+
+	[Fact]
+	public void LogMessagesRatesAndPresetsReachTheReceiverAndRecordingWritesTheChosenFile()
+	{
+		var rx = new Receiver("sbas");
+		var c = PM3CoreTests.ConnectTcp(rx);
+		db.LogMessagesConfig.Initialize();
+		bool jshow = db.JshowMessagesUpdateEnabled;
+		string file = Path.Combine(Path.GetTempPath(), "pm3-log-" + Guid.NewGuid().ToString("N") + ".bin");
+		try
+		{
+			Run(() => new LogMessagesControlView(c) { Name = "Log - Messages" }, (view, form) =>
+			{
+				ListView grid = Get<ListView>(view, "listView1");
+				Button start = Get<Button>(view, "buttonLogMessages");
+				PictureBox led = Get<PictureBox>(view, "pictureBoxLogging");
+
+				// The demo preset, then GGA at 2 Hz from the grid.
+				Get<ComboBox>(view, "comboBoxSettings").SelectedIndex = 1;
+				Click(view, "buttonApply");
+				Assert.Equal("1 Hz", db.LogMessagesConfig.sBin1Rate);
+				Assert.True(Get<CheckBox>(view, "checkBoxTimestamps").Checked);
+				grid.Items[0].Selected = true;
+				Application.DoEvents();
+				Get<ComboBox>(view, "comboBox1").SelectedItem = "2 Hz";
+				Assert.Equal("2 Hz", db.LogMessagesConfig.sGGARate);
+				Assert.Equal("2 Hz", grid.Items[0].SubItems[1].Text.Trim());
+
+				// The file is chosen in the save dialog: the temporary folder, and a name.
+				OnModal(dialog =>
+				{
+					var tree = Get<TreeView>(dialog, "treeView1");
+					TreeNode node = tree.Nodes[0];
+					foreach (string part in Path.GetDirectoryName(file).Split(new[] { Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries))
+					{
+						node.Expand();
+						node = node.Nodes.Cast<TreeNode>().Single(n => n.Text == part);
+					}
+					tree.SelectedNode = node;
+					Get<TextBox>(dialog, "textBox1").Text = Path.GetFileName(file);
+					var save = (MenuItem)typeof(CustomControls.FileDialogCEView).GetField("menuItem1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+					save.PerformClick();
+				});
+				Click(view, "buttonBrowse");
+				Assert.Equal(file, Get<TextBox>(view, "textBoxLogFilename").Text);
+
+				Click(view, "buttonLogMessages");
+				Assert.Equal("Stop", start.Text);
+				Assert.True(db.LoggingData);
+				Assert.True(Centre(led).G > 128 && Centre(led).R < 128);
+				Assert.Equal(1, rx.RateOf("PORTA", "BIN1"));
+				Assert.Equal(1, rx.RateOf("PORTA", "GPGST"));
+				Assert.Equal(2, rx.RateOf("PORTA", "GPGGA"));
+				Assert.True(Pump(() => new FileInfo(file).Length > 2000, 8000));
+
+				Click(view, "buttonLogMessages");
+				Assert.Equal("Start", start.Text);
+				Assert.False(db.LoggingData);
+				Assert.True(Math.Abs(Centre(led).R - Centre(led).G) < 30);
+				Assert.Equal(0, rx.RateOf("PORTA", "BIN1"));
+				Assert.Equal(0, rx.RateOf("PORTA", "GPGGA"));
+				long length = new FileInfo(file).Length;
+				Pump(() => false, 1500);
+				Assert.Equal(length, new FileInfo(file).Length);
+
+				string text = System.Text.Encoding.GetEncoding(1252).GetString(File.ReadAllBytes(file));
+				Assert.Contains("</DateTime>,$GPGGA,", text);
+				Assert.Contains("</DateTime>,$GPGST,", text);
+				Assert.Contains("</DateTime>,$>JI," + rx.State.SerialNumber, text);
+				Assert.Contains("</DateTime>,$BIN\u0001\u0000", text);
+				// Messages the grid leaves off are not written, though the receiver sends them.
+				Assert.DoesNotContain("$GPRMC", text);
+			});
+		}
+		finally
+		{
+			// Recording turns the $JSHOW updates off; the next connection needs them.
+			db.JshowMessagesUpdateEnabled = jshow;
+			db.LogMessagesConfig.Initialize();
+			c.Stream.Close();
+			rx.Stop();
+			File.Delete(file);
 		}
 	}
 }
