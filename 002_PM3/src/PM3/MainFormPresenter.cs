@@ -818,7 +818,9 @@ namespace PM3
         {
             if (!db.runningInDemoMode && db.runningInFullPocketMax)
             {                
-                if (mySerialConnection != null)
+                // A link closed on purpose (Disconnect, back at the connection dialog) is not
+                // watched.
+                if (mySerialConnection != null && mySerialConnection.Stream.IsOpen)
                 {                   
                     // The first check comes on the 5th tick, then every 4th tick after that. The
                     // counter is reset to 0 here and then incremented to 1 below.
