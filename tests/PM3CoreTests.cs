@@ -150,6 +150,8 @@ public class PM3CoreTests
 		var c = ConnectTcp(rx);
 		try
 		{
+			// As the full program runs: receiver reports no longer overwrite the edits.
+			db.JshowMessagesUpdateEnabled = false;
 			db.StoreOriginalReceiverConfig();
 			double gsvB = rx.RateOf("PORTB", "GPGSV");
 			db.DataConfigPortB.fGSVRate = 5;
@@ -170,6 +172,6 @@ public class PM3CoreTests
 			Assert.Equal(1, rx.RateOf("PORTA", "GPGGA"));
 			Assert.NotEqual(5, gsvB);
 		}
-		finally { c.Stream.Close(); rx.Stop(); }
+		finally { c.Stream.Close(); rx.Stop(); db.JshowMessagesUpdateEnabled = true; }
 	}
 }
