@@ -47,9 +47,14 @@ namespace PM3
 			view.textBoxPort_Text=registryHandler.SocketPort;
 		}
 
+		/// <summary>
+		/// Exit closes this dialog with ExitApplication, the result on which the main form ends the
+		/// program. Application.Exit from inside this modal dialog left the program running.
+		/// </summary>
 		void view_menuItemExitClick(object sender, EventArgs e)
 		{
-			Application.Exit();
+			view.FormDialogResult=FormDialogResult.ExitApplication;
+			view.DialogResult=DialogResult.Cancel;
 		}
 		#region ShowSerialSettingsPanel
 		private void view_comboBoxConnectionTypeSelectedIndexChanged(object sender, EventArgs e)
