@@ -11,58 +11,24 @@ using Xunit;
 /// The connections as the connection dialog builds them through the factories, against the
 /// receiver stand-in: TCP, a serial pty with the baud search, and the demo recordings.
 /// </summary>
-public class PM3CoreTests
+public class PM3CoreTests : PM3TestHost
 {
-	static GPSDatabase db = GPSDatabase.Instance;
-
-	internal static SerialConnection Connect(SerialConnection c, int seconds = 30)
-	{
-		var connected = new ManualResetEventSlim();
-		c.Stream.Connected += (s, e) => connected.Set();
-		c.Stream.Open();
-		Assert.True(connected.Wait(seconds * 1000), "no Connected");
-		return c;
-	}
-
-	internal static SerialConnection ConnectTcp(Receiver rx)
-	{
-		var f = new SocketFactory();
-		f.SetConnection("127.0.0.1", rx.ServeTcp(0).ToString());
-		return Connect(f.GetSerialConnection());
-	}
-
-	internal static bool WaitUntil(Func<bool> condition, int ms = 10000)
-	{
-		var sw = Stopwatch.StartNew();
-		while (!condition())
-		{
-			if (sw.ElapsedMilliseconds > ms)
-				return false;
-			Thread.Sleep(100);
-		}
-		return true;
-	}
-
 	[Fact]
 	public void TcpConnectionReadsSettingsAndFollowsTheLiveFix()
 	{
-		var rx = new Receiver("sbas");
-		var c = ConnectTcp(rx);
-		try
-		{
-			Assert.Equal("PORTA", db.DataRxConfig.Thisport);
-			Assert.Equal(rx.State.InUseApp, db.InUseApplicationName);
-			Assert.Equal(rx.State.SerialNumber.ToString(), db.SerialNumber.ToString());
-			Assert.True(db.SBAS);
-			Assert.Equal(rx.BaudOf("PORTA"), db.DataConfigPortA.iBaudRate);
-			// As the full program does on launch.
-			c.Configurator.SetupRequiredMessages(false);
-			Assert.True(WaitUntil(() => Math.Abs(db.Latitude - 45.4215) < 0.01 && db.fGPSL1SNRs.Any(s => s > 0)));
-			double lat = db.Latitude, lon = db.Longitude;
-			Assert.True(WaitUntil(() => db.Latitude != lat || db.Longitude != lon), "the fix does not move");
-			Assert.True(c.Stream.TimeSinceDataReceived.TotalSeconds < 2);
-		}
-		finally { c.Stream.Close(); rx.Stop(); }
+		var link = Connect("sbas");
+		Receiver rx = link.Rx;
+		Assert.Equal("PORTA", db.DataRxConfig.Thisport);
+		Assert.Equal(rx.State.InUseApp, db.InUseApplicationName);
+		Assert.Equal(rx.State.SerialNumber.ToString(), db.SerialNumber.ToString());
+		Assert.True(db.SBAS);
+		Assert.Equal(rx.BaudOf("PORTA"), db.DataConfigPortA.iBaudRate);
+		// As the full program does on launch.
+		link.Conn.Configurator.SetupRequiredMessages(false);
+		Assert.True(WaitUntil(() => Math.Abs(db.Latitude - 45.4215) < 0.01 && db.fGPSL1SNRs.Any(s => s > 0)));
+		double lat = db.Latitude, lon = db.Longitude;
+		Assert.True(WaitUntil(() => db.Latitude != lat || db.Longitude != lon), "the fix does not move");
+		Assert.True(link.Conn.Stream.TimeSinceDataReceived.TotalSeconds < 2);
 	}
 
 	[Fact]
@@ -74,7 +40,7 @@ public class PM3CoreTests
 		int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
 		listener.Stop();
 		f.SetConnection("127.0.0.1", port.ToString());
-		var c = f.GetSerialConnection();
+		var c = Closing(f.GetSerialConnection());
 		var cancelled = new ManualResetEventSlim();
 		string status = "";
 		c.Stream.SearchCancelled += (s, e) => cancelled.Set();
@@ -89,30 +55,23 @@ public class PM3CoreTests
 	public void SerialBaudSearchFindsTheReceiversBaud()
 	{
 		string pty = "/tmp/pm3test-" + Process.GetCurrentProcess().Id;
-		string exe = typeof(Receiver).Assembly.Location;
-		var socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + pty
-			+ " EXEC:\"mono " + exe + " --stdio --line " + pty + " --baud 38400\"") { UseShellExecute = false });
-		try
-		{
-			Assert.True(WaitUntil(() => File.Exists(pty), 5000));
-			var search = new SerialPortFactory();
-			search.SetConnection(pty, 19200, 1);
-			string baud = "";
-			search.GetConnection().Stream.PropertyChanged += (s, p, v) => { if (p == "BaudRate") baud = v; };
-			var c = Connect(search.GetConnection(), 40);
-			Assert.Equal("38400", baud);
-			Assert.Equal("PORTA", db.DataRxConfig.Thisport);
-			c.Stream.Close();
+		SerialReceiver(pty, 38400);
+		var search = new SerialPortFactory();
+		search.SetConnection(pty, 19200, 1);
+		string baud = "";
+		search.GetConnection().Stream.PropertyChanged += (s, p, v) => { if (p == "BaudRate") baud = v; };
+		var c = Open(search.GetConnection(), 40);
+		Assert.Equal("38400", baud);
+		Assert.Equal("PORTA", db.DataRxConfig.Thisport);
+		c.Stream.Close();
 
-			// Mode 0 stays at the chosen rate, where the receiver cannot be understood.
-			var fixedBaud = new SerialPortFactory();
-			fixedBaud.SetConnection(pty, 9600, 0);
-			var cancelled = new ManualResetEventSlim();
-			fixedBaud.GetConnection().Stream.SearchCancelled += (s, e) => cancelled.Set();
-			fixedBaud.GetConnection().Stream.Open();
-			Assert.True(cancelled.Wait(10000));
-		}
-		finally { socat.Kill(); }
+		// Mode 0 stays at the chosen rate, where the receiver cannot be understood.
+		var fixedBaud = new SerialPortFactory();
+		fixedBaud.SetConnection(pty, 9600, 0);
+		var cancelled = new ManualResetEventSlim();
+		fixedBaud.GetConnection().Stream.SearchCancelled += (s, e) => cancelled.Set();
+		Closing(fixedBaud.GetConnection()).Stream.Open();
+		Assert.True(cancelled.Wait(10000));
 	}
 
 	[Fact]
@@ -120,7 +79,7 @@ public class PM3CoreTests
 	{
 		var builtIn = new FileStreamFactory();
 		builtIn.SetConnection(0, "");
-		var c = Connect(builtIn.GetSerialConnection());
+		var c = Open(builtIn.GetSerialConnection());
 		Assert.True(db.runningInDemoMode);
 		Assert.True(WaitUntil(() => db.Latitude != 0 && db.fGPSL1SNRs.Any(s => s > 0)));
 		Assert.True(WaitUntil(() => db.DataRxConfig.Thisport == "PORTA" && db.SBAS));
@@ -128,10 +87,11 @@ public class PM3CoreTests
 		db.Initialize();
 
 		string file = Path.GetTempFileName();
+		Finally(() => File.Delete(file));
 		File.WriteAllBytes(file, SR.SharedResources.VectorDemoData);
 		var chosen = new FileStreamFactory();
 		chosen.SetConnection(1, file);
-		c = Connect(chosen.GetSerialConnection());
+		c = Open(chosen.GetSerialConnection());
 		Assert.True(WaitUntil(() => db.IsVector && db.Latitude != 0, 15000));
 		c.Stream.Close();
 
@@ -139,39 +99,36 @@ public class PM3CoreTests
 		missing.SetConnection(1, file + ".none");
 		var cancelled = new ManualResetEventSlim();
 		missing.GetSerialConnection().Stream.SearchCancelled += (s, e) => cancelled.Set();
-		missing.GetSerialConnection().Stream.Open();
+		Closing(missing.GetSerialConnection()).Stream.Open();
 		Assert.True(cancelled.Wait(5000));
 	}
 
 	[Fact]
 	public void ChangedPortSettingsReachTheReceiverAndOriginalsAreRestored()
 	{
-		var rx = new Receiver("plain");
-		var c = ConnectTcp(rx);
-		try
-		{
-			// As the full program runs: receiver reports no longer overwrite the edits.
-			db.JshowMessagesUpdateEnabled = false;
-			db.StoreOriginalReceiverConfig();
-			double gsvB = rx.RateOf("PORTB", "GPGSV");
-			db.DataConfigPortB.fGSVRate = 5;
-			db.DataConfigPortB.iBaudRate = 57600;
-			db.DataRxConfig.DiffType = "SBAS";
-			c.Configurator.WriteOutReceiverConfig();
-			Assert.Equal(5, rx.RateOf("PORTB", "GPGSV"));
-			Assert.Equal(57600, rx.BaudOf("PORTB"));
-			Assert.Contains("$JDIFF,TYPE,SBAS", rx.CommandsReceived);
-			// Only what changed is sent.
-			Assert.DoesNotContain(rx.CommandsReceived, l => l.StartsWith("$JASC,GPGGA") && l.EndsWith("PORTB"));
+		var link = Connect("plain");
+		Receiver rx = link.Rx;
+		SerialConnection c = link.Conn;
+		// As the full program runs: receiver reports no longer overwrite the edits.
+		db.JshowMessagesUpdateEnabled = false;
+		db.StoreOriginalReceiverConfig();
+		double gsvB = rx.RateOf("PORTB", "GPGSV");
+		db.DataConfigPortB.fGSVRate = 5;
+		db.DataConfigPortB.iBaudRate = 57600;
+		db.DataRxConfig.DiffType = "SBAS";
+		c.Configurator.WriteOutReceiverConfig();
+		Assert.Equal(5, rx.RateOf("PORTB", "GPGSV"));
+		Assert.Equal(57600, rx.BaudOf("PORTB"));
+		Assert.Contains("$JDIFF,TYPE,SBAS", rx.CommandsReceived);
+		// Only what changed is sent.
+		Assert.DoesNotContain(rx.CommandsReceived, l => l.StartsWith("$JASC,GPGGA") && l.EndsWith("PORTB"));
 
-			// What was on at the start comes back after the program's own changes.
-			Assert.Equal(1, rx.RateOf("PORTA", "GPGGA"));
-			c.Stream.WriteLine("$JASC,GPGGA,0");
-			Assert.True(WaitUntil(() => rx.RateOf("PORTA", "GPGGA") == 0));
-			c.Configurator.RestoreReceiverConfig();
-			Assert.Equal(1, rx.RateOf("PORTA", "GPGGA"));
-			Assert.NotEqual(5, gsvB);
-		}
-		finally { c.Stream.Close(); rx.Stop(); db.JshowMessagesUpdateEnabled = true; }
+		// What was on at the start comes back after the program's own changes.
+		Assert.Equal(1, rx.RateOf("PORTA", "GPGGA"));
+		c.Stream.WriteLine("$JASC,GPGGA,0");
+		Assert.True(WaitUntil(() => rx.RateOf("PORTA", "GPGGA") == 0));
+		c.Configurator.RestoreReceiverConfig();
+		Assert.Equal(1, rx.RateOf("PORTA", "GPGGA"));
+		Assert.NotEqual(5, gsvB);
 	}
 }

@@ -1,118 +1,30 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using CommonCode;
+using CustomControls;
 using PM3;
-using ReceiverStandIn;
 using Xunit;
 
 /// <summary>
 /// The Base, EDiff Setup, Terminal, Precision, Plot and Log Messages tabs, each built as
-/// MainFormPresenter builds it (the real view, which makes its presenter), hosted in a form and
-/// driven through its controls against the receiver stand-in.
+/// MainFormPresenter builds it (the real view, which makes its presenter), hosted in a running
+/// form and driven through its controls against the receiver stand-in.
 /// </summary>
-public class PM3Screens3Tests
+public class PM3Screens3Tests : PM3TestHost
 {
-	static GPSDatabase db = GPSDatabase.Instance;
-	static PocketMaxRegistryHandler reg = PocketMaxRegistryHandler.Instance;
-
-	/// <summary>
-	/// Runs a form with its own message loop and, once it is up, creates the view in it, as
-	/// MainFormPresenter creates its tabs on the running UI thread (a timer started on a thread
-	/// with no message queue yet never ticks under Mono); then runs the steps and closes the
-	/// form, which disposes the view.
-	/// </summary>
-	static void Run<T>(Func<T> create, Action<T, Form> steps) where T : Control
-	{
-		var form = new Form { ClientSize = new Size(250, 290) };
-		Exception failure = null;
-		form.Shown += (s, e) =>
-		{
-			try
-			{
-				T view = create();
-				view.Dock = DockStyle.Fill;
-				form.Controls.Add(view);
-				steps(view, form);
-			}
-			catch (Exception ex) { failure = ex; }
-			form.Close();
-		};
-		Application.Run(form);
-		if (failure != null)
-			System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
-	}
-
-	/// <summary>Runs the message loop (the screens' timers) until the condition holds.</summary>
-	static bool Pump(Func<bool> condition, int ms = 10000)
-	{
-		var sw = Stopwatch.StartNew();
-		while (!condition())
-		{
-			if (sw.ElapsedMilliseconds > ms)
-				return false;
-			Application.DoEvents();
-			Thread.Sleep(20);
-		}
-		return true;
-	}
-
-	static T Get<T>(Control view, string name) where T : Control
-	{
-		return (T)view.Controls.Find(name, true).Single();
-	}
-
-	static void Click(Control view, string name)
-	{
-		Get<Button>(view, name).PerformClick();
-	}
-
 	/// <summary>The receiver gets no line: a connection that was never opened drops every write.</summary>
 	static SerialConnection Unconnected()
 	{
 		return new SocketFactory().GetSerialConnection();
 	}
 
-	static Color Centre(PictureBox box)
-	{
-		Bitmap b = (Bitmap)box.Image;
-		return b.GetPixel(b.Width / 2, b.Height / 2);
-	}
-
 	static int Pixels(Control panel, Func<Color, bool> match)
 	{
-		using (var bmp = new Bitmap(panel.Width, panel.Height))
-		{
-			panel.DrawToBitmap(bmp, new Rectangle(0, 0, panel.Width, panel.Height));
-			int n = 0;
-			for (int x = 0; x < bmp.Width; x++)
-				for (int y = 0; y < bmp.Height; y++)
-					if (match(bmp.GetPixel(x, y)))
-						n++;
-			return n;
-		}
-	}
-
-	/// <summary>Keeps the display formats the screens write to the registry, and puts them back.</summary>
-	sealed class Formats : IDisposable
-	{
-		readonly int dms = reg.DMSTypeIndex, height = reg.HeightTypeIndex, precision = reg.PrecisionTypeIndex;
-		public Formats(int dmsIndex, int heightIndex)
-		{
-			reg.DMSTypeIndex = dmsIndex;
-			reg.HeightTypeIndex = heightIndex;
-		}
-		public void Dispose()
-		{
-			reg.DMSTypeIndex = dms;
-			reg.HeightTypeIndex = height;
-			reg.PrecisionTypeIndex = precision;
-		}
+		using (Bitmap bmp = Paint(panel))
+			return Pixels(bmp, match);
 	}
 
 	static string Ddd(double v)
@@ -125,74 +37,67 @@ public class PM3Screens3Tests
 	[Fact]
 	public void BaseShowsTheConvergedReferenceSetsANewOneAndReAverages()
 	{
-		var rx = new Receiver("base");
-		var c = PM3CoreTests.ConnectTcp(rx);
+		var link = Connect("base");
+		var rx = link.Rx;
 		db.sBaseReferenceStatus = "";
 		db.BaseReferenceTimeToConverge = 300;
-		try
+		reg.DMSTypeIndex = 2;
+		reg.HeightTypeIndex = 0;
+		Run(() =>
 		{
-			using (new Formats(2, 0))
-			{
-				Run(() => new BaseControlView(c) { Name = "Base" }, (view, form) =>
-				{
-					Label status = Get<Label>(view, "labelBaseStatus"), coords = Get<Label>(view, "labelBaseConvergedCoords");
-					Assert.True(Pump(() => status.Text == "Converged"), "status: " + status.Text);
-					Assert.Contains(Ddd(rx.State.BaseReference[0]), coords.Text);
-					Assert.Contains(Ddd(rx.State.BaseReference[1]), coords.Text);
+			var view = Show(new BaseControlView(link.Conn), "Base");
+			Label status = Get<Label>(view, "labelBaseStatus"), coords = Get<Label>(view, "labelBaseConvergedCoords");
+			Assert.True(Pump(() => status.Text == "Converged"), "status: " + status.Text);
+			Assert.Contains(Ddd(rx.State.BaseReference[0]), coords.Text);
+			Assert.Contains(Ddd(rx.State.BaseReference[1]), coords.Text);
 
-					Get<TextBox>(view, "textBoxLatitude").Text = "51.25";
-					Get<TextBox>(view, "textBoxLongitude").Text = "-1.5";
-					Get<TextBox>(view, "textBoxHeight").Text = "80.5";
-					Click(view, "buttonSetNewReference");
-					Assert.True(rx.WaitForCommand("$JRTK,1,51.25,-1.5,80.5", 3000));
-					Assert.Equal(new[] { 51.25, -1.5, 80.5 }, rx.State.BaseReference);
-					Assert.True(Pump(() => status.Text.StartsWith("Time to converge: ")), "status: " + status.Text);
-					Assert.Equal("", coords.Text);
+			Get<TextBox>(view, "textBoxLatitude").Text = "51.25";
+			Get<TextBox>(view, "textBoxLongitude").Text = "-1.5";
+			Get<TextBox>(view, "textBoxHeight").Text = "80.5";
+			Click(view, "buttonSetNewReference");
+			Assert.True(rx.WaitForCommand("$JRTK,1,51.25,-1.5,80.5", 3000));
+			Assert.Equal(new[] { 51.25, -1.5, 80.5 }, rx.State.BaseReference);
+			Assert.True(Pump(() => status.Text.StartsWith("Time to converge: ")), "status: " + status.Text);
+			Assert.Equal("", coords.Text);
 
-					Click(view, "buttonReAverage");
-					Assert.True(rx.WaitForCommand("$JRTK,1,R", 3000));
-					Assert.True((DateTime.UtcNow - rx.State.AveragingStart).TotalSeconds < 5);
-					// The receiver's minute of averaging, cut short.
-					rx.State.ConvergeAt = DateTime.UtcNow;
-					Assert.True(Pump(() => status.Text == "Converged"), "status: " + status.Text);
-					Assert.Contains("51.25", coords.Text);
-					Assert.Contains("-1.5", coords.Text);
-				});
-			}
-		}
-		finally { c.Stream.Close(); rx.Stop(); }
+			Click(view, "buttonReAverage");
+			Assert.True(rx.WaitForCommand("$JRTK,1,R", 3000));
+			Assert.True((DateTime.UtcNow - rx.State.AveragingStart).TotalSeconds < 5);
+			// The receiver's minute of averaging, cut short.
+			rx.State.ConvergeAt = DateTime.UtcNow;
+			Assert.True(Pump(() => status.Text == "Converged"), "status: " + status.Text);
+			Assert.Contains("51.25", coords.Text);
+			Assert.Contains("-1.5", coords.Text);
+		});
 	}
 
 	[Fact]
 	public void BaseSendsTheTypedReferenceInDegreesAndMetresWhateverTheCulture()
 	{
-		var rx = new Receiver("base");
-		var c = PM3CoreTests.ConnectTcp(rx);
-		CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-		try
+		var link = Connect("base");
+		var rx = link.Rx;
+		reg.DMSTypeIndex = 0;
+		reg.HeightTypeIndex = 1;
+		Run(() =>
 		{
-			using (new Formats(0, 1))
+			var view = Show(new BaseControlView(link.Conn), "Base");
+			using (Culture("de-DE"))
 			{
-				Run(() => new BaseControlView(c) { Name = "Base" }, (view, form) =>
-				{
-					Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-					// Degrees, minutes and seconds; a longitude of exactly zero; a height in feet.
-					Get<TextBox>(view, "textBoxLatitude").Text = "-45 30 0";
-					Get<TextBox>(view, "textBoxLongitude").Text = "0 0 0";
-					Get<TextBox>(view, "textBoxHeight").Text = "100";
-					Click(view, "buttonSetNewReference");
-					Assert.True(rx.WaitForCommand("$JRTK,1,-45.5,0,30.48", 3000), string.Join(" ", rx.CommandsReceived.Where(l => l.StartsWith("$JRTK,1,"))));
+				// Degrees, minutes and seconds; a longitude of exactly zero; a height in feet.
+				Get<TextBox>(view, "textBoxLatitude").Text = "-45 30 0";
+				Get<TextBox>(view, "textBoxLongitude").Text = "0 0 0";
+				Get<TextBox>(view, "textBoxHeight").Text = "100";
+				Click(view, "buttonSetNewReference");
+				Assert.True(rx.WaitForCommand("$JRTK,1,-45.5,0,30.48", 3000), string.Join(" ", rx.CommandsReceived.Where(l => l.StartsWith("$JRTK,1,"))));
 
-					// A box that does not parse sends nothing.
-					int sent = rx.CommandsReceived.Count(l => l.StartsWith("$JRTK,1,-"));
-					Get<TextBox>(view, "textBoxLongitude").Text = "east";
-					Click(view, "buttonSetNewReference");
-					Thread.Sleep(500);
-					Assert.Equal(sent, rx.CommandsReceived.Count(l => l.StartsWith("$JRTK,1,-")));
-				});
+				// A box that does not parse sends nothing.
+				int sent = rx.CommandsReceived.Count(l => l.StartsWith("$JRTK,1,-"));
+				Get<TextBox>(view, "textBoxLongitude").Text = "east";
+				Click(view, "buttonSetNewReference");
+				Pump(500);
+				Assert.Equal(sent, rx.CommandsReceived.Count(l => l.StartsWith("$JRTK,1,-")));
 			}
-		}
-		finally { Thread.CurrentThread.CurrentCulture = culture; c.Stream.Close(); rx.Stop(); }
+		});
 	}
 
 	// ---------------- EDiff Setup ----------------
@@ -200,45 +105,42 @@ public class PM3Screens3Tests
 	[Fact]
 	public void EDiffCalibrationCommandsReachTheReceiverAndTheLightFollows()
 	{
-		var rx = new Receiver("ediff");
-		var c = PM3CoreTests.ConnectTcp(rx);
+		var link = Connect("ediff");
+		var rx = link.Rx;
 		db.edifOK = false;
 		db.edifStatus = "";
-		try
+		Run(() =>
 		{
-			Run(() => new EDiffSetupControlView(c) { Name = "EDiff - Setup" }, (view, form) =>
-			{
-				Label status = Get<Label>(view, "labelStatusInformation");
-				PictureBox led = Get<PictureBox>(view, "pictureBoxeDifLED");
-				Func<bool> green = () => Centre(led).G > 128 && Centre(led).R < 128;
-				Func<bool> red = () => Centre(led).R > 128 && Centre(led).G < 128;
-				Assert.True(Pump(() => status.Text == "Reference Position Missing" && red(), 12000), "status: " + status.Text);
+			var view = Show(new EDiffSetupControlView(link.Conn), "EDiff - Setup");
+			Label status = Get<Label>(view, "labelStatusInformation");
+			PictureBox led = Get<PictureBox>(view, "pictureBoxeDifLED");
+			Func<bool> green = () => Light(led) == "green";
+			Func<bool> red = () => Light(led) == "red";
+			Assert.True(Pump(() => status.Text == "Reference Position Missing" && red(), 12000), "status: " + status.Text);
 
-				Click(view, "buttonMRUCPInitialize");
-				Assert.True(rx.WaitForCommand("$JRAD,1,P", 3000));
-				Assert.NotNull(rx.State.EdifReference);
-				Assert.True(Pump(() => status.Text == "Reference set." && green(), 12000), "status: " + status.Text);
+			Click(view, "buttonMRUCPInitialize");
+			Assert.True(rx.WaitForCommand("$JRAD,1,P", 3000));
+			Assert.NotNull(rx.State.EdifReference);
+			Assert.True(Pump(() => status.Text == "Reference set." && green(), 12000), "status: " + status.Text);
 
-				// The light follows the receiver: red when it loses its reference, green again
-				// once calibrated. The screen shows the answer to its previous query, every 5 s.
-				rx.State.EdifReference = null;
-				Assert.True(Pump(() => status.Text == "Reference Position Missing" && red(), 12000), "status: " + status.Text);
-				Get<TextBox>(view, "textBoxLat").Text = "51.25";
-				Get<TextBox>(view, "textBoxLon").Text = "-1.5";
-				Get<TextBox>(view, "textBoxHgt").Text = "80.5";
-				Click(view, "buttonMRKCPInitialize");
-				Assert.True(rx.WaitForCommand("$JRAD,1,51.25,-1.5,80.5", 3000));
-				Assert.Equal(new[] { 51.25, -1.5, 80.5 }, rx.State.EdifReference);
-				Assert.True(Pump(() => status.Text == "Reference set." && green(), 12000), "status: " + status.Text);
+			// The light follows the receiver: red when it loses its reference, green again
+			// once calibrated. The screen shows the answer to its previous query, every 5 s.
+			rx.State.EdifReference = null;
+			Assert.True(Pump(() => status.Text == "Reference Position Missing" && red(), 12000), "status: " + status.Text);
+			Get<TextBox>(view, "textBoxLat").Text = "51.25";
+			Get<TextBox>(view, "textBoxLon").Text = "-1.5";
+			Get<TextBox>(view, "textBoxHgt").Text = "80.5";
+			Click(view, "buttonMRKCPInitialize");
+			Assert.True(rx.WaitForCommand("$JRAD,1,51.25,-1.5,80.5", 3000));
+			Assert.Equal(new[] { 51.25, -1.5, 80.5 }, rx.State.EdifReference);
+			Assert.True(Pump(() => status.Text == "Reference set." && green(), 12000), "status: " + status.Text);
 
-				Click(view, "buttonMRKCPRecalibrate");
-				Assert.True(rx.WaitForCommand("$JRAD,2", 3000));
-				Click(view, "buttonSRInitialize");
-				Assert.True(rx.WaitForCommand("$JRAD,3", 3000));
-				Assert.True(Pump(() => status.Text == "Reference set." && green(), 12000), "status: " + status.Text);
-			});
-		}
-		finally { c.Stream.Close(); rx.Stop(); }
+			Click(view, "buttonMRKCPRecalibrate");
+			Assert.True(rx.WaitForCommand("$JRAD,2", 3000));
+			Click(view, "buttonSRInitialize");
+			Assert.True(rx.WaitForCommand("$JRAD,3", 3000));
+			Assert.True(Pump(() => status.Text == "Reference set." && green(), 12000), "status: " + status.Text);
+		});
 	}
 
 	[Fact]
@@ -246,19 +148,17 @@ public class PM3Screens3Tests
 	{
 		db.Latitude = 45.5;
 		db.Height = 100f;
-		using (new Formats(0, 1))
+		reg.DMSTypeIndex = 0;
+		reg.HeightTypeIndex = 1;
+		Run(() =>
 		{
-			var view = new EDiffSetupControlView(Unconnected()) { Name = "EDiff - Setup" };
-			try
-			{
-				Assert.Equal("45.50000000", Get<TextBox>(view, "textBoxLat").Text);
-				Assert.Equal("100.000", Get<TextBox>(view, "textBoxHgt").Text);
-				// The shown formats are left as they were.
-				Assert.Equal(0, reg.DMSTypeIndex);
-				Assert.Equal(1, reg.HeightTypeIndex);
-			}
-			finally { view.Dispose(); }
-		}
+			var view = Show(new EDiffSetupControlView(Unconnected()), "EDiff - Setup");
+			Assert.Equal("45.50000000", Get<TextBox>(view, "textBoxLat").Text);
+			Assert.Equal("100.000", Get<TextBox>(view, "textBoxHgt").Text);
+			// The shown formats are left as they were.
+			Assert.Equal(0, reg.DMSTypeIndex);
+			Assert.Equal(1, reg.HeightTypeIndex);
+		});
 	}
 
 	// ---------------- Terminal ----------------
@@ -266,70 +166,65 @@ public class PM3Screens3Tests
 	[Fact]
 	public void TerminalSendsCommandsShowsRepliesKeepsHistoryPausesAndSendsHotKeys()
 	{
-		var rx = new Receiver("plain");
-		var c = PM3CoreTests.ConnectTcp(rx);
+		var link = Connect("plain");
+		var rx = link.Rx;
 		HotKeyRegistryHandler keys = HotKeyRegistryHandler.Instance;
 		string oldName = keys.HotKeyName4Lvl3, oldValue = keys.HotKeyValue4Lvl3;
-		db.PauseTerminal = false;
-		try
-		{
-			Run(() => new TerminalControlView(c) { Name = "Terminal" }, (view, form) =>
-			{
-				TextBox text = Get<TextBox>(view, "textBoxTerminal");
-				ComboBox command = Get<ComboBox>(view, "comboBoxTerminalCommands");
-				// The screen starts from an empty buffer on its first refresh.
-				Assert.True(Pump(() => text.Text.Length > 0));
-				command.Text = "$JI";
-				Click(view, "buttonCommandSend");
-				Assert.True(Pump(() => text.Text.Contains("$>JI," + rx.State.SerialNumber)), text.Text);
-
-				// History: each command once, as typed, and recalled by choosing it.
-				command.Text = "$jt";
-				Click(view, "buttonCommandSend");
-				command.Text = "$jt";
-				Click(view, "buttonCommandSend");
-				Assert.Equal(new object[] { "$JI", "$jt" }, command.Items.Cast<object>().ToArray());
-				Assert.Equal("", command.Text);
-				command.SelectedIndex = 0;
-				Assert.Equal("$JI", command.Text);
-
-				// Pause freezes the text while the receiver keeps talking; resume catches up.
-				Click(view, "buttonTerminalPause");
-				Assert.Equal("resume", Get<Button>(view, "buttonTerminalPause").Text);
-				string frozen = text.Text, data = db.TerminalData;
-				Assert.True(Pump(() => db.TerminalData != data, 5000));
-				Pump(() => false, 500);
-				Assert.Equal(frozen, text.Text);
-				Click(view, "buttonTerminalPause");
-				Assert.Equal("pause", Get<Button>(view, "buttonTerminalPause").Text);
-				Assert.True(Pump(() => text.Text != frozen));
-
-				// A hot key of level 3 renamed and given a command: its button says so and sends it.
-				Get<TextBox>(view, "textBoxName4Lvl3").Text = "Time";
-				Get<TextBox>(view, "textBoxValue4Lvl3").Text = "$JT";
-				Button key = Get<Button>(view, "button4Lvl3");
-				Assert.Equal("Time", key.Text);
-				Get<TabControl>(view, "tabControlHotKeyButtons").SelectedIndex = 2;
-				Application.DoEvents();
-				int before = rx.CommandsReceived.Count(l => l == "$JT");
-				key.PerformClick();
-				Assert.True(PM3CoreTests.WaitUntil(() => rx.CommandsReceived.Count(l => l == "$JT") == before + 1, 3000));
-
-				// Kept for the next start.
-				view.Dispose();
-				var next = new TerminalControlView(c) { Name = "Terminal", Dock = DockStyle.Fill };
-				form.Controls.Add(next);
-				Assert.Equal("Time", Get<Button>(next, "button4Lvl3").Text);
-				Assert.Equal("$JT", Get<TextBox>(next, "textBoxValue4Lvl3").Text);
-			});
-		}
-		finally
+		Finally(() =>
 		{
 			keys.HotKeyName4Lvl3 = oldName;
 			keys.HotKeyValue4Lvl3 = oldValue;
-			c.Stream.Close();
-			rx.Stop();
-		}
+		});
+		db.PauseTerminal = false;
+		Run(() =>
+		{
+			var view = Show(new TerminalControlView(link.Conn), "Terminal");
+			TextBox text = Get<TextBox>(view, "textBoxTerminal");
+			ComboBox command = Get<ComboBox>(view, "comboBoxTerminalCommands");
+			// The screen starts from an empty buffer on its first refresh.
+			Assert.True(Pump(() => text.Text.Length > 0));
+			command.Text = "$JI";
+			Click(view, "buttonCommandSend");
+			Assert.True(Pump(() => text.Text.Contains("$>JI," + rx.State.SerialNumber)), text.Text);
+
+			// History: each command once, as typed, and recalled by choosing it.
+			command.Text = "$jt";
+			Click(view, "buttonCommandSend");
+			command.Text = "$jt";
+			Click(view, "buttonCommandSend");
+			Assert.Equal(new object[] { "$JI", "$jt" }, command.Items.Cast<object>().ToArray());
+			Assert.Equal("", command.Text);
+			command.SelectedIndex = 0;
+			Assert.Equal("$JI", command.Text);
+
+			// Pause freezes the text while the receiver keeps talking; resume catches up.
+			Click(view, "buttonTerminalPause");
+			Assert.Equal("resume", Get<Button>(view, "buttonTerminalPause").Text);
+			string frozen = text.Text, data = db.TerminalData;
+			Assert.True(Pump(() => db.TerminalData != data, 5000));
+			Pump(500);
+			Assert.Equal(frozen, text.Text);
+			Click(view, "buttonTerminalPause");
+			Assert.Equal("pause", Get<Button>(view, "buttonTerminalPause").Text);
+			Assert.True(Pump(() => text.Text != frozen));
+
+			// A hot key of level 3 renamed and given a command: its button says so and sends it.
+			Get<TextBox>(view, "textBoxName4Lvl3").Text = "Time";
+			Get<TextBox>(view, "textBoxValue4Lvl3").Text = "$JT";
+			Button key = Get<Button>(view, "button4Lvl3");
+			Assert.Equal("Time", key.Text);
+			Get<TabControl>(view, "tabControlHotKeyButtons").SelectedIndex = 2;
+			Application.DoEvents();
+			int before = rx.CommandsReceived.Count(l => l == "$JT");
+			key.PerformClick();
+			Assert.True(Pump(() => rx.CommandsReceived.Count(l => l == "$JT") == before + 1, 3000));
+
+			// Kept for the next start.
+			view.Dispose();
+			var next = Show(new TerminalControlView(link.Conn), "Terminal");
+			Assert.Equal("Time", Get<Button>(next, "button4Lvl3").Text);
+			Assert.Equal("$JT", Get<TextBox>(next, "textBoxValue4Lvl3").Text);
+		});
 	}
 
 	// ---------------- Precision ----------------
@@ -337,58 +232,52 @@ public class PM3Screens3Tests
 	[Fact]
 	public void PrecisionShowsDopsPrecisionAndTheErrorEllipseFromTheLiveData()
 	{
-		var rx = new Receiver("sbas");
-		var c = PM3CoreTests.ConnectTcp(rx);
-		c.Configurator.SetupRequiredMessages(false);
-		try
+		Connect("sbas", Launch.Full);
+		reg.DMSTypeIndex = 2;
+		reg.HeightTypeIndex = 0;
+		reg.PrecisionTypeIndex = 0;
+		Assert.True(WaitUntil(() => db.HDOP > 0 && db.fErrorEllipseSigmaA > 0));
+		Run(() =>
 		{
-			using (new Formats(2, 0))
-			{
-				reg.PrecisionTypeIndex = 0;
-				Assert.True(PM3CoreTests.WaitUntil(() => db.HDOP > 0 && db.fErrorEllipseSigmaA > 0));
-				Run(() => new PrecisionControlView { Name = "Precision" }, (view, form) =>
-				{
-					Assert.True(Pump(() => Get<TextBox>(view, "textBoxPrecisionHDOP").Text != "0.00"));
-					Assert.Equal(db.HDOP.ToString("0.00"), Get<TextBox>(view, "textBoxPrecisionHDOP").Text);
-					Assert.Equal(db.VDOP.ToString("0.00"), Get<TextBox>(view, "textBoxPrecisionVDOP").Text);
-					Assert.Equal(db.PDOP.ToString("0.00"), Get<TextBox>(view, "textBoxPrecisionPDOP").Text);
-					Assert.NotEqual("0", Get<TextBox>(view, "textBoxNorthingPrecision").Text);
-					Assert.NotEqual("0.00", Get<TextBox>(view, "textBoxErrorEllipseA").Text);
+			var view = Show(new PrecisionControlView(), "Precision");
+			Assert.True(Pump(() => Get<TextBox>(view, "textBoxPrecisionHDOP").Text != "0.00"));
+			Assert.Equal(db.HDOP.ToString("0.00"), Get<TextBox>(view, "textBoxPrecisionHDOP").Text);
+			Assert.Equal(db.VDOP.ToString("0.00"), Get<TextBox>(view, "textBoxPrecisionVDOP").Text);
+			Assert.Equal(db.PDOP.ToString("0.00"), Get<TextBox>(view, "textBoxPrecisionPDOP").Text);
+			Assert.NotEqual("0", Get<TextBox>(view, "textBoxNorthingPrecision").Text);
+			Assert.NotEqual("0.00", Get<TextBox>(view, "textBoxErrorEllipseA").Text);
 
-					// The ellipse is drawn in yellow on the grid, its size given at the corners.
-					Panel ellipse = Get<Panel>(view, "panelPrecisionErrorEllipse");
-					Assert.True(Pixels(ellipse, p => p.R > 200 && p.G > 200 && p.B < 80) > 100);
-					Assert.Matches(@"^\([0-9.]+,[0-9.]+\)$", Get<Label>(view, "labelPrecisionScaleTopRight").Text);
-				});
-			}
-		}
-		finally { c.Stream.Close(); rx.Stop(); }
+			// The ellipse is drawn in yellow on the grid, its size given at the corners.
+			Panel ellipse = Get<Panel>(view, "panelPrecisionErrorEllipse");
+			Assert.True(Pixels(ellipse, p => p.R > 200 && p.G > 200 && p.B < 80) > 100);
+			Assert.Matches(@"^\([0-9.]+,[0-9.]+\)$", Get<Label>(view, "labelPrecisionScaleTopRight").Text);
+		});
 	}
 
 	[Fact]
 	public void PrecisionProbabilityAndUnitChoicesScaleAsTheDatabaseDoes()
 	{
 		db.sigmaLatitude = 1f;
-		using (new Formats(2, 0))
+		reg.DMSTypeIndex = 2;
+		reg.HeightTypeIndex = 0;
+		reg.PrecisionTypeIndex = 0;
+		Run(() =>
 		{
-			reg.PrecisionTypeIndex = 0;
-			Run(() => new PrecisionControlView { Name = "Precision" }, (view, form) =>
-			{
-				ComboBox probability = Get<ComboBox>(view, "comboBoxPrecisionProbability");
-				TextBox northing = Get<TextBox>(view, "textBoxNorthingPrecision");
-				Assert.Equal("1", northing.Text);
-				probability.SelectedIndex = 1;
-				Assert.Equal("95%", probability.Text);
-				Assert.True(Pump(() => northing.Text == "2", 3000), northing.Text);
-				probability.SelectedIndex = 2;
-				Assert.Equal("CEP", probability.Text);
-				Assert.True(Pump(() => northing.Text == "0.8", 3000), northing.Text);
-				// One unit box sets both, in feet.
-				Get<ComboBox>(view, "comboBoxPrecisionUnitsLongitude").SelectedIndex = 1;
-				Assert.Equal(1, Get<ComboBox>(view, "comboBoxPrecisionUnitsLatitude").SelectedIndex);
-				Assert.True(Pump(() => northing.Text == "2.625", 3000), northing.Text);
-			});
-		}
+			var view = Show(new PrecisionControlView(), "Precision");
+			ComboBox probability = Get<ComboBox>(view, "comboBoxPrecisionProbability");
+			TextBox northing = Get<TextBox>(view, "textBoxNorthingPrecision");
+			Assert.Equal("1", northing.Text);
+			probability.SelectedIndex = 1;
+			Assert.Equal("95%", probability.Text);
+			Assert.True(Pump(() => northing.Text == "2", 3000), northing.Text);
+			probability.SelectedIndex = 2;
+			Assert.Equal("CEP", probability.Text);
+			Assert.True(Pump(() => northing.Text == "0.8", 3000), northing.Text);
+			// One unit box sets both, in feet.
+			Get<ComboBox>(view, "comboBoxPrecisionUnitsLongitude").SelectedIndex = 1;
+			Assert.Equal(1, Get<ComboBox>(view, "comboBoxPrecisionUnitsLatitude").SelectedIndex);
+			Assert.True(Pump(() => northing.Text == "2.625", 3000), northing.Text);
+		});
 	}
 
 	// ---------------- Plot ----------------
@@ -396,181 +285,149 @@ public class PM3Screens3Tests
 	[Fact]
 	public void PlotDrawsThePositionErrorAgainstTheReferenceAndChangesScale()
 	{
-		var rx = new Receiver("sbas");
-		var c = PM3CoreTests.ConnectTcp(rx);
-		c.Configurator.SetupRequiredMessages(false);
-		try
+		Connect("sbas", Launch.Full);
+		reg.DMSTypeIndex = 2;
+		reg.HeightTypeIndex = 0;
+		Finally(() => db.ReferenceSet = false);
+		Assert.True(WaitUntil(() => Math.Abs(db.Latitude - 45.4215) < 0.01));
+		Run(() =>
 		{
-			using (new Formats(2, 0))
-			{
-				Assert.True(PM3CoreTests.WaitUntil(() => Math.Abs(db.Latitude - 45.4215) < 0.01));
-				Run(() => new PlotControlView { Name = "Plot" }, (view, form) =>
-				{
-					Panel plot = Get<Panel>(view, "panelPositionErrorPlot");
-					Func<Color, bool> trace = p => (p.R < 60 && p.G < 60) || (p.R > 200 && p.G > 100 && p.G < 160 && p.B < 60);
-					Assert.Equal(0, Pixels(plot, trace));
-					// The error lists start afresh, as for a typed reference.
-					db.vResetRefErrorLists();
-					Click(view, "buttonSnapshot");
-					Assert.True(db.ReferenceSet);
-					Assert.Equal(db.sReferenceLatitude, Get<TextBox>(view, "textBoxPlotReferenceLatitude").Text);
-					Assert.True(Pump(() => db.lRefErrorLat.Count >= 3 && Get<TextBox>(view, "textBoxPlotNorthingError").Text != "0.000", 15000));
+			var view = Show(new PlotControlView(), "Plot");
+			Panel plot = Get<Panel>(view, "panelPositionErrorPlot");
+			Func<Color, bool> trace = p => (p.R < 60 && p.G < 60) || (p.R > 200 && p.G > 100 && p.G < 160 && p.B < 60);
+			Assert.Equal(0, Pixels(plot, trace));
+			// The error lists start afresh, as for a typed reference.
+			db.vResetRefErrorLists();
+			Click(view, "buttonSnapshot");
+			Assert.True(db.ReferenceSet);
+			Assert.Equal(db.sReferenceLatitude, Get<TextBox>(view, "textBoxPlotReferenceLatitude").Text);
+			Assert.True(Pump(() => db.lRefErrorLat.Count >= 3 && Get<TextBox>(view, "textBoxPlotNorthingError").Text != "0.000", 15000));
 
-					Label upper = Get<Label>(view, "labelPlotUpperScale"), x5 = Get<Label>(view, "labelPlotScaleX5");
-					Assert.True(Pump(() => upper.Text == "2.00" && x5.Text == "500"));
-					Click(view, "buttonZoomIn");
-					Assert.True(Pump(() => upper.Text == "1.00"));
-					Click(view, "buttonXRight");
-					Assert.True(Pump(() => x5.Text == "250"));
-					Click(view, "buttonXLeft");
-					Click(view, "buttonXLeft");
-					Assert.True(Pump(() => x5.Text == "1000"));
-					// Out far enough that the stand-in's walk round its circle stays on the plot,
-					// and in to the shortest span, so the few seconds logged spread across it.
-					for (int i = 0; i < 6; i++)
-						Click(view, "buttonZoomOut");
-					for (int i = 0; i < 7; i++)
-						Click(view, "buttonXRight");
-					Assert.True(Pump(() => upper.Text == "64.00" && x5.Text == "50"));
-					Assert.True(Pixels(plot, trace) > 10);
-				});
-			}
-		}
-		finally { db.ReferenceSet = false; c.Stream.Close(); rx.Stop(); }
+			Label upper = Get<Label>(view, "labelPlotUpperScale"), x5 = Get<Label>(view, "labelPlotScaleX5");
+			Assert.True(Pump(() => upper.Text == "2.00" && x5.Text == "500"));
+			Click(view, "buttonZoomIn");
+			Assert.True(Pump(() => upper.Text == "1.00"));
+			Click(view, "buttonXRight");
+			Assert.True(Pump(() => x5.Text == "250"));
+			Click(view, "buttonXLeft");
+			Click(view, "buttonXLeft");
+			Assert.True(Pump(() => x5.Text == "1000"));
+			// Out far enough that the stand-in's walk round its circle stays on the plot,
+			// and in to the shortest span, so the few seconds logged spread across it.
+			for (int i = 0; i < 6; i++)
+				Click(view, "buttonZoomOut");
+			for (int i = 0; i < 7; i++)
+				Click(view, "buttonXRight");
+			Assert.True(Pump(() => upper.Text == "64.00" && x5.Text == "50"));
+			Assert.True(Pixels(plot, trace) > 10);
+		});
 	}
 
 	[Fact]
 	public void PlotTakesATypedReferenceInTheShownFormatAndKeepsItForPlaceholders()
 	{
-		using (new Formats(0, 0))
+		reg.DMSTypeIndex = 0;
+		reg.HeightTypeIndex = 0;
+		db.ReferenceSet = false;
+		Finally(() => db.ReferenceSet = false);
+		Run(() =>
 		{
-			db.ReferenceSet = false;
-			try
-			{
-				Run(() => new PlotControlView { Name = "Plot" }, (view, form) =>
-				{
-					TextBox lat = Get<TextBox>(view, "textBoxPlotReferenceLatitude"), lon = Get<TextBox>(view, "textBoxPlotReferenceLongitude"),
-						hgt = Get<TextBox>(view, "textBoxPlotReferenceAltitude");
-					Assert.Equal("Not set", lat.Text);
-					lat.Text = "45 30 36";
-					lon.Text = "-75 45 0";
-					hgt.Text = "85.5";
-					Click(view, "buttonUseThisPoint");
-					Assert.True(db.ReferenceSet);
-					Assert.Equal(45.51, db.dReferenceLatitude, 6);
-					Assert.Equal(-75.75, db.dReferenceLongitude, 6);
-					Assert.Equal(85.5f, db.fReferenceHeight);
+			var view = Show(new PlotControlView(), "Plot");
+			TextBox lat = Get<TextBox>(view, "textBoxPlotReferenceLatitude"), lon = Get<TextBox>(view, "textBoxPlotReferenceLongitude"),
+				hgt = Get<TextBox>(view, "textBoxPlotReferenceAltitude");
+			Assert.Equal("Not set", lat.Text);
+			lat.Text = "45 30 36";
+			lon.Text = "-75 45 0";
+			hgt.Text = "85.5";
+			Click(view, "buttonUseThisPoint");
+			Assert.True(db.ReferenceSet);
+			Assert.Equal(45.51, db.dReferenceLatitude, 6);
+			Assert.Equal(-75.75, db.dReferenceLongitude, 6);
+			Assert.Equal(85.5f, db.fReferenceHeight);
 
-					lat.Text = lon.Text = hgt.Text = "Not set";
-					Click(view, "buttonUseThisPoint");
-					Assert.True(db.ReferenceSet);
-					Assert.Equal(45.51, db.dReferenceLatitude, 6);
-					Assert.Equal(85.5f, db.fReferenceHeight);
-				});
-			}
-			finally { db.ReferenceSet = false; }
-		}
+			lat.Text = lon.Text = hgt.Text = "Not set";
+			Click(view, "buttonUseThisPoint");
+			Assert.True(db.ReferenceSet);
+			Assert.Equal(45.51, db.dReferenceLatitude, 6);
+			Assert.Equal(85.5f, db.fReferenceHeight);
+		});
 	}
 
 	// ---------------- Log Messages ----------------
 
-	/// <summary>Answers the next modal dialog once it is up; the test goes on when it closes.</summary>
-	static void OnModal(Action<Form> answer)
-	{
-		var t = new System.Windows.Forms.Timer { Interval = 300 };
-		t.Tick += (s, e) =>
-		{
-			Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-			if (modal == null)
-				return;
-			t.Stop();
-			t.Dispose();
-			answer(modal);
-		};
-		t.Start();
-	}
-
 	[Fact]
 	public void LogMessagesRatesAndPresetsReachTheReceiverAndRecordingWritesTheChosenFile()
 	{
-		var rx = new Receiver("sbas");
-		var c = PM3CoreTests.ConnectTcp(rx);
+		var link = Connect("sbas");
+		var rx = link.Rx;
 		db.LogMessagesConfig.Initialize();
-		bool jshow = db.JshowMessagesUpdateEnabled;
 		string file = Path.Combine(Path.GetTempPath(), "pm3-log-" + Guid.NewGuid().ToString("N") + ".bin");
-		try
+		Finally(() =>
 		{
-			Run(() => new LogMessagesControlView(c) { Name = "Log - Messages" }, (view, form) =>
-			{
-				ListView grid = Get<ListView>(view, "listView1");
-				Button start = Get<Button>(view, "buttonLogMessages");
-				PictureBox led = Get<PictureBox>(view, "pictureBoxLogging");
-
-				// The demo preset, then GGA at 2 Hz from the grid.
-				Get<ComboBox>(view, "comboBoxSettings").SelectedIndex = 1;
-				Click(view, "buttonApply");
-				Assert.Equal("1 Hz", db.LogMessagesConfig.sBin1Rate);
-				Assert.True(Get<CheckBox>(view, "checkBoxTimestamps").Checked);
-				grid.Items[0].Selected = true;
-				Application.DoEvents();
-				Get<ComboBox>(view, "comboBox1").SelectedItem = "2 Hz";
-				Assert.Equal("2 Hz", db.LogMessagesConfig.sGGARate);
-				Assert.Equal("2 Hz", grid.Items[0].SubItems[1].Text.Trim());
-
-				// The file is chosen in the save dialog: the temporary folder, and a name.
-				OnModal(dialog =>
-				{
-					var tree = Get<TreeView>(dialog, "treeView1");
-					TreeNode node = tree.Nodes[0];
-					foreach (string part in Path.GetDirectoryName(file).Split(new[] { Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries))
-					{
-						node.Expand();
-						node = node.Nodes.Cast<TreeNode>().Single(n => n.Text == part);
-					}
-					tree.SelectedNode = node;
-					Get<TextBox>(dialog, "textBox1").Text = Path.GetFileName(file);
-					var save = (MenuItem)typeof(CustomControls.FileDialogCEView).GetField("menuItem1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
-					save.PerformClick();
-				});
-				Click(view, "buttonBrowse");
-				Assert.Equal(file, Get<TextBox>(view, "textBoxLogFilename").Text);
-
-				Click(view, "buttonLogMessages");
-				Assert.Equal("Stop", start.Text);
-				Assert.True(db.LoggingData);
-				Assert.True(Centre(led).G > 128 && Centre(led).R < 128);
-				Assert.Equal(1, rx.RateOf("PORTA", "BIN1"));
-				Assert.Equal(1, rx.RateOf("PORTA", "GPGST"));
-				Assert.Equal(2, rx.RateOf("PORTA", "GPGGA"));
-				Assert.True(Pump(() => new FileInfo(file).Length > 2000, 8000));
-
-				Click(view, "buttonLogMessages");
-				Assert.Equal("Start", start.Text);
-				Assert.False(db.LoggingData);
-				Assert.True(Math.Abs(Centre(led).R - Centre(led).G) < 30);
-				Assert.Equal(0, rx.RateOf("PORTA", "BIN1"));
-				Assert.Equal(0, rx.RateOf("PORTA", "GPGGA"));
-				long length = new FileInfo(file).Length;
-				Pump(() => false, 1500);
-				Assert.Equal(length, new FileInfo(file).Length);
-
-				string text = System.Text.Encoding.GetEncoding(1252).GetString(File.ReadAllBytes(file));
-				Assert.Contains("</DateTime>,$GPGGA,", text);
-				Assert.Contains("</DateTime>,$GPGST,", text);
-				Assert.Contains("</DateTime>,$>JI," + rx.State.SerialNumber, text);
-				Assert.Contains("</DateTime>,$BIN\u0001\u0000", text);
-				// Messages the grid leaves off are not written, though the receiver sends them.
-				Assert.DoesNotContain("$GPRMC", text);
-			});
-		}
-		finally
-		{
-			// Recording turns the $JSHOW updates off; the next connection needs them.
-			db.JshowMessagesUpdateEnabled = jshow;
 			db.LogMessagesConfig.Initialize();
-			c.Stream.Close();
-			rx.Stop();
 			File.Delete(file);
-		}
+		});
+		Run(() =>
+		{
+			var view = Show(new LogMessagesControlView(link.Conn), "Log - Messages");
+			ListView grid = Get<ListView>(view, "listView1");
+			Button start = Get<Button>(view, "buttonLogMessages");
+			PictureBox led = Get<PictureBox>(view, "pictureBoxLogging");
+
+			// The demo preset, then GGA at 2 Hz from the grid.
+			Get<ComboBox>(view, "comboBoxSettings").SelectedIndex = 1;
+			Click(view, "buttonApply");
+			Assert.Equal("1 Hz", db.LogMessagesConfig.sBin1Rate);
+			Assert.True(Get<CheckBox>(view, "checkBoxTimestamps").Checked);
+			grid.Items[0].Selected = true;
+			Application.DoEvents();
+			Get<ComboBox>(view, "comboBox1").SelectedItem = "2 Hz";
+			Assert.Equal("2 Hz", db.LogMessagesConfig.sGGARate);
+			Assert.Equal("2 Hz", grid.Items[0].SubItems[1].Text.Trim());
+
+			// The file is chosen in the save dialog: the temporary folder, and a name.
+			OnModal<SaveFileDialogCEView>(dialog =>
+			{
+				var tree = Get<TreeView>(dialog, "treeView1");
+				TreeNode node = tree.Nodes[0];
+				foreach (string part in Path.GetDirectoryName(file).Split(new[] { Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries))
+				{
+					node.Expand();
+					node = node.Nodes.Cast<TreeNode>().Single(n => n.Text == part);
+				}
+				tree.SelectedNode = node;
+				Get<TextBox>(dialog, "textBox1").Text = Path.GetFileName(file);
+				Field<MenuItem>(dialog, "menuItem1").PerformClick();
+			});
+			Click(view, "buttonBrowse");
+			Assert.Equal(file, Get<TextBox>(view, "textBoxLogFilename").Text);
+
+			Click(view, "buttonLogMessages");
+			Assert.Equal("Stop", start.Text);
+			Assert.True(db.LoggingData);
+			Assert.Equal("green", Light(led));
+			Assert.Equal(1, rx.RateOf("PORTA", "BIN1"));
+			Assert.Equal(1, rx.RateOf("PORTA", "GPGST"));
+			Assert.Equal(2, rx.RateOf("PORTA", "GPGGA"));
+			Assert.True(Pump(() => new FileInfo(file).Length > 2000, 8000));
+
+			Click(view, "buttonLogMessages");
+			Assert.Equal("Start", start.Text);
+			Assert.False(db.LoggingData);
+			Assert.Equal("grey", Light(led));
+			Assert.Equal(0, rx.RateOf("PORTA", "BIN1"));
+			Assert.Equal(0, rx.RateOf("PORTA", "GPGGA"));
+			long length = new FileInfo(file).Length;
+			Pump(1500);
+			Assert.Equal(length, new FileInfo(file).Length);
+
+			string text = System.Text.Encoding.GetEncoding(1252).GetString(File.ReadAllBytes(file));
+			Assert.Contains("</DateTime>,$GPGGA,", text);
+			Assert.Contains("</DateTime>,$GPGST,", text);
+			Assert.Contains("</DateTime>,$>JI," + rx.State.SerialNumber, text);
+			Assert.Contains("</DateTime>,$BIN\u0001\u0000", text);
+			// Messages the grid leaves off are not written, though the receiver sends them.
+			Assert.DoesNotContain("$GPRMC", text);
+		});
 	}
 }

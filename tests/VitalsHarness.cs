@@ -27,6 +27,7 @@ internal sealed class VitalsRun : IDisposable
     public SerialPort Device;
     private Process _socat, _standIn;
     private readonly Thread _ui;
+    private readonly Control _anchor;
     private readonly string _settings;
     private readonly StringBuilder _read = new StringBuilder();
 
@@ -53,6 +54,7 @@ internal sealed class VitalsRun : IDisposable
         _ui = Start();
         Form = WaitFor(() => Application.OpenForms.OfType<fMain>().FirstOrDefault(f => f.IsHandleCreated && f.Visible));
         Screen = Form.HydraulicsTest1;
+        _anchor = Ui(() => { var c = new Control(); c.CreateControl(); return c; });
         // HydraulicsTestLoad has run once the designer's "." is gone from the labels.
         UiWait(() => Screen.lblPressureA.Text == "");
     }
@@ -164,7 +166,7 @@ internal sealed class VitalsRun : IDisposable
     {
         Form box = WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated && f.Visible));
         string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-        box.Invoke((Action)(() => box.Close()));
+        box.Invoke((Action)(() => box.Controls.OfType<Button>().First().PerformClick()));
         return text;
     }
 
@@ -184,7 +186,13 @@ internal sealed class VitalsRun : IDisposable
             catch (Exception)
             {
             }
-            _ui.Join(5000);
+            if (!_ui.Join(5000))
+            {
+                // Closed at once after a message box, Mono's loop can miss the main form's end;
+                // a program left running would take the next program's X events.
+                _anchor.Invoke((Action)Application.ExitThread);
+                _ui.Join(5000);
+            }
         }
         File.WriteAllText(Dir + "settings.txt", _settings);
         if (_standIn != null && !_standIn.HasExited)
