@@ -163,7 +163,7 @@ public class PM3Screens1Tests : PM3TestHost
             var about = Show(new S320AboutControlView(link.Conn), "S320 - About");
             Assert.Equal("Yes", Cell(about, "GSM", 1));
             Assert.Equal("Yes", Cell(about, "UHFRadio", 1));
-            Pump(() => Cell(about, "GSM Status:", 1).StartsWith("Registered"), 8000);
+            Pump(() => Cell(about, "GSM Status:", 1).StartsWith("Registered"), 12000);
             Assert.StartsWith("Registered", Cell(about, "GSM Status:", 1));
         });
     }

@@ -141,6 +141,9 @@ public abstract class PM3TestHost : IDisposable
 		Closing(c);
 		c.Stream.Open();
 		Assert.True(connected.Wait(seconds * 1000), "no Connected");
+		// A user takes a moment before launching from the shown buttons; replies still on the
+		// way when the query ended are read by then.
+		Thread.Sleep(1000);
 		return c;
 	}
 

@@ -10,7 +10,8 @@ namespace CommonCode
 	/// 1 the file given, 2 the built-in Vector demo; a built-in recording is first written to the
 	/// sample data path. The replay loops at the end of the file. A recording with
 	/// &lt;DateTime&gt; stamps is paced by ProcessSerialData; one without is sent at the speed of
-	/// a 19200 baud link. Commands written to it go nowhere.
+	/// a 19200 baud link. Either is handed on in small chunks, so a chunk holds at most about one
+	/// stamp's pause and Close does not wait long for it. Commands written to it go nowhere.
 	/// </summary>
 	public class GPSFileStream : GPSStream
 	{
@@ -58,11 +59,11 @@ namespace CommonCode
 		{
 			if (!stamped)
 				Thread.Sleep(100);
-			int n = file.Read(buffer, 0, stamped ? buffer.Length : ChunkSize);
+			int n = file.Read(buffer, 0, ChunkSize);
 			if (n == 0)
 			{
 				file.Position = 0;
-				n = file.Read(buffer, 0, stamped ? buffer.Length : ChunkSize);
+				n = file.Read(buffer, 0, ChunkSize);
 			}
 			return n;
 		}

@@ -18,6 +18,7 @@ namespace CommonCode
 		private readonly object writeLock = new object();
 		private DateTime lastDataReceived = DateTime.Now;
 		private volatile bool open;
+		private Thread reader;
 		// Passed by reference to QuerySettings, so Close can stop a query that is under way.
 		private bool stopQuery;
 
@@ -81,6 +82,11 @@ namespace CommonCode
 			{
 				CloseLink();
 			}
+			// The parser's buffer is shared with the next link, so nothing read here may reach it
+			// once Close returns: the reader ends with the chunk it is handing on.
+			Thread r = reader;
+			if (r != null && r != Thread.CurrentThread)
+				r.Join(2000);
 			if (SearchCancelled != null)
 				SearchCancelled(this, EventArgs.Empty);
 		}
@@ -190,7 +196,7 @@ namespace CommonCode
 				return;
 			}
 			ResetConnectionTimer();
-			Thread reader = new Thread(new ThreadStart(ReadLoop));
+			reader = new Thread(new ThreadStart(ReadLoop));
 			reader.IsBackground = true;
 			reader.Start();
 
