@@ -447,14 +447,6 @@ public class PM3FrameTests : PM3TestHost
 		return grid;
 	}
 
-	private static string FreeUsbName()
-	{
-		int n = 40;
-		while (File.Exists("/dev/ttyUSB" + n))
-			n++;
-		return "/dev/ttyUSB" + n;
-	}
-
 	private static int FreeTcpPort()
 	{
 		TcpListener l = new TcpListener(IPAddress.Loopback, 0);

@@ -14,16 +14,19 @@ using Xunit;
 /// The whole program from its own start (Program.Main on a UI thread of its own), driven through
 /// its windows as a user drives them, against the receiver stand-in.
 /// </summary>
-public class PM3ProgramTests : IDisposable
+public class PM3ProgramTests : PM3TestHost
 {
-	static readonly GPSDatabase db = GPSDatabase.Instance;
-	static readonly PocketMaxRegistryHandler reg = PocketMaxRegistryHandler.Instance;
-	readonly object[] savedRegistry = { reg.ConnectionType, reg.SocketAddress, reg.SocketPort, reg.LastGoodSerialPort, reg.LastGoodBaudRate, reg.ConnectionMode };
 	readonly System.Collections.Generic.List<ConnectionControlView> dialogs = new System.Collections.Generic.List<ConnectionControlView>();
 	Receiver rx;
 	Thread ui;
 
-	public void Dispose()
+	public PM3ProgramTests()
+	{
+		// Runs before the host puts the shared state back.
+		Finally(EndProgram);
+	}
+
+	void EndProgram()
 	{
 		// A connection dialog still open is closed, which ends the program; else its windows go.
 		var dialog = Application.OpenForms.OfType<ConnectionControlView>().FirstOrDefault(f => f.Visible);
@@ -39,16 +42,6 @@ public class PM3ProgramTests : IDisposable
 			Try(() => d.SerialConnection.Stream.Close());
 		if (rx != null)
 			rx.Stop();
-		db.runningInFullPocketMax = false;
-		db.OperatingInConfigMinMode = false;
-		db.runningInDemoMode = false;
-		db.JshowMessagesUpdateEnabled = true;
-		reg.ConnectionType = (int)savedRegistry[0];
-		reg.SocketAddress = (string)savedRegistry[1];
-		reg.SocketPort = (string)savedRegistry[2];
-		reg.LastGoodSerialPort = (string)savedRegistry[3];
-		reg.LastGoodBaudRate = (int)savedRegistry[4];
-		reg.ConnectionMode = (int)savedRegistry[5];
 	}
 
 	static void Try(Action a)
@@ -79,7 +72,7 @@ public class PM3ProgramTests : IDisposable
 		return found;
 	}
 
-	static void WaitUntil(Func<bool> condition, int ms = 30000)
+	static new void WaitUntil(Func<bool> condition, int ms = 30000)
 	{
 		Wait(() => condition() ? "" : null, ms);
 	}
@@ -107,7 +100,7 @@ public class PM3ProgramTests : IDisposable
 		return (T)c.Controls.Find(name, true).Single();
 	}
 
-	static void Click(Control form, string button)
+	static new void Click(Control form, string button)
 	{
 		Do(form, () => Find<Button>(form, button).PerformClick());
 	}
@@ -199,44 +192,35 @@ public class PM3ProgramTests : IDisposable
 	[Fact]
 	public void Connect_OverASerialPtyAndTheDemo()
 	{
-		string dev = "/dev/ttyUSB" + Enumerable.Range(60, 40).First(n => !File.Exists("/dev/ttyUSB" + n));
-		var socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + dev + " EXEC:\"mono "
-			+ typeof(Receiver).Assembly.Location + " --stdio --line " + dev + " --family rv --baud 9600\"") { UseShellExecute = false });
-		try
+		string dev = FreeUsbName();
+		SerialReceiver(dev, 9600, "rv");
+		var dialog = Start();
+		Do(dialog, () =>
 		{
-			WaitUntil(() => File.Exists(dev));
-			var dialog = Start();
-			Do(dialog, () =>
-			{
-				dialog.comboBoxConnectionType_SelectedIndex = 0;
-				dialog.comboBoxPorts_Text = dev;
-				dialog.comboBoxMode_SelectedIndex = 1;
-				Find<Button>(dialog, "buttonSearch").PerformClick();
-			});
-			WaitUntil(() => On(dialog, () => Find<Button>(dialog, "buttonGoToPocketMAX").Visible));
-			Click(dialog, "buttonGoToPocketMAX");
-			var main = Shown<MainFormView>();
-			// A control version starting with R gives ports A and B only.
-			Assert.Contains("PortB [OTHER]", Tabs(main));
-			Assert.DoesNotContain("PortC", Tabs(main));
+			dialog.comboBoxConnectionType_SelectedIndex = 0;
+			dialog.comboBoxPorts_Text = dev;
+			dialog.comboBoxMode_SelectedIndex = 1;
+			Find<Button>(dialog, "buttonSearch").PerformClick();
+		});
+		WaitUntil(() => On(dialog, () => Find<Button>(dialog, "buttonGoToPocketMAX").Visible));
+		Click(dialog, "buttonGoToPocketMAX");
+		var main = Shown<MainFormView>();
+		// A control version starting with R gives ports A and B only.
+		Assert.Contains("PortB [OTHER]", Tabs(main));
+		Assert.DoesNotContain("PortC", Tabs(main));
 
-			// Disconnect from the save dialog, then the built-in demo.
-			CloseBox(main);
-			var save = Shown<SaveSettingsControlView>();
-			Click(save, "buttonDisconnect");
-			dialog = Shown<ConnectionControlView>();
-			Click(dialog, "buttonDemo");
-			WaitUntil(() => On(dialog, () => Find<Button>(dialog, "buttonDemoFileOK").Visible));
-			Click(dialog, "buttonDemoFileOK");
-			WaitUntil(() => On(dialog, () => Find<Button>(dialog, "buttonGoToPocketMAX").Visible));
-			Click(dialog, "buttonGoToPocketMAX");
-			main = Shown<MainFormView>();
-			WaitUntil(() => Tabs(main).Contains("SBAS") && db.Latitude != 0);
-		}
-		finally
-		{
-			Process.Start("kill", socat.Id.ToString()).WaitForExit();
-		}
+		// Disconnect from the save dialog, then the built-in demo.
+		CloseBox(main);
+		var save = Shown<SaveSettingsControlView>();
+		Click(save, "buttonDisconnect");
+		dialog = Shown<ConnectionControlView>();
+		Click(dialog, "buttonDemo");
+		WaitUntil(() => On(dialog, () => Find<Button>(dialog, "buttonDemoFileOK").Visible));
+		Click(dialog, "buttonDemoFileOK");
+		WaitUntil(() => On(dialog, () => Find<Button>(dialog, "buttonGoToPocketMAX").Visible));
+		Click(dialog, "buttonGoToPocketMAX");
+		main = Shown<MainFormView>();
+		WaitUntil(() => Tabs(main).Contains("SBAS") && db.Latitude != 0);
 	}
 
 	[Fact]

@@ -159,13 +159,13 @@ public abstract class PM3TestHost : IDisposable
 	/// program opens the link path. Returns once the stand-in is up, so a baud search does not
 	/// run past the right rate before it answers.
 	/// </summary>
-	protected Process SerialReceiver(string link, int baud)
+	protected Process SerialReceiver(string link, int baud, string family = "plain")
 	{
 		var ready = new ManualResetEventSlim();
 		var p = new Process
 		{
 			StartInfo = new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + link + " EXEC:\"mono "
-				+ typeof(Receiver).Assembly.Location + " --stdio --line " + link + " --baud " + baud + "\"")
+				+ typeof(Receiver).Assembly.Location + " --stdio --line " + link + " --family " + family + " --baud " + baud + "\"")
 			{ UseShellExecute = false, RedirectStandardError = true },
 		};
 		p.ErrorDataReceived += (s, e) => { if (e.Data != null && e.Data.StartsWith("receiver stand-in")) ready.Set(); };
@@ -173,6 +173,15 @@ public abstract class PM3TestHost : IDisposable
 		p.BeginErrorReadLine();
 		Assert.True(ready.Wait(30000), "the stand-in on " + link + " did not start");
 		return p;
+	}
+
+	/// <summary>A serial port name the program lists that no device holds.</summary>
+	protected static string FreeUsbName()
+	{
+		int n = 40;
+		while (System.IO.File.Exists("/dev/ttyUSB" + n))
+			n++;
+		return "/dev/ttyUSB" + n;
 	}
 
 	/// <summary>Starts a process that is ended by TERM when the test ends (socat then removes its links).</summary>
