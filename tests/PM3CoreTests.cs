@@ -32,6 +32,35 @@ public class PM3CoreTests : PM3TestHost
 	}
 
 	[Fact]
+	public void AReceiverThatStreamsBeforeAnsweringTheSearchIsStillReadInFull()
+	{
+		Receiver rx = Serve("plain");
+		var relay = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+		relay.Start();
+		Finally(relay.Stop);
+		// Each way copied until the link ends, which ends the copy in an exception.
+		void Pipe(Action copy) => new Thread(() => { try { copy(); } catch (Exception) { } }) { IsBackground = true }.Start();
+		Pipe(() =>
+		{
+			// The first reply to the search comes late, after a streamed sentence.
+			var program = relay.AcceptTcpClient().GetStream();
+			var receiver = new System.Net.Sockets.TcpClient("127.0.0.1", rx.ServeTcp(0)).GetStream();
+			Pipe(() => receiver.CopyTo(program));
+			var buffer = new byte[256];
+			int n = program.Read(buffer, 0, buffer.Length);
+			byte[] gga = System.Text.Encoding.ASCII.GetBytes("$GPGGA,120000.00,4525.29,N,07541.40,W,1,08,1.0,70.0,M,-34.0,M,,*4C\r\n");
+			program.Write(gga, 0, gga.Length);
+			Thread.Sleep(300);
+			receiver.Write(buffer, 0, n);
+			program.CopyTo(receiver);
+		});
+		ConnectTcp(((System.Net.IPEndPoint)relay.LocalEndpoint).Port);
+		Assert.Contains("$JSHOW", rx.CommandsReceived);
+		Assert.Equal(1, db.DataConfigPortA.fGGARate);
+		Assert.Equal(5, db.DataRxConfig.iMaskAngle);
+	}
+
+	[Fact]
 	public void TcpConnectionToNothingIsCancelled()
 	{
 		var f = new SocketFactory();

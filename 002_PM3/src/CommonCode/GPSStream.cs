@@ -140,9 +140,10 @@ namespace CommonCode
 		}
 
 		/// <summary>
-		/// Sends a query and waits up to a second and a half for a whole line that starts with "$"
-		/// and holds only printable characters, as every receiver reply does. What is read here is
-		/// not parsed: the buffer is cleared when the search starts.
+		/// Sends a query and waits up to a second and a half for its whole, printable reply line.
+		/// Streamed sentences before it are passed over. The reply is read here, never parsed: taken
+		/// after the settings query has begun, it would pass for the query's own THISPORT reply, and
+		/// that one for the start of a $JSHOW report, which would then never be asked for.
 		/// </summary>
 		protected bool ReceiverAnswers()
 		{
@@ -159,7 +160,7 @@ namespace CommonCode
 					if (c == '\n')
 					{
 						string s = line.ToString();
-						if (s.StartsWith("$") && s.EndsWith("\r") && s.Length > 4)
+						if (s.StartsWith("$>JSHOW,THISPORT") && s.EndsWith("\r"))
 							return true;
 						line.Length = 0;
 					}
