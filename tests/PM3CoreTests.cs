@@ -64,11 +64,7 @@ public class PM3CoreTests : PM3TestHost
 	public void TcpConnectionToNothingIsCancelled()
 	{
 		var f = new SocketFactory();
-		var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-		listener.Start();
-		int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
-		listener.Stop();
-		f.SetConnection("127.0.0.1", port.ToString());
+		f.SetConnection("127.0.0.1", FreeTcpPort().ToString());
 		var c = Closing(f.GetSerialConnection());
 		var cancelled = new ManualResetEventSlim();
 		string status = "";

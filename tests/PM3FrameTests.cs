@@ -446,13 +446,4 @@ public class PM3FrameTests : PM3TestHost
 		Pump(100);
 		return grid;
 	}
-
-	private static int FreeTcpPort()
-	{
-		TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-		l.Start();
-		int port = ((IPEndPoint)l.LocalEndpoint).Port;
-		l.Stop();
-		return port;
-	}
 }

@@ -184,6 +184,16 @@ public abstract class PM3TestHost : IDisposable
 		return "/dev/ttyUSB" + n;
 	}
 
+	/// <summary>A TCP port on this machine that nothing listens on.</summary>
+	protected static int FreeTcpPort()
+	{
+		var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+		l.Start();
+		int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+		l.Stop();
+		return port;
+	}
+
 	/// <summary>Starts a process that is ended by TERM when the test ends (socat then removes its links).</summary>
 	protected Process Start(string file, string args)
 	{
