@@ -69,11 +69,29 @@ public class PM3CoreTests : PM3TestHost
 		var cancelled = new ManualResetEventSlim();
 		string status = "";
 		c.Stream.SearchCancelled += (s, e) => cancelled.Set();
-		c.Stream.PropertyChanged += (s, p, v) => { if (p == "Status1") status = v; };
+		c.Stream.PropertyChanged += (s, p, v) => { if (p == "Status2") status = v; };
 		c.Stream.Open();
 		Assert.True(cancelled.Wait(10000));
 		Assert.False(c.Stream.IsOpen);
 		Assert.StartsWith("Could not connect", status);
+	}
+
+	[Fact]
+	public void ASerialLineThatHangsUpLeavesTheLinkQuiet()
+	{
+		string pty = "/tmp/pm3test-hup-" + Process.GetCurrentProcess().Id;
+		Process socat = SerialReceiver(pty, 38400);
+		var f = new SerialPortFactory();
+		f.SetConnection(pty, 38400, 0);
+		var c = Open(f.GetConnection());
+		Signal(socat, "TERM");
+		socat.WaitForExit(5000);
+		Thread.Sleep(500);
+		// The link stays open for the timeout dialog, and its reader must not spin on the dead line.
+		TimeSpan cpu = Process.GetCurrentProcess().TotalProcessorTime;
+		Thread.Sleep(2000);
+		Assert.True((Process.GetCurrentProcess().TotalProcessorTime - cpu).TotalMilliseconds < 1000);
+		Assert.True(c.Stream.IsOpen);
 	}
 
 	[Fact]

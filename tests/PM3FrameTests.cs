@@ -92,6 +92,11 @@ public class PM3FrameTests : PM3TestHost
 			Assert.True(Pump(() => Get<Button>(v, "buttonQuickConfig").Visible, 20000), v.labelStatusLine1_Text);
 			Assert.Equal("Receiver found at 127.0.0.1:" + port + ".", v.labelStatusLine1_Text);
 			Assert.Equal("Select configuration method:", v.labelStatusLine2_Text);
+			// Closing the link from the Search button takes the launch buttons with it.
+			Click(v, "buttonSearch");
+			Assert.False(Get<Button>(v, "buttonQuickConfig").Visible);
+			Click(v, "buttonSearch");
+			Assert.True(Pump(() => Get<Button>(v, "buttonQuickConfig").Visible, 20000), v.labelStatusLine1_Text);
 			Click(v, "buttonQuickConfig");
 		});
 		Assert.True(quickLoaded);

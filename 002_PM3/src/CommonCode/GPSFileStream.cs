@@ -43,7 +43,7 @@ namespace CommonCode
 			}
 			if (!File.Exists(path))
 			{
-				OnPropertyChanged("Status1", "File not found: " + path);
+				OnPropertyChanged("Status2", "File not found: " + path);
 				return false;
 			}
 			file = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);

@@ -59,7 +59,7 @@ namespace CommonCode
 					return true;
 				}
 			}
-			OnPropertyChanged("Status1", "No receiver found on " + port.PortName + ".");
+			OnPropertyChanged("Status2", "No receiver found on " + port.PortName + ".");
 			return false;
 		}
 
@@ -67,7 +67,9 @@ namespace CommonCode
 		{
 			try
 			{
-				return port.Read(buffer, 0, buffer.Length);
+				// Nothing read without a timeout means the line has hung up.
+				int n = port.Read(buffer, 0, buffer.Length);
+				return n == 0 ? -1 : n;
 			}
 			catch (TimeoutException)
 			{

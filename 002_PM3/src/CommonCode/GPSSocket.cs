@@ -25,7 +25,7 @@ namespace CommonCode
 			int port;
 			if (address.Trim().Length == 0 || !int.TryParse(portText, out port))
 			{
-				OnPropertyChanged("Status1", "Invalid address " + target + ".");
+				OnPropertyChanged("Status2", "Invalid address " + target + ".");
 				return false;
 			}
 			OnPropertyChanged("Status1", "Connecting to " + target + "...");
@@ -36,14 +36,14 @@ namespace CommonCode
 			}
 			catch (SocketException ex)
 			{
-				OnPropertyChanged("Status1", "Could not connect to " + target + ": " + ex.Message);
+				OnPropertyChanged("Status2", "Could not connect to " + target + ": " + ex.Message);
 				return false;
 			}
 			stream = client.GetStream();
 			db.SerialPortName = target;
 			if (!ReceiverAnswers())
 			{
-				OnPropertyChanged("Status1", "No receiver found at " + target + ".");
+				OnPropertyChanged("Status2", "No receiver found at " + target + ".");
 				return false;
 			}
 			OnPropertyChanged("Status1", "Receiver found at " + target + ".");

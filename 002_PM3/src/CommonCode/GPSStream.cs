@@ -7,7 +7,8 @@ namespace CommonCode
 	/// <summary>
 	/// What GPSSerialPort, GPSSocket and GPSFileStream share. Open raises SearchStarted, then a
 	/// worker thread runs the transport's Search, starts the reader thread, raises QuerySettings
-	/// and, once the query returns, Connected. A failed search or Close raises SearchCancelled.
+	/// and, once the query returns, Connected. A failed search or Close raises SearchCancelled;
+	/// a failed search tells why on Status2, since the dialog writes its own word on Status1.
 	/// The reader thread hands every chunk to NewSerialDataReceived, never the UI thread, because
 	/// the configurator waits on flags that only the parsed replies set.
 	/// </summary>
@@ -186,7 +187,7 @@ namespace CommonCode
 			{
 				// A search cancelled by Close fails on the closed link; that is no news.
 				if (open)
-					OnPropertyChanged("Status1", ex.Message);
+					OnPropertyChanged("Status2", ex.Message);
 				found = false;
 			}
 			if (!open)

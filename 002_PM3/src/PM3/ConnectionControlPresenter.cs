@@ -401,6 +401,7 @@ namespace PM3
 					view.labelStatusLine2_Text="";
 					view.labelStatusLine3_Text="";
 					view.SerialConnection.Stream.Close();
+					view.HideControlButtons();
 				}
 			}
 		}
