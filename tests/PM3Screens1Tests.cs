@@ -27,10 +27,11 @@ public class PM3Screens1Tests : PM3TestHost
             foreach (string led in new[] { "pictureBoxCommsLED", "pictureBoxGPSLED", "pictureBoxDiffLED", "pictureBoxHeadingLED" })
                 Assert.Equal("green", Light(Get<PictureBox>(view, led)));
 
-            Edit(view, "Precision", "3σ (99%)");
-            Assert.Equal(3, reg.PrecisionTypeIndex);
+            // The choice is kept as the index GPSDatabase scales by (1 is two sigma).
+            Edit(view, "Precision", "2σ (95%)");
+            Assert.Equal(1, reg.PrecisionTypeIndex);
             var again = Show(new PositionControlView(link.Conn), "Position");
-            Assert.Equal("3σ (99%)", Cell(again, "Precision", 2));
+            Assert.Equal("2σ (95%)", Cell(again, "Precision", 2));
         });
     }
 

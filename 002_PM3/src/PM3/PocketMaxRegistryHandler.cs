@@ -842,7 +842,8 @@ namespace PM3
             }
         }
         /// <summary>
-        /// The labels contain σ and must match exactly. An unknown label stores 0 (CEP).
+        /// The labels contain σ and must match exactly. The index is the one GPSDatabase scales
+        /// by: 0 1σ, 1 2σ, 2 CEP (rms), 3 3σ. An unknown label stores 0 (1σ).
         /// </summary>
         public string sPrecisionTypeIndex
         {
@@ -851,11 +852,11 @@ namespace PM3
                 switch (this.PrecisionTypeIndex)
                 {
                     case 0:
-                        return "CEP (50%)";
-                    case 1:
                         return "1σ (66%)";
-                    case 2:
+                    case 1:
                         return "2σ (95%)";
+                    case 2:
+                        return "CEP (50%)";
                     case 3:
                         return "3σ (99%)";
                     default:
@@ -867,13 +868,13 @@ namespace PM3
                 switch (value)
                 {
                     case "CEP (50%)":
-                        this.PrecisionTypeIndex = 0;
+                        this.PrecisionTypeIndex = 2;
                         break;
                     case "1σ (66%)":
-                        this.PrecisionTypeIndex = 1;
+                        this.PrecisionTypeIndex = 0;
                         break;
                     case "2σ (95%)":
-                        this.PrecisionTypeIndex = 2;
+                        this.PrecisionTypeIndex = 1;
                         break;
                     case "3σ (99%)":
                         this.PrecisionTypeIndex = 3;

@@ -143,7 +143,7 @@ namespace PM3
 			CustomRow rowPrecision = new CustomRow("Precision");
             rowPrecision.Items.Add("Precision");
             rowPrecision.Items.Add(db, "sPrecision", EditMode.ReadOnly, false);
-            rowPrecision.Items.Add(PocketMaxRegistryHandler.Instance, "sPrecisionTypeIndex", CustomControls.EditMode.ComboBox, new string[] { "CEP (50%)", "1σ (66%)", "2σ (95%)", "3σ (99%)" }, true, false);
+            rowPrecision.Items.Add(PocketMaxRegistryHandler.Instance, "sPrecisionTypeIndex", CustomControls.EditMode.ComboBox, new string[] { "1σ (66%)", "2σ (95%)", "CEP (50%)", "3σ (99%)" }, true, false);
 			
 			CustomRow rowHDOP = new CustomRow("HDOP");
             rowHDOP.Items.Add("HDOP");
