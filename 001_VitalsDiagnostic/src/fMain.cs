@@ -49,6 +49,8 @@ public class fMain : Form
         this.Font = new System.Drawing.Font("Tahoma", 8F);
         this.Controls.Add(this.HydraulicsTest1);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+        // As on the handheld, the program is left by the screen's Back, which stops a run first.
+        this.ControlBox = false;
         this.MaximizeBox = false;
         this.Name = "fMain";
         this.Text = "Vitals Diagnostic";
