@@ -205,6 +205,8 @@ public class PM3FrameTests : PM3TestHost
 	[Fact]
 	public void SaveSettings_SendsChangesSavesProfileInChosenFolderAndDisconnects()
 	{
+		// ZDA was on before the program came: turning off the program's own messages must not lose it.
+		rx.Handle("$JASC,GPZDA,1,PORTA");
 		SerialConnection connection = ConnectTcp(port);
 		db.runningInFullPocketMax = true;
 		db.StoreOriginalReceiverConfig();
@@ -226,6 +228,7 @@ public class PM3FrameTests : PM3TestHost
 		Assert.Equal(FormDialogResult.Disconnect, view.FormDialogResult);
 		Assert.False(connection.Stream.IsOpen);
 		Assert.Equal(5, rx.RateOf("PORTA", "GPGSA"));
+		Assert.Equal(1, rx.RateOf("PORTA", "GPZDA"));
 		Assert.Equal(1, rx.State.SaveCount);
 		Assert.Contains("$JASC,GPGSA,5,PortA", File.ReadAllLines(Path.Combine(folder, "field.txt")));
 	}
@@ -363,14 +366,21 @@ public class PM3FrameTests : PM3TestHost
 	public void PropertyGrid_EscapeAndRefusedValuesLeaveTheRow()
 	{
 		db.DataRxConfig.MaxDiffAge = "2700";
+		db.LogMessagesConfig.sGGARate = "4 sec";
 		Run(() =>
 		{
 			PropertiesControlView grid = NewGrid(
 				Row("Diff Age", db.DataRxConfig, "MaxDiffAge", EditMode.TextBox, null),
-				Row("Baud", db.DataConfigPortA, "sBaudRate", EditMode.TextBox, null));
+				Row("Baud", db.DataConfigPortA, "sBaudRate", EditMode.TextBox, null),
+				Row("GGA", db.LogMessagesConfig, "sGGARate", EditMode.List, new[] { "Off", "1 Hz" }));
 			ListView list = Get<ListView>(grid, "listView1");
 			TextBox text = Get<TextBox>(grid, "textBox1");
 			string baud = db.DataConfigPortA.sBaudRate;
+
+			// A value outside the list shows blank; leaving the list with none chosen keeps it.
+			Select(list, 2);
+			Raise(Get<ComboBox>(grid, "comboBox1"), "OnLostFocus", EventArgs.Empty);
+			Assert.Equal("4 sec", db.LogMessagesConfig.sGGARate);
 
 			Select(list, 0);
 			text.Text = "1";

@@ -92,7 +92,7 @@ public class PM3Screens1Tests : PM3TestHost
     [Fact]
     public void PortGridsShowEachPortAndTheirEditsAndAllOffReachTheReceiverOnSave()
     {
-        var link = Connect("s320", Launch.Quick);
+        var link = Connect("s320", Launch.Quick, "$JASC,GPDTM,1,BT1");
         Run(() =>
         {
             var views = new UserControl[] {
@@ -122,6 +122,7 @@ public class PM3Screens1Tests : PM3TestHost
             Assert.Equal(38400, link.Rx.BaudOf("PORTB"));
             Assert.Equal(0, link.Rx.RateOf("BT1", "GPRMC"));
             Assert.Equal(0, link.Rx.RateOf("BT1", "GPGGA"));
+            Assert.Equal(0, link.Rx.RateOf("BT1", "GPDTM"));
             Assert.Equal(19200, link.Rx.BaudOf("BT1"));
         });
     }

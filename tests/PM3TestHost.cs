@@ -88,12 +88,14 @@ public abstract class PM3TestHost : IDisposable
 	}
 
 	/// <summary>
-	/// The stand-in posing as the family, on a TCP link opened through SocketFactory, launched
-	/// as the connection dialog launches the program.
+	/// The stand-in posing as the family, set by the commands, on a TCP link opened through
+	/// SocketFactory, launched as the connection dialog launches the program.
 	/// </summary>
-	protected Link Connect(string family, Launch launch = Launch.None)
+	protected Link Connect(string family, Launch launch = Launch.None, params string[] set)
 	{
 		var link = new Link { Rx = Serve(family) };
+		foreach (string command in set)
+			link.Rx.Handle(command);
 		link.Conn = ConnectTcp(link.Rx.ServeTcp(0));
 		if (launch == Launch.Quick)
 		{

@@ -615,7 +615,8 @@ namespace CommonCode
 		private void RestoreOriginalPortMSettings()	{ RestoreOriginalPortSettings(db.OriginalConfigPortM, "PORTM"); }
 
 		/// <summary>
-		/// The port messages as GPSDatabase writes them to a profile file, each with its rate.
+		/// The port messages as GPSDatabase writes them to a profile file, each with its rate, then
+		/// the others a $JSHOW report sets.
 		/// </summary>
 		private static string[] PortMessageCommands = {
 			"$JBIN,100", "$JBIN,1", "$JBIN,2", "$JBIN,62", "$JBIN,65", "$JBIN,66", "$JBIN,69", "$JBIN,76",
@@ -624,7 +625,7 @@ namespace CommonCode
 			"$JASC,GNGNS", "$JASC,GNGSA", "$JASC,GPGNS", "$JASC,GPGRS", "$JASC,GPGSA", "$JASC,GPGST",
 			"$JASC,GPGSV", "$JASC,GPHDT", "$JASC,GPHPR", "$JASC,PASHR", "$JASC,PTSS1", "$JASC,PSAT,RTKSTAT",
 			"$JASC,D1", "$JASC,GPRMC", "$JASC,GPROT", "$JASC,ROX", "$JASC,GPRRE", "$JASC,RTCM3", "$JASC,GPVTG",
-			"$JASC,GPZDA" };
+			"$JASC,GPZDA", "$JASC,GPHDG", "$JASC,GPHDM", "$JASC,GPALM", "$JASC,GPDTM", "$JASC,PSAT,GBS" };
 
 		private static float[] PortMessageRates(PortDataConfig c)
 		{
@@ -635,7 +636,7 @@ namespace CommonCode
 				c.fGNGNSRate, c.fGNGSARate, c.fGNSRate, c.fGRSRate, c.fGSARate, c.fGSTRate,
 				c.fGSVRate, c.fHDTRate, c.fHPRRate, c.fPASHRRate, c.fPTSS1Rate, c.fRTKSTATRate,
 				c.fRD1Rate, c.fRMCRate, c.fROTRate, c.fROXRate, c.fRRERate, c.fRTCM3Rate, c.fVTGRate,
-				c.fZDARate };
+				c.fZDARate, c.fHDGRate, c.fHDMRate, c.fALMRate, c.fDTMRate, c.fGBSRate };
 		}
 
 		private void WriteOutPortRate(string command, float rate, string port)
@@ -647,15 +648,18 @@ namespace CommonCode
 
 		/// <summary>
 		/// Sends each message rate of the port that differs from the one read from the receiver,
-		/// then the baud rate if that changed, so the rates still go out at the old rate.
+		/// then the baud rate if that changed, so the rates still go out at the old rate. On the
+		/// connected port every message on is sent too, as TurnOffRequiredMessages may have just
+		/// turned it off.
 		/// </summary>
 		private void WriteOutChangedPortSettings(PortDataConfig original, PortDataConfig changed, string port)
 		{
 			float[] before = PortMessageRates(original);
 			float[] after = PortMessageRates(changed);
+			bool thisPort = port == db.DataRxConfig.Thisport;
 			for (int i = 0; i < after.Length; i++)
 			{
-				if (before[i] != after[i])
+				if (before[i] != after[i] || (thisPort && after[i] > 0))
 					WriteOutPortRate(PortMessageCommands[i], after[i], port);
 			}
 			if (changed.iBaudRate > 0 && changed.iBaudRate != original.iBaudRate)

@@ -112,9 +112,13 @@ namespace CustomControls
 				Commit(view.textBox1_Text);
 		}
 
+		/// <summary>
+		/// Only a typed value is kept here: a list-only combo commits on its choice, so leaving it
+		/// with none chosen (a value outside the list shows blank) keeps the row's value.
+		/// </summary>
 		private void view_ComboBox1LostFocus(object sender, EventArgs e)
 		{
-			if (view.comboBox1_Visible)
+			if (view.comboBox1_Visible && view.comboBox1_DropDownStyle == ComboBoxStyle.DropDown)
 				Commit(view.comboBox1_Text);
 		}
 
