@@ -79,7 +79,7 @@ public class PM3ProgramTests : PM3TestHost
 
 	T Shown<T>() where T : Form
 	{
-		T form = Wait(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.IsHandleCreated && f.Visible));
+		T form = Wait(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.IsHandleCreated && f.Visible && f.InvokeRequired));
 		if (form is ConnectionControlView)
 			dialogs.Add(form as ConnectionControlView);
 		return form;

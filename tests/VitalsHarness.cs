@@ -52,7 +52,9 @@ internal sealed class VitalsRun : IDisposable
         _settings = File.ReadAllText(Dir + "settings.txt");
         File.WriteAllText(Dir + "settings.txt", "Port=" + PortB + "\r\nMachine=" + machine + "\r\nMode=" + mode + "\r\n");
         _ui = Start();
-        Form = WaitFor(() => Application.OpenForms.OfType<fMain>().FirstOrDefault(f => f.IsHandleCreated && f.Visible));
+        // Mono sets the thread Invoke runs on only after the handle, and clears it while the handle
+        // is made again; until InvokeRequired, Ui would run on the test thread.
+        Form = WaitFor(() => Application.OpenForms.OfType<fMain>().FirstOrDefault(f => f.IsHandleCreated && f.Visible && f.InvokeRequired));
         Screen = Form.HydraulicsTest1;
         _anchor = Ui(() => { var c = new Control(); c.CreateControl(); return c; });
         // HydraulicsTestLoad has run once the designer's "." is gone from the labels.
@@ -164,7 +166,7 @@ internal sealed class VitalsRun : IDisposable
     /// <summary>Waits for a message box, answers it with its first button and returns its text.</summary>
     public static string AnswerMessageBox()
     {
-        Form box = WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated && f.Visible));
+        Form box = WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated && f.Visible && f.InvokeRequired));
         string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
         box.Invoke((Action)(() => box.Controls.OfType<Button>().First().PerformClick()));
         return text;
