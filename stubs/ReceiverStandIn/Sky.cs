@@ -12,7 +12,7 @@ namespace ReceiverStandIn
     {
         public int Prn;
         public double Elevation, Azimuth;
-        public double SnrL1, SnrL2;     // dB-Hz, 0 when not tracked
+        public double SnrL1, SnrL2;     // dB as the program shows it from $BIN (bars 0-25 L1, 0-30 L2), 0 when not tracked
         public bool Used;
         public bool Locked;
     }
@@ -81,7 +81,7 @@ namespace ReceiverStandIn
                 s.Locked = el > 0 && sinceReset > 4 + i;
                 if (s.Locked)
                 {
-                    s.SnrL1 = 24 + 10 * Math.Sin(el * Math.PI / 180) + 0.8 * Math.Sin(t * 0.9 + i);
+                    s.SnrL1 = 8 + 14 * Math.Sin(el * Math.PI / 180) + 0.8 * Math.Sin(t * 0.9 + i);
                     if (st.SlaveSnr != 0)
                         s.SnrL1 -= 1.5 + 0.5 * Math.Sin(t + i * 2);
                     s.SnrL2 = s.SnrL1 - 4;
@@ -97,7 +97,7 @@ namespace ReceiverStandIn
                 s.Locked = el > 0 && sinceReset > 6 + i;
                 if (s.Locked)
                 {
-                    s.SnrL1 = 23 + 9 * Math.Sin(el * Math.PI / 180);
+                    s.SnrL1 = 8 + 13 * Math.Sin(el * Math.PI / 180);
                     s.SnrL2 = s.SnrL1 - 3;
                     s.Used = el > st.MaskAngle;
                 }
@@ -109,7 +109,7 @@ namespace ReceiverStandIn
                 Geostationary(SbasLongitude.ContainsKey(prn) ? SbasLongitude[prn] : -100, out el, out az);
                 var s = new Sat { Prn = prn, Elevation = Math.Max(el, 0), Azimuth = az, Locked = el > 5 && sinceReset > 3 };
                 if (s.Locked)
-                    s.SnrL1 = 22 + 8 * Math.Sin(el * Math.PI / 180);
+                    s.SnrL1 = 7 + 14 * Math.Sin(el * Math.PI / 180);
                 f.Sbas.Add(s);
             }
             return f;

@@ -328,7 +328,7 @@ namespace ReceiverStandIn
                 var sb = new StringBuilder("GPGSV," + msgs + "," + (m + 1) + "," + sats.Count.ToString("00"));
                 foreach (Sat s in sats.Skip(m * 4).Take(4))
                     sb.Append("," + s.Prn.ToString("00") + "," + Math.Round(s.Elevation).ToString("00") + "," + Math.Round(s.Azimuth).ToString("000") + "," +
-                              (s.SnrL1 > 0 ? (s.SnrL1 + 18).ToString("00", Inv) : ""));
+                              (s.SnrL1 > 0 ? (s.SnrL1 + 28).ToString("00", Inv) : ""));
                 lines.Add(Encoding.ASCII.GetString(Ascii(sb.ToString())).TrimEnd('\r', '\n'));
             }
             return string.Join("\r\n", lines);
