@@ -3760,11 +3760,11 @@ namespace CommonCode
                         double seconds = (minutes - (int)minutes) * 60.0;
                         minutes = (int)minutes;
 
-                        return (int)_mydLatitude + " " + minutes.ToString("00") + " " + seconds.ToString("00.00000");
+                        return (_mydLatitude < 0 ? "-" : "") + (int)Math.Abs(_mydLatitude) + " " + minutes.ToString("00") + " " + seconds.ToString("00.00000");
                     case 1:				// mm.mmmmmm
                         minutes = (Math.Abs(_mydLatitude) - (int)Math.Abs(_mydLatitude)) * 60.0;
 
-                        return (int)_mydLatitude + " " + minutes.ToString("00.000000");
+                        return (_mydLatitude < 0 ? "-" : "") + (int)Math.Abs(_mydLatitude) + " " + minutes.ToString("00.000000");
                     case 2:			// hh.hhhhhhhh
 						break;
                 }
@@ -3823,11 +3823,11 @@ namespace CommonCode
                         double seconds = (minutes - (int)minutes) * 60.0;
                         minutes = (int)minutes;
 
-                        return (int)_mydLongitude + " " + minutes.ToString("00") + " " + seconds.ToString("00.00000");
+                        return (_mydLongitude < 0 ? "-" : "") + (int)Math.Abs(_mydLongitude) + " " + minutes.ToString("00") + " " + seconds.ToString("00.00000");
                     case 1:				// mm.mmmmmm
                         minutes = (Math.Abs(_mydLongitude) - (int)Math.Abs(_mydLongitude)) * 60.0;
 
-                        return (int)_mydLongitude + " " + minutes.ToString("00.00000");
+                        return (_mydLongitude < 0 ? "-" : "") + (int)Math.Abs(_mydLongitude) + " " + minutes.ToString("00.00000");
                     case 2:			// hh.hhhhhhhh
 						break;
                 }
@@ -6186,11 +6186,11 @@ namespace CommonCode
                         double fSeconds = (fMinutes - (int)fMinutes) * 60.0;
                         fMinutes = (int)fMinutes;
 
-                        return (int)_myReferenceLatitude + " " + fMinutes.ToString("0#") + " " + fSeconds.ToString("0#.#####");
+                        return (_myReferenceLatitude < 0 ? "-" : "") + (int)Math.Abs(_myReferenceLatitude) + " " + fMinutes.ToString("0#") + " " + fSeconds.ToString("0#.#####");
                     case 1:				// mm.mmmmmm
                         fMinutes = (Math.Abs(_myReferenceLatitude) - (int)Math.Abs(_myReferenceLatitude)) * 60.0;
 
-                        return (int)_myReferenceLatitude + " " + fMinutes.ToString("0#.######");
+                        return (_myReferenceLatitude < 0 ? "-" : "") + (int)Math.Abs(_myReferenceLatitude) + " " + fMinutes.ToString("0#.######");
                     case 2:			// hh.hhhhhhhh
 						break;
                 }
@@ -6212,7 +6212,7 @@ namespace CommonCode
                         case 0:
                             str = value.Split("'\"° ".ToCharArray());
                             _myReferenceLatitude = double.Parse(str[0], cr.userNFI);
-                            if (_myReferenceLatitude >= 0)
+                            if (!str[0].TrimStart().StartsWith("-"))
                             {
                                 _myReferenceLatitude = _myReferenceLatitude +
                                     (double.Parse(str[1], cr.userNFI) / 60.0) +
@@ -6228,7 +6228,7 @@ namespace CommonCode
                         case 1:
                             str = value.Split("'° ".ToCharArray());
                             _myReferenceLatitude = double.Parse(str[0], cr.userNFI);
-                            if (_myReferenceLatitude >= 0)
+                            if (!str[0].TrimStart().StartsWith("-"))
                                 _myReferenceLatitude = _myReferenceLatitude + (double.Parse(str[1], cr.userNFI) / 60.0);
                             else
                                 _myReferenceLatitude = _myReferenceLatitude - (double.Parse(str[1], cr.userNFI) / 60.0);
@@ -6284,11 +6284,11 @@ namespace CommonCode
                         double fSeconds = (fMinutes - (int)fMinutes) * 60.0;
                         fMinutes = (int)fMinutes;
 
-                        return (int)_myReferenceLongitude + " " + fMinutes.ToString("0#") + " " + fSeconds.ToString("0#.#####");
+                        return (_myReferenceLongitude < 0 ? "-" : "") + (int)Math.Abs(_myReferenceLongitude) + " " + fMinutes.ToString("0#") + " " + fSeconds.ToString("0#.#####");
                     case 1:		// mm.mmmmmm
                         fMinutes = (Math.Abs(_myReferenceLongitude) - (int)Math.Abs(_myReferenceLongitude)) * 60.0;
 
-                        return (int)_myReferenceLongitude + " " + fMinutes.ToString("0#.######");
+                        return (_myReferenceLongitude < 0 ? "-" : "") + (int)Math.Abs(_myReferenceLongitude) + " " + fMinutes.ToString("0#.######");
                     case 2:	// hh.hhhhhhhh
 						break;
                 }
@@ -6305,7 +6305,7 @@ namespace CommonCode
                         case 0:
                             str = value.Split("'\"° ".ToCharArray());
                             _myReferenceLongitude = double.Parse(str[0], cr.userNFI);
-                            if (_myReferenceLongitude >= 0)
+                            if (!str[0].TrimStart().StartsWith("-"))
                             {
                                 _myReferenceLongitude = _myReferenceLongitude +
                                     (double.Parse(str[1], cr.userNFI) / 60.0) +
@@ -6321,7 +6321,7 @@ namespace CommonCode
                         case 1:
                             str = value.Split("'° ".ToCharArray());
                             _myReferenceLongitude = double.Parse(str[0], cr.userNFI);
-                            if (_myReferenceLongitude >= 0)
+                            if (!str[0].TrimStart().StartsWith("-"))
                                 _myReferenceLongitude = _myReferenceLongitude + (double.Parse(str[1], cr.userNFI) / 60.0);
                             else
                                 _myReferenceLongitude = _myReferenceLongitude - (double.Parse(str[1], cr.userNFI) / 60.0);
@@ -6514,11 +6514,11 @@ namespace CommonCode
                         double fSeconds = (fMinutes - (int)fMinutes) * 60.0;
                         fMinutes = (int)fMinutes;
 
-                        return (int)_myBaseReferenceLatitude + " " + fMinutes.ToString("0#") + " " + fSeconds.ToString("0#.#####");
+                        return (_myBaseReferenceLatitude < 0 ? "-" : "") + (int)Math.Abs(_myBaseReferenceLatitude) + " " + fMinutes.ToString("0#") + " " + fSeconds.ToString("0#.#####");
                     case 1:				// mm.mmmmmm
                         fMinutes = (Math.Abs(_myBaseReferenceLatitude) - (int)Math.Abs(_myBaseReferenceLatitude)) * 60.0;
 
-                        return (int)_myBaseReferenceLatitude + " " + fMinutes.ToString("0#.######");
+                        return (_myBaseReferenceLatitude < 0 ? "-" : "") + (int)Math.Abs(_myBaseReferenceLatitude) + " " + fMinutes.ToString("0#.######");
                     case 2:			// hh.hhhhhhhh
 						break;
                 }
@@ -6562,11 +6562,11 @@ namespace CommonCode
                         double fSeconds = (fMinutes - (int)fMinutes) * 60.0;
                         fMinutes = (int)fMinutes;
 
-                        return (int)_myBaseReferenceLongitude + " " + fMinutes.ToString("0#") + " " + fSeconds.ToString("0#.#####");
+                        return (_myBaseReferenceLongitude < 0 ? "-" : "") + (int)Math.Abs(_myBaseReferenceLongitude) + " " + fMinutes.ToString("0#") + " " + fSeconds.ToString("0#.#####");
                     case 1:		// mm.mmmmmm
                         fMinutes = (Math.Abs(_myBaseReferenceLongitude) - (int)Math.Abs(_myBaseReferenceLongitude)) * 60.0;
 
-                        return (int)_myBaseReferenceLongitude + " " + fMinutes.ToString("0#.######");
+                        return (_myBaseReferenceLongitude < 0 ? "-" : "") + (int)Math.Abs(_myBaseReferenceLongitude) + " " + fMinutes.ToString("0#.######");
                     case 2:	// hh.hhhhhhhh
 						break;
                 }
