@@ -267,11 +267,11 @@ namespace CommonCode
         private void ProcessData()
         {
             // FormatException and IndexOutOfRangeException are caught inside the handlers. Any
-            // other exception ends up in the empty catch below. That skips the final trim, so
-            // messages already handled in this pass stay at the front of the buffer.
+            // other exception ends up in the catch below, which still trims up to the end of the
+            // last message reached, so handled messages are not processed again.
+            int DataDumpBuffer = -1;
             try
             {
-                int DataDumpBuffer = -1;
                 int StartIndex = GetStartPosition(0, serialByteBuffer);
                 MessageType MsgType = GetMessageType(StartIndex, serialByteBuffer);
                 int Endindex = GetEndPosition(StartIndex, MsgType, serialByteBuffer);
@@ -370,6 +370,10 @@ namespace CommonCode
             }
             catch (System.Exception)
             {
+                if (DataDumpBuffer > 0 && serialByteBuffer.BufferBytesCount >= DataDumpBuffer)
+                {
+                    serialByteBuffer.Remove(0, DataDumpBuffer);
+                }
             }
         }
         #region GetStartPosition - function
