@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 
@@ -3228,6 +3229,10 @@ namespace CommonCode
         public void WriteOutConfigToFile(string filename)
         {
             StreamWriter writeConfigStream = new StreamWriter(filename);
+            // The lines are receiver commands, so fractional rates such as 0.2 are written with a
+            // period decimal separator whatever the user's culture.
+            CultureInfo userCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             WriteOutGeneralSettingsToFile(writeConfigStream);
             // The S320 relayed commands, the BT1, BT2 and port M $JOFF lines, and their rate lines
             // are written only when ControlVersion starts with "S320".
@@ -3266,6 +3271,7 @@ namespace CommonCode
             // Close flushes the buffered lines to the file. Until then the file may hold only part
             // of the output.
             writeConfigStream.Close();
+            Thread.CurrentThread.CurrentCulture = userCulture;
         }
         #endregion
         #endregion

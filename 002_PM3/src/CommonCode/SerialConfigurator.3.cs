@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace CommonCode
 {
@@ -19,179 +20,179 @@ namespace CommonCode
 			string	sSuffix		= "";
 			if(db.LogMessagesConfig.fBin100Rate>0)
 			{
-				// The rate is formatted with ToString under the current culture, so a fractional
-				// rate such as 0.5 may be written with a comma decimal separator on some systems.
-				OnWriteLine(sPrefix + "$JBIN,100," + db.LogMessagesConfig.fBin100Rate.ToString() + sSuffix);		System.Threading.Thread.Sleep(iPauseTime);
+				// The rate is formatted with ToString under the invariant culture, so a fractional
+				// rate such as 0.5 is always written with a period decimal separator.
+				OnWriteLine(sPrefix + "$JBIN,100," + db.LogMessagesConfig.fBin100Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);		System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fBin1Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JBIN,1," + db.LogMessagesConfig.fBin1Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JBIN,1," + db.LogMessagesConfig.fBin1Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fBin2Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JBIN,2," + db.LogMessagesConfig.fBin2Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JBIN,2," + db.LogMessagesConfig.fBin2Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fBin62Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JBIN,62," + db.LogMessagesConfig.fBin62Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JBIN,62," + db.LogMessagesConfig.fBin62Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fBin65Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JBIN,65," + db.LogMessagesConfig.fBin65Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JBIN,65," + db.LogMessagesConfig.fBin65Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fBin66Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JBIN,66," + db.LogMessagesConfig.fBin66Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JBIN,66," + db.LogMessagesConfig.fBin66Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fBin69Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JBIN,69," + db.LogMessagesConfig.fBin69Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JBIN,69," + db.LogMessagesConfig.fBin69Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fBin76Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JBIN,76," + db.LogMessagesConfig.fBin76Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JBIN,76," + db.LogMessagesConfig.fBin76Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fBin80Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JBIN,80," + db.LogMessagesConfig.fBin80Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JBIN,80," + db.LogMessagesConfig.fBin80Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fBin89Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JBIN,89," + db.LogMessagesConfig.fBin89Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JBIN,89," + db.LogMessagesConfig.fBin89Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fBin93Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JBIN,93," + db.LogMessagesConfig.fBin93Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JBIN,93," + db.LogMessagesConfig.fBin93Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fBin94Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JBIN,94," + db.LogMessagesConfig.fBin94Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JBIN,94," + db.LogMessagesConfig.fBin94Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fBin95Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JBIN,95," + db.LogMessagesConfig.fBin95Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JBIN,95," + db.LogMessagesConfig.fBin95Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fBin96Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JBIN,96," + db.LogMessagesConfig.fBin96Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JBIN,96," + db.LogMessagesConfig.fBin96Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fBin97Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JBIN,97," + db.LogMessagesConfig.fBin97Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JBIN,97," + db.LogMessagesConfig.fBin97Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fBin98Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JBIN,98," + db.LogMessagesConfig.fBin98Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JBIN,98," + db.LogMessagesConfig.fBin98Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fBin99Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JBIN,99," + db.LogMessagesConfig.fBin99Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JBIN,99," + db.LogMessagesConfig.fBin99Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fCMRRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,CMR," + db.LogMessagesConfig.fCMRRate.ToString() + sSuffix);				System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,CMR," + db.LogMessagesConfig.fCMRRate.ToString(CultureInfo.InvariantCulture) + sSuffix);				System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fDFXRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,DFX," + db.LogMessagesConfig.fDFXRate.ToString() + sSuffix);				System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,DFX," + db.LogMessagesConfig.fDFXRate.ToString(CultureInfo.InvariantCulture) + sSuffix);				System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fROXRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,ROX," + db.LogMessagesConfig.fROXRate.ToString() + sSuffix);				System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,ROX," + db.LogMessagesConfig.fROXRate.ToString(CultureInfo.InvariantCulture) + sSuffix);				System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fRTCM3Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,RTCM3," + db.LogMessagesConfig.fRTCM3Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,RTCM3," + db.LogMessagesConfig.fRTCM3Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fHEVRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GPHEV," + db.LogMessagesConfig.fHEVRate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GPHEV," + db.LogMessagesConfig.fHEVRate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fGGARate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GPGGA," + db.LogMessagesConfig.fGGARate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GPGGA," + db.LogMessagesConfig.fGGARate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fGLGSVRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GLGSV," + db.LogMessagesConfig.fGLGSVRate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GLGSV," + db.LogMessagesConfig.fGLGSVRate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fGLLRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GPGLL," + db.LogMessagesConfig.fGLLRate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GPGLL," + db.LogMessagesConfig.fGLLRate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fGNGNSRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GNGNS," + db.LogMessagesConfig.fGNGNSRate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GNGNS," + db.LogMessagesConfig.fGNGNSRate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fGNGSARate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GNGSA," + db.LogMessagesConfig.fGNGSARate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GNGSA," + db.LogMessagesConfig.fGNGSARate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fGNSRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GPGNS," + db.LogMessagesConfig.fGNSRate.ToString() + sSuffix);				System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GPGNS," + db.LogMessagesConfig.fGNSRate.ToString(CultureInfo.InvariantCulture) + sSuffix);				System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fGRSRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GPGRS," + db.LogMessagesConfig.fGRSRate.ToString() + sSuffix);				System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GPGRS," + db.LogMessagesConfig.fGRSRate.ToString(CultureInfo.InvariantCulture) + sSuffix);				System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fGSARate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GPGSA," + db.LogMessagesConfig.fGSARate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GPGSA," + db.LogMessagesConfig.fGSARate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fGSTRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GPGST," + db.LogMessagesConfig.fGSTRate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GPGST," + db.LogMessagesConfig.fGSTRate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fGSVRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GPGSV," + db.LogMessagesConfig.fGSVRate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GPGSV," + db.LogMessagesConfig.fGSVRate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fHDTRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GPHDT," + db.LogMessagesConfig.fHDTRate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GPHDT," + db.LogMessagesConfig.fHDTRate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fHPRRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GPHPR," + db.LogMessagesConfig.fHPRRate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GPHPR," + db.LogMessagesConfig.fHPRRate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fPASHRRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,PASHR," + db.LogMessagesConfig.fPASHRRate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,PASHR," + db.LogMessagesConfig.fPASHRRate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fPTSS1Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,PTSS1," + db.LogMessagesConfig.fPTSS1Rate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,PTSS1," + db.LogMessagesConfig.fPTSS1Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fRTKSTATRate>0)
 			{
 				// RTKSTAT is sent under PSAT, so its command has one more field than the other
 				// ASCII messages.
-				OnWriteLine(sPrefix + "$JASC,PSAT,RTKSTAT," + db.LogMessagesConfig.fRTKSTATRate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,PSAT,RTKSTAT," + db.LogMessagesConfig.fRTKSTATRate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fRD1Rate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,D1," + db.LogMessagesConfig.fRD1Rate.ToString() + sSuffix);				System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,D1," + db.LogMessagesConfig.fRD1Rate.ToString(CultureInfo.InvariantCulture) + sSuffix);				System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fRMCRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GPRMC," + db.LogMessagesConfig.fRMCRate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GPRMC," + db.LogMessagesConfig.fRMCRate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fROTRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GPROT," + db.LogMessagesConfig.fROTRate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GPROT," + db.LogMessagesConfig.fROTRate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fRRERate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GPRRE," + db.LogMessagesConfig.fRRERate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GPRRE," + db.LogMessagesConfig.fRRERate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fVTGRate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GPVTG," + db.LogMessagesConfig.fVTGRate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GPVTG," + db.LogMessagesConfig.fVTGRate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			if(db.LogMessagesConfig.fZDARate>0)
 			{
-				OnWriteLine(sPrefix + "$JASC,GPZDA," + db.LogMessagesConfig.fZDARate.ToString() + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
+				OnWriteLine(sPrefix + "$JASC,GPZDA," + db.LogMessagesConfig.fZDARate.ToString(CultureInfo.InvariantCulture) + sSuffix);			System.Threading.Thread.Sleep(iPauseTime);
 			}
 			// A final one-second wait after the last command, whether or not any command was sent.
 			System.Threading.Thread.Sleep(1000);
