@@ -389,6 +389,7 @@ namespace CustomControls
 
             Temp_Graphics.DrawImage(MemoryImage, 0, 0);
             MemoryGraphics.Dispose();
+            MemoryImage.Dispose();
         }
 
         #endregion
