@@ -61,6 +61,8 @@ namespace CustomControls
 
             //Connect the progressbar event handller to the form
             panelBars.Paint += new System.Windows.Forms.PaintEventHandler(this.panelBars_Paint);
+            // Repaint the bar panel whenever this control is invalidated.
+            this.Invalidated += (sender, e) => panelBars.Invalidate();
 
         }
 
@@ -410,12 +412,12 @@ namespace CustomControls
             //Draw the 1st bar
             SolidBrush b1 = new SolidBrush(_myProgressBarColor1);
             // Fraction filled. For example, min 0, max 100, value 50 gives 0.5, and on an 80-pixel
-            // client height the bar is 40 pixels high, starting at Y 40.
+            // panel height the bar is 40 pixels high, starting at Y 40.
             float percent1 = ((float)(_myValue1 - _myMinimum) / (float)(_myMaximum1 - _myMinimum));
             Rectangle barRect1 = this.ClientRectangle;
-            barRect1.Height = (int)(barRect1.Height * percent1);
+            barRect1.Height = (int)(panelBars.ClientRectangle.Height * percent1);
             // Anchors the bar to the bottom so it grows upward.
-            barRect1.Y = this.ClientRectangle.Height - barRect1.Height;
+            barRect1.Y = panelBars.ClientRectangle.Height - barRect1.Height;
             barRect1.Width = (int)(barRect1.Width * BarWidth);
             bg.FillRectangle(b1, barRect1);
             b1.Dispose();
@@ -426,8 +428,8 @@ namespace CustomControls
                 SolidBrush b2 = new SolidBrush(_myProgressBarColor2);
                 float percent2 = ((float)(_myValue2 - _myMinimum) / (float)(_myMaximum2 - _myMinimum));
                 Rectangle barRect2 = this.ClientRectangle;
-                barRect2.Height = (int)(barRect2.Height * percent2);
-                barRect2.Y = this.ClientRectangle.Height - barRect2.Height;
+                barRect2.Height = (int)(panelBars.ClientRectangle.Height * percent2);
+                barRect2.Y = panelBars.ClientRectangle.Height - barRect2.Height;
                 barRect2.Width = (int)(barRect2.Width * BarWidth);
                 // The offset uses Width, not ClientRectangle.Width. With a border these differ.
                 // For example, width 28 with two bars puts bar two at X 14.
@@ -442,8 +444,8 @@ namespace CustomControls
                 SolidBrush b3 = new SolidBrush(_myProgressBarColor3);
                 float percent3 = ((float)(_myValue3 - _myMinimum) / (float)(_myMaximum3 - _myMinimum));
                 Rectangle barRect3 = this.ClientRectangle;
-                barRect3.Height = (int)(barRect3.Height * percent3);
-                barRect3.Y = this.ClientRectangle.Height - barRect3.Height;
+                barRect3.Height = (int)(panelBars.ClientRectangle.Height * percent3);
+                barRect3.Y = panelBars.ClientRectangle.Height - barRect3.Height;
                 barRect3.Width = (int)(barRect3.Width * BarWidth);
                 // The single-bar width is truncated before doubling so bar three lines up with bar
                 // two's offset. For example, width 28 times .33 gives 9, so bar three starts at X
@@ -463,16 +465,16 @@ namespace CustomControls
                              this.ClientRectangle.Top);
             bg.DrawLine(Gray, this.ClientRectangle.Left, this.ClientRectangle.Top,
                             this.ClientRectangle.Left,
-                             (int)(this.ClientRectangle.Height - Gray.Width));
+                             (int)(panelBars.ClientRectangle.Height - Gray.Width));
 
             bg.DrawLine(White, this.ClientRectangle.Left,
-                             (int)(this.ClientRectangle.Height - White.Width),
+                             (int)(panelBars.ClientRectangle.Height - White.Width),
                              (int)(this.ClientRectangle.Width - White.Width),
-                             (int)(this.ClientRectangle.Height - White.Width));
+                             (int)(panelBars.ClientRectangle.Height - White.Width));
             bg.DrawLine(White, (int)(this.ClientRectangle.Width - White.Width), 
                                  this.ClientRectangle.Top,
                              (int)(this.ClientRectangle.Width - White.Width),
-                             (int)(this.ClientRectangle.Height - White.Width));
+                             (int)(panelBars.ClientRectangle.Height - White.Width));
             Gray.Dispose();
             White.Dispose();
 
