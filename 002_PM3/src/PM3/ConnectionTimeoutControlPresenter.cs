@@ -27,10 +27,22 @@ namespace PM3
 			timer1.Enabled = true;
 			timer1.Tick += new EventHandler(timer1_Tick);
 
+			System.Windows.Forms.Form form = view as System.Windows.Forms.Form;
+			if (form != null)
+			{
+				form.FormClosed += new System.Windows.Forms.FormClosedEventHandler(view_FormClosed);
+			}
+
 
 		}
 
 
+
+		private void view_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
+		{
+			timer1.Enabled = false;
+			timer1.Dispose();
+		}
 
 		void timer1_Tick(object sender, EventArgs e)
 		{
