@@ -226,6 +226,8 @@ namespace PM3
 
             // Copy the off-screen buffer to the screen.
             g.DrawImage(myDoubleBuffer, 0, 0);
+            offScreenGraphics.Dispose();
+            myDoubleBuffer.Dispose();
         }
 
         /// <summary>
@@ -292,6 +294,8 @@ namespace PM3
 
             offScreenGraphics.DrawLine(blackPen2, r.X + r.Width / 2, r.Y + r.Height / 2, angleX, angleY);
             g.DrawImage(myDoubleBuffer, 0, 0);
+            offScreenGraphics.Dispose();
+            myDoubleBuffer.Dispose();
 
         }
 
@@ -365,6 +369,8 @@ namespace PM3
             catch (Exception)
             { }
             g.DrawImage(myDoubleBuffer, 0, 0);
+            offScreenGraphics.Dispose();
+            myDoubleBuffer.Dispose();
 
         }
         #endregion
