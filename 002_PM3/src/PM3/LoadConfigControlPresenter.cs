@@ -25,9 +25,8 @@ namespace PM3
 			view.buttonCloseClick += new System.EventHandler(this.view_buttonCloseClick);
 			view.buttonDisconnectCloseClick += new System.EventHandler(this.view_buttonDisconnectCloseClick);
 
-			// The stream's timeout setting is saved here and restored by every close handler, so
-			// leaving the dialog must go through one of them or the stream keeps ignoring
-			// timeouts.
+			// The stream's timeout setting is saved here and restored once the upload finishes and
+			// again by every close handler.
 			saveIgnoreTimeoutState=view.SerialConnection.Stream.IgnoreTimeout;
 			view.SerialConnection.Stream.IgnoreTimeout=true;
 
@@ -90,6 +89,7 @@ namespace PM3
 			view.buttonClose_Enabled=true;
 			view.buttonDisconnectClose_Enabled=true;
 
+			view.SerialConnection.Stream.IgnoreTimeout=saveIgnoreTimeoutState;
 			view.this_ControlBox=true;
 		}
 
