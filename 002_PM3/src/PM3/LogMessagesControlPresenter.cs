@@ -291,8 +291,11 @@ namespace PM3
                 {
                     WriteOutBytes(myByteArray);
                 }//GLGSV
-                else if (completeMessage.StartsWith("$GPHEV,"))
-                { }//HEV
+                else if ((completeMessage.StartsWith("$GPHEV,")) &&
+                    (db.LogMessagesConfig.fHEVRate > 0))
+                {
+                    WriteOutBytes(myByteArray);
+                }//HEV
             }
             else if ((completeMessage.StartsWith("$RD1,")) &&
                 (db.LogMessagesConfig.fRD1Rate > 0))
