@@ -385,6 +385,8 @@ namespace PM3
             {
                 // Do nothing. possible divide by zero in these plots.
             }
+            gBack.Dispose();
+            temp.Dispose();
         }
     }
 }
