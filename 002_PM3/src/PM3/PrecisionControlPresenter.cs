@@ -246,6 +246,8 @@ namespace PM3
             gBuffer.DrawRectangle(blackPen, rect);
 
             g.DrawImage(imgBuffer, 0, 0);
+            gBuffer.Dispose();
+            imgBuffer.Dispose();
         }
 
         #region Utility Methods
