@@ -42,6 +42,9 @@ namespace PM3
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Stop();
+            timer1.Tick -= new System.EventHandler(timer1_Tick);
+            timer1.Dispose();
         }
 
         private void AddColumnsToPropertyControl()
