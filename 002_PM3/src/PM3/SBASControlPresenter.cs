@@ -290,6 +290,8 @@ namespace PM3
                 panelGraphics.DrawImage(bmp, 0, 0);
             }
             catch (Exception){}
+            gfx.Dispose();
+            bmp.Dispose();
         }
 
         void timer1_Tick(object sender, EventArgs e)
