@@ -21,24 +21,29 @@ namespace PM3
         /// </summary>
         public static SynchronizationContext Current
             {
-            // Each read replaces both static fields, so Post and Send on any instance go to the
-            // thread that read Current most recently.
+            // Each read replaces both static fields, but Post and Send on an instance go to the
+            // thread that read Current to obtain that instance.
             get
                 {
-                context = new SynchronizationContext();
-                contextControl = new Control();
+                SynchronizationContext current = new SynchronizationContext();
+                Control control = new Control();
                 // Reading Handle creates the window handle on the calling thread, which binds
                 // Invoke and BeginInvoke to that thread.
-                IntPtr handle = contextControl.Handle;
-                if (contextControl != null)
+                IntPtr handle = control.Handle;
+                current.ownerControl = control;
+                context = current;
+                contextControl = control;
+                if (control != null)
                     {
-                    return context;
+                    return current;
                     }
                 return null;
                 }
             }
 
         private static Control contextControl = null;
+
+        private Control ownerControl = null;
         
         private static SynchronizationContext context = null;
         
@@ -49,10 +54,10 @@ namespace PM3
         /// </summary>
         public void Post(SendOrPostCallback d, object state)
             {
-            // If Current has never been read, the callback is dropped silently.
-            if (contextControl != null)
+            // If this instance was not obtained from Current, the callback is dropped silently.
+            if (ownerControl != null)
                 {
-                contextControl.BeginInvoke(d, state);
+                ownerControl.BeginInvoke(d, state);
                 }
             }
 
@@ -61,9 +66,9 @@ namespace PM3
         /// </summary>
         public void Send(SendOrPostCallback d, object state)
             {
-            if (contextControl != null)
+            if (ownerControl != null)
                 {
-                contextControl.Invoke(d, state);
+                ownerControl.Invoke(d, state);
                 }
             }
         }
