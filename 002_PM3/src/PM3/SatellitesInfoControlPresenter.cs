@@ -450,9 +450,9 @@ namespace PM3
                 }
             }
 
-            // The bitmap and its Graphics are not disposed here, so each paint leaves them to the
-            // garbage collector.
             g.DrawImage(_bf, 0, 0);
+            _bfg.Dispose();
+            _bf.Dispose();
         }
         #endregion
     }
