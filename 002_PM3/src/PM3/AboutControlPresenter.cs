@@ -48,9 +48,8 @@ namespace PM3
 
         private void view_ControlDisposed(object sender, EventArgs e)
         {
-            // Ticks still fire after disposal; clearing this flag keeps them from writing to the
-            // disposed view.
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         private void timer1_Tick(object sender, EventArgs e)

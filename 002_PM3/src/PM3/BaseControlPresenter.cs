@@ -331,6 +331,7 @@ namespace PM3
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Dispose();
         }      
     }
 }

@@ -43,9 +43,8 @@ namespace PM3
 
 		void view_ControlDisposed(object sender, EventArgs e)
 		{
-			// The timer itself keeps running after disposal; this flag makes each later tick do
-			// nothing so no disposed control is touched.
 			TimerEnabled = false;
+			timer1.Dispose();
 		}
 
 		void timer1_Tick(object sender, EventArgs e)

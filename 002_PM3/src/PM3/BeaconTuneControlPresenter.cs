@@ -36,8 +36,8 @@ namespace PM3
 
         void view_ControlDisposed(object sender, EventArgs e)
         {
-            // The timer keeps running; the flag stops its ticks from touching the disposed view.
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         void OnWriteLine(string str)

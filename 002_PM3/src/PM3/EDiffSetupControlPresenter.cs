@@ -81,6 +81,7 @@ namespace PM3
 		void view_ControlDisposed(object sender, EventArgs e)
 		{
            TimerEnabled = false;
+           timer1.Dispose();
 		}
 
         /// <summary>

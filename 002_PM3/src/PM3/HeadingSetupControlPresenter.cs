@@ -39,13 +39,10 @@ namespace PM3
             timer1.Tick += new EventHandler(timer1_Tick);
         }
 
-        /// <summary>
-        /// The timer is left running. The flag alone stops later ticks from touching the disposed
-        /// view.
-        /// </summary>
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         void timer1_Tick(object sender, System.EventArgs e)

@@ -31,8 +31,7 @@ namespace PM3
 
         System.Windows.Forms.Timer timer1 = new System.Windows.Forms.Timer();
         /// <summary>
-        /// The Tick handler checks this flag before touching the view, so clearing it on dispose
-        /// stops updates while the timer object itself keeps firing.
+        /// The Tick handler checks this flag before touching the view.
         /// </summary>
         private bool TimerEnabled = false;
         
@@ -87,6 +86,7 @@ namespace PM3
         {
             //stop control timer
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         private void timer1_Tick(object sender, EventArgs e)

@@ -37,13 +37,10 @@ namespace PM3
             timer1_Tick(null, null);
         }
 
-        /// <summary>
-        /// Only the flag is cleared. The timer keeps firing, but each tick then returns without
-        /// touching the disposed view.
-        /// </summary>
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         private void timer1_Tick(object sender, System.EventArgs e)

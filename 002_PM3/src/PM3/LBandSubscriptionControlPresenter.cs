@@ -45,9 +45,8 @@ namespace PM3
 
         private void view_ControlDisposed(object sender, EventArgs e)
         {
-            // The timer keeps running after disposal; this flag is what stops later ticks from
-            // touching the disposed view.
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         private void timer1_Tick(object sender, EventArgs e)

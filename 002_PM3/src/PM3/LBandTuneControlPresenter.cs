@@ -42,9 +42,8 @@ namespace PM3
 
         void view_ControlDisposed(object sender, EventArgs e)
         {
-            // Clearing the flag stops the serial writes and field updates on each tick, but the
-            // timer itself keeps running.
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         void OnWriteLine(string str)

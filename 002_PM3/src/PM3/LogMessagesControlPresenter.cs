@@ -653,8 +653,7 @@ namespace PM3
         }//WriteOutLoggingRxConfigCommands
 
         /// <summary>
-        /// This runs once a second from the control's load; the TimerEnabled flag stops updates
-        /// after disposal even though the timer itself keeps ticking.
+        /// This runs once a second from the control's load until disposal.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -718,6 +717,7 @@ namespace PM3
             db.LoggingData = false;
 
             TimerEnabled = false;
+            timer1.Dispose();
 
             // The processor outlives this control; without these removals it would keep calling
             // into the disposed presenter.

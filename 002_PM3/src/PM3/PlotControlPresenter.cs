@@ -99,8 +99,8 @@ namespace PM3
 
         void view_ControlDisposed(object sender, EventArgs e)
         {
-            // Ticks still fire after this, but the Tick handler checks the flag and does nothing.
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
 

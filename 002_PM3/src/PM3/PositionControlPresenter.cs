@@ -53,9 +53,8 @@ namespace PM3
 
         private void view_ControlDisposed(object sender, EventArgs e)
         {
-            // Only the flag is cleared; the timer itself keeps firing, and its ticks become
-            // no-ops.
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         private void view_ControlLoaded(object sender, System.EventArgs e)

@@ -87,9 +87,8 @@ namespace PM3
 
         private void view_ControlDisposed(object sender, EventArgs e)
         {
-            // The timer keeps running after disposal; this flag makes its ticks do nothing, so the
-            // disposed view is no longer written to.
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         private void view_comboBoxPrecisionProbabilitySelectedIndexChanged(object sender, System.EventArgs e)

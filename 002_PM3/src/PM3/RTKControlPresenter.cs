@@ -72,9 +72,8 @@ namespace PM3
 
         void view_ControlDisposed(object sender, EventArgs e)
         {
-            // Only the flag is cleared, so the timer keeps ticking and each tick just does
-            // nothing.
             this.TimerEnabled = false; ;
+            timer1.Dispose();
         }
 
     }

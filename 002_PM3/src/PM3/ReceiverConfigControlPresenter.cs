@@ -175,8 +175,6 @@ namespace PM3
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // The timer keeps running after the control is disposed; this flag is what stops the
-            // ticks from touching a disposed view.
             if (TimerEnabled)
             {
                 view.propertiesControlView1_UpdateRows();
@@ -201,12 +199,10 @@ namespace PM3
             timer1.Tick += new EventHandler(timer1_Tick);
         }
 
-        /// <summary>
-        /// Only clears the flag; the timer and its handler stay attached.
-        /// </summary>
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
 

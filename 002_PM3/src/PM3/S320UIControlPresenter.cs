@@ -32,8 +32,6 @@ namespace PM3
 
             // S320UIControl form load event
             view.ControlLoaded += new EventHandler(view_ControlLoaded);
-            // Disposal only clears TimerEnabled. The timer itself keeps ticking, so timer1_Tick
-            // checks that flag before touching the rows.
             view.ControlDisposed += new EventHandler(view_ControlDisposed);
             // buttonSetup click event
             view.buttonSetupClick += new EventHandler(view_buttonSetupClick);
@@ -102,6 +100,7 @@ namespace PM3
         void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         /// <summary>

@@ -102,9 +102,8 @@ namespace PM3
 
         void view_ControlDisposed(object sender, EventArgs e)
         {
-            // The timer keeps running after the control is gone; clearing this flag stops it from
-            // touching the disposed view.
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         void view_radioButtonSBASPRNManualCheckedChanged(object sender, EventArgs e)

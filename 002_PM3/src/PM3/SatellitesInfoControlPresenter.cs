@@ -129,8 +129,8 @@ namespace PM3
         /// <param name="e">Event Arguments.</param>
         private void view_ControlDisposed(object sender, EventArgs e)
         {
-            // The timer keeps running after dispose; this flag makes each later tick do nothing.
             this.TimerEnabled = false; 
+            timer1.Dispose();
         }
 
         /// <summary>

@@ -49,6 +49,7 @@ namespace PM3
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Dispose();
         }
 
         /// <summary>

@@ -292,13 +292,13 @@ namespace PM3
 
         /// <summary>
         /// In C#, removing a new delegate that has the same target and method removes the one added
-        /// in the constructor. The timer itself keeps ticking; TimerEnabled only makes those ticks
-        /// do nothing.
+        /// in the constructor.
         /// </summary>
         void view_ControlDisposed(object sender, EventArgs e)
         {
             db.JshowMessagesUpdateEnabledChanged -= new EventHandler(db_JshowMessagesUpdateEnabledChanged);
             TimerEnabled = false;            
+            timer1.Dispose();
         }
         /// <summary>
         /// Sends the combo box text as one line, then adds it to the history list if it is not
