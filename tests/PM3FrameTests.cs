@@ -262,6 +262,8 @@ public class PM3FrameTests : PM3TestHost
 		{
 			Until(() => v.buttonClose_Enabled, 30000);
 			Assert.Equal("Done.", v.labelStatus_Text);
+			// The close box is back, so timeouts count again before any button is used.
+			Assert.False(connection.Stream.IgnoreTimeout);
 			Click(v, "buttonClose");
 		});
 		view.Dispose();

@@ -329,7 +329,7 @@ public class PM3Screens3Tests : PM3TestHost
 		reg.DMSTypeIndex = 0;
 		reg.HeightTypeIndex = 0;
 		db.ReferenceSet = false;
-		Finally(() => db.ReferenceSet = false);
+		Finally(() => { db.ReferenceSet = false; reg.DMSTypeIndex = 0; });
 		Run(() =>
 		{
 			var view = Show(new PlotControlView(), "Plot");
@@ -350,6 +350,16 @@ public class PM3Screens3Tests : PM3TestHost
 			Assert.True(db.ReferenceSet);
 			Assert.Equal(45.51, db.dReferenceLatitude, 6);
 			Assert.Equal(85.5f, db.fReferenceHeight);
+
+			// Less than a degree south and west keeps its sign, typed and shown.
+			lat.Text = "-0 30 0";
+			lon.Text = "-0 45 0";
+			Click(view, "buttonUseThisPoint");
+			Assert.Equal(-0.5, db.dReferenceLatitude, 6);
+			Assert.Equal(-0.75, db.dReferenceLongitude, 6);
+			Get<ComboBox>(view, "comboBoxPlotReferenceDMSLatitude").SelectedIndex = 1;
+			Assert.Equal("-0 30", lat.Text);
+			Assert.Equal("-0 45", lon.Text);
 		});
 	}
 
@@ -402,14 +412,19 @@ public class PM3Screens3Tests : PM3TestHost
 			Click(view, "buttonBrowse");
 			Assert.Equal(file, Get<TextBox>(view, "textBoxLogFilename").Text);
 
-			Click(view, "buttonLogMessages");
+			// HEV every 2 s, started in a culture with a decimal comma.
+			db.LogMessagesConfig.sHEVRate = "2 sec";
+			using (Culture("de-DE"))
+				Click(view, "buttonLogMessages");
 			Assert.Equal("Stop", start.Text);
 			Assert.True(db.LoggingData);
 			Assert.Equal("green", Light(led));
 			Assert.Equal(1, rx.RateOf("PORTA", "BIN1"));
 			Assert.Equal(1, rx.RateOf("PORTA", "GPGST"));
 			Assert.Equal(2, rx.RateOf("PORTA", "GPGGA"));
+			Assert.Equal(0.5, rx.RateOf("PORTA", "GPHEV"));
 			Assert.True(Pump(() => new FileInfo(file).Length > 2000, 8000));
+			Pump(2500);
 
 			Click(view, "buttonLogMessages");
 			Assert.Equal("Start", start.Text);
@@ -424,6 +439,7 @@ public class PM3Screens3Tests : PM3TestHost
 			string text = System.Text.Encoding.GetEncoding(1252).GetString(File.ReadAllBytes(file));
 			Assert.Contains("</DateTime>,$GPGGA,", text);
 			Assert.Contains("</DateTime>,$GPGST,", text);
+			Assert.Contains("</DateTime>,$GPHEV,", text);
 			Assert.Contains("</DateTime>,$>JI," + rx.State.SerialNumber, text);
 			Assert.Contains("</DateTime>,$BIN\u0001\u0000", text);
 			// Messages the grid leaves off are not written, though the receiver sends them.
