@@ -30,7 +30,7 @@ public class PM3FrameTests : PM3TestHost
 		port = rx.ServeTcp(0);
 	}
 
-	// ---- Job 1: connection dialog ----
+	// ---- Connection dialog ----
 
 	[Fact]
 	public void ConnectionDialog_ListsSerialPortConnectsAndOffersItAtNextStart()
@@ -155,7 +155,7 @@ public class PM3FrameTests : PM3TestHost
 		Assert.Equal(FormDialogResult.ExitApplication, view.FormDialogResult);
 	}
 
-	// ---- Job 2: timeout dialog ----
+	// ---- Timeout dialog ----
 
 	[Fact]
 	public void TimeoutDialog_CountsQuietSecondsAndClosesItselfWhenDataFlows()
@@ -200,7 +200,7 @@ public class PM3FrameTests : PM3TestHost
 		Assert.False(connection.Stream.IsOpen);
 	}
 
-	// ---- Job 3: save settings ----
+	// ---- Save settings ----
 
 	[Fact]
 	public void SaveSettings_SendsChangesSavesProfileInChosenFolderAndDisconnects()
@@ -244,7 +244,7 @@ public class PM3FrameTests : PM3TestHost
 		Assert.False(connection.Stream.IsOpen);
 	}
 
-	// ---- Job 4: load config ----
+	// ---- Load config ----
 
 	[Fact]
 	public void LoadConfig_SendsEachLineOfTheProfileAndShowsIt()
@@ -276,7 +276,7 @@ public class PM3FrameTests : PM3TestHost
 		Assert.False(connection.Stream.IgnoreTimeout);
 	}
 
-	// ---- Job 5: file dialogs and property grid ----
+	// ---- File dialogs and property grid ----
 
 	[Fact]
 	public void FileDialogs_OpenAndSaveReturnTheFileChosenInAFolder()

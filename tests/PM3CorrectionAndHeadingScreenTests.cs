@@ -13,9 +13,9 @@ using Xunit;
 /// MainFormPresenter creates it, docked in a tab of a running form and driven through its own
 /// controls, against the receiver stand-in posing as a receiver with the feature.
 /// </summary>
-public class PM3Screens2Tests : PM3TestHost
+public class PM3CorrectionAndHeadingScreenTests : PM3TestHost
 {
-	// ---- Job 1: L-band ----
+	// ---- L-band ----
 
 	[Fact]
 	public void LBandStatus_ShowsBeamFrequencyRateAlarmsAndBerBar()
@@ -79,7 +79,7 @@ public class PM3Screens2Tests : PM3TestHost
 		});
 	}
 
-	// ---- Job 2: beacon ----
+	// ---- Beacon ----
 
 	[Fact]
 	public void BeaconStatus_GridAndBarsFollowPcsi()
@@ -120,7 +120,7 @@ public class PM3Screens2Tests : PM3TestHost
 		});
 	}
 
-	// ---- Job 3: SBAS ----
+	// ---- SBAS ----
 
 	[Fact]
 	public void SBAS_SatelliteChoiceReachesTheReceiverAndChannelsAndPlotFollowTheData()
@@ -156,7 +156,7 @@ public class PM3Screens2Tests : PM3TestHost
 		});
 	}
 
-	// ---- Job 4: heading ----
+	// ---- Heading ----
 
 	[Fact]
 	public void HeadingStatus_ShowsCompassRateOfTurnAndSpeedOfAVector()
@@ -219,7 +219,7 @@ public class PM3Screens2Tests : PM3TestHost
 		});
 	}
 
-	// ---- Job 5: RTK ----
+	// ---- RTK ----
 
 	[Fact]
 	public void RTK_ShowsTheDistanceToTheBaseFromJrtk18()

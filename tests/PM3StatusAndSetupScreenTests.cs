@@ -7,7 +7,7 @@ using Xunit;
 
 // PM3 screens Position, Satellites, port setup, S320 UI/About, RX Config and About: each view and
 // its presenter made as MainFormPresenter makes them, on a TCP link to the receiver stand-in.
-public class PM3Screens1Tests : PM3TestHost
+public class PM3StatusAndSetupScreenTests : PM3TestHost
 {
     [Fact]
     public void PositionShowsTheMovingFixAndKeepsTheChosenUnit()

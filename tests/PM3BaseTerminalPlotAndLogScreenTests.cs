@@ -13,7 +13,7 @@ using Xunit;
 /// MainFormPresenter builds it (the real view, which makes its presenter), hosted in a running
 /// form and driven through its controls against the receiver stand-in.
 /// </summary>
-public class PM3Screens3Tests : PM3TestHost
+public class PM3BaseTerminalPlotAndLogScreenTests : PM3TestHost
 {
 	/// <summary>The receiver gets no line: a connection that was never opened drops every write.</summary>
 	static SerialConnection Unconnected()
