@@ -307,7 +307,7 @@ namespace PM3
 			foreach (string nm in names)
 			{
 				// COM0 is never listed as a selectable port.
-				if (nm == "COM0") // Added for TDC1 issue see bug#138
+				if (nm == "COM0")
 					continue;
 				else if (nm.StartsWith("$"))
 				{
