@@ -1,6 +1,6 @@
 // Receiver stand-in (stubs/, not part of the programs).
 //
-// A plain stand-in for the GPS receiver that 002_PM3 configures and monitors; it is not the
+// A plain stand-in for the GPS receiver that PM3 configures and monitors; it is not the
 // device rebuilt. It answers every command the program sends with the "$>" reply the program's
 // parser expects, keeps the settings those commands change (message rates and baud per port,
 // diff source and type, mask, age, frequencies, SBAS PRNs, base positions, S320 and Vector
@@ -21,7 +21,7 @@ namespace ReceiverStandIn
     internal static class Program
     {
         const string Usage =
-@"receiver stand-in for 002_PM3
+@"receiver stand-in for PM3
   --family NAME     plain | rv | s320 | omnistar | beacon | sbas | rtk | base | ediff | vector (default plain)
   --tcp PORT        serve on 127.0.0.1:PORT (0 = any free port, printed)
   --stdio           serve one link on stdin/stdout (for socat EXEC on a pty)
