@@ -40,7 +40,6 @@ namespace PM3
 
 		private void view_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
-			timer1.Enabled = false;
 			timer1.Dispose();
 		}
 

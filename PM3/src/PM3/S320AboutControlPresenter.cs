@@ -42,8 +42,6 @@ namespace PM3
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
-            timer1.Stop();
-            timer1.Tick -= new System.EventHandler(timer1_Tick);
             timer1.Dispose();
         }
 
