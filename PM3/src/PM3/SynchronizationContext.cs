@@ -21,8 +21,8 @@ namespace PM3
         /// </summary>
         public static SynchronizationContext Current
             {
-            // Each read replaces both static fields, but Post and Send on an instance go to the
-            // thread that read Current to obtain that instance.
+            // Post and Send on an instance go to the thread that read Current to obtain that
+            // instance.
             get
                 {
                 SynchronizationContext current = new SynchronizationContext();
@@ -31,8 +31,6 @@ namespace PM3
                 // Invoke and BeginInvoke to that thread.
                 IntPtr handle = control.Handle;
                 current.ownerControl = control;
-                context = current;
-                contextControl = control;
                 if (control != null)
                     {
                     return current;
@@ -41,11 +39,7 @@ namespace PM3
                 }
             }
 
-        private static Control contextControl = null;
-
         private Control ownerControl = null;
-        
-        private static SynchronizationContext context = null;
         
         public delegate void SendOrPostCallback(object state);
 
