@@ -3750,6 +3750,14 @@ namespace CommonCode
         #region String LLL
 
         /// <summary>
+        /// The whole degrees of an angle with its sign, so -0.5 gives "-0" and 45.9 gives "45".
+        /// </summary>
+        private static string SignedWholeDegrees(double degrees)
+        {
+            return (degrees < 0 ? "-" : "") + (int)Math.Abs(degrees);
+        }
+
+        /// <summary>
         /// The sign is carried only by the whole-degree part, and the minutes and seconds come from
         /// the absolute value. -45.5125 shows as "-45 30 45.00000" in format 0 and as "-45
         /// 30.750000" in format 1. Format 2 and any unknown index fall through to decimal degrees.
@@ -3766,11 +3774,11 @@ namespace CommonCode
                         double seconds = (minutes - (int)minutes) * 60.0;
                         minutes = (int)minutes;
 
-                        return (_mydLatitude < 0 ? "-" : "") + (int)Math.Abs(_mydLatitude) + " " + minutes.ToString("00") + " " + seconds.ToString("00.00000");
+                        return SignedWholeDegrees(_mydLatitude) + " " + minutes.ToString("00") + " " + seconds.ToString("00.00000");
                     case 1:				// mm.mmmmmm
                         minutes = (Math.Abs(_mydLatitude) - (int)Math.Abs(_mydLatitude)) * 60.0;
 
-                        return (_mydLatitude < 0 ? "-" : "") + (int)Math.Abs(_mydLatitude) + " " + minutes.ToString("00.000000");
+                        return SignedWholeDegrees(_mydLatitude) + " " + minutes.ToString("00.000000");
                     case 2:			// hh.hhhhhhhh
 						break;
                 }
@@ -3829,11 +3837,11 @@ namespace CommonCode
                         double seconds = (minutes - (int)minutes) * 60.0;
                         minutes = (int)minutes;
 
-                        return (_mydLongitude < 0 ? "-" : "") + (int)Math.Abs(_mydLongitude) + " " + minutes.ToString("00") + " " + seconds.ToString("00.00000");
+                        return SignedWholeDegrees(_mydLongitude) + " " + minutes.ToString("00") + " " + seconds.ToString("00.00000");
                     case 1:				// mm.mmmmmm
                         minutes = (Math.Abs(_mydLongitude) - (int)Math.Abs(_mydLongitude)) * 60.0;
 
-                        return (_mydLongitude < 0 ? "-" : "") + (int)Math.Abs(_mydLongitude) + " " + minutes.ToString("00.00000");
+                        return SignedWholeDegrees(_mydLongitude) + " " + minutes.ToString("00.00000");
                     case 2:			// hh.hhhhhhhh
 						break;
                 }
@@ -6192,11 +6200,11 @@ namespace CommonCode
                         double fSeconds = (fMinutes - (int)fMinutes) * 60.0;
                         fMinutes = (int)fMinutes;
 
-                        return (_myReferenceLatitude < 0 ? "-" : "") + (int)Math.Abs(_myReferenceLatitude) + " " + fMinutes.ToString("0#") + " " + fSeconds.ToString("0#.#####");
+                        return SignedWholeDegrees(_myReferenceLatitude) + " " + fMinutes.ToString("0#") + " " + fSeconds.ToString("0#.#####");
                     case 1:				// mm.mmmmmm
                         fMinutes = (Math.Abs(_myReferenceLatitude) - (int)Math.Abs(_myReferenceLatitude)) * 60.0;
 
-                        return (_myReferenceLatitude < 0 ? "-" : "") + (int)Math.Abs(_myReferenceLatitude) + " " + fMinutes.ToString("0#.######");
+                        return SignedWholeDegrees(_myReferenceLatitude) + " " + fMinutes.ToString("0#.######");
                     case 2:			// hh.hhhhhhhh
 						break;
                 }
@@ -6290,11 +6298,11 @@ namespace CommonCode
                         double fSeconds = (fMinutes - (int)fMinutes) * 60.0;
                         fMinutes = (int)fMinutes;
 
-                        return (_myReferenceLongitude < 0 ? "-" : "") + (int)Math.Abs(_myReferenceLongitude) + " " + fMinutes.ToString("0#") + " " + fSeconds.ToString("0#.#####");
+                        return SignedWholeDegrees(_myReferenceLongitude) + " " + fMinutes.ToString("0#") + " " + fSeconds.ToString("0#.#####");
                     case 1:		// mm.mmmmmm
                         fMinutes = (Math.Abs(_myReferenceLongitude) - (int)Math.Abs(_myReferenceLongitude)) * 60.0;
 
-                        return (_myReferenceLongitude < 0 ? "-" : "") + (int)Math.Abs(_myReferenceLongitude) + " " + fMinutes.ToString("0#.######");
+                        return SignedWholeDegrees(_myReferenceLongitude) + " " + fMinutes.ToString("0#.######");
                     case 2:	// hh.hhhhhhhh
 						break;
                 }
@@ -6520,11 +6528,11 @@ namespace CommonCode
                         double fSeconds = (fMinutes - (int)fMinutes) * 60.0;
                         fMinutes = (int)fMinutes;
 
-                        return (_myBaseReferenceLatitude < 0 ? "-" : "") + (int)Math.Abs(_myBaseReferenceLatitude) + " " + fMinutes.ToString("0#") + " " + fSeconds.ToString("0#.#####");
+                        return SignedWholeDegrees(_myBaseReferenceLatitude) + " " + fMinutes.ToString("0#") + " " + fSeconds.ToString("0#.#####");
                     case 1:				// mm.mmmmmm
                         fMinutes = (Math.Abs(_myBaseReferenceLatitude) - (int)Math.Abs(_myBaseReferenceLatitude)) * 60.0;
 
-                        return (_myBaseReferenceLatitude < 0 ? "-" : "") + (int)Math.Abs(_myBaseReferenceLatitude) + " " + fMinutes.ToString("0#.######");
+                        return SignedWholeDegrees(_myBaseReferenceLatitude) + " " + fMinutes.ToString("0#.######");
                     case 2:			// hh.hhhhhhhh
 						break;
                 }
@@ -6568,11 +6576,11 @@ namespace CommonCode
                         double fSeconds = (fMinutes - (int)fMinutes) * 60.0;
                         fMinutes = (int)fMinutes;
 
-                        return (_myBaseReferenceLongitude < 0 ? "-" : "") + (int)Math.Abs(_myBaseReferenceLongitude) + " " + fMinutes.ToString("0#") + " " + fSeconds.ToString("0#.#####");
+                        return SignedWholeDegrees(_myBaseReferenceLongitude) + " " + fMinutes.ToString("0#") + " " + fSeconds.ToString("0#.#####");
                     case 1:		// mm.mmmmmm
                         fMinutes = (Math.Abs(_myBaseReferenceLongitude) - (int)Math.Abs(_myBaseReferenceLongitude)) * 60.0;
 
-                        return (_myBaseReferenceLongitude < 0 ? "-" : "") + (int)Math.Abs(_myBaseReferenceLongitude) + " " + fMinutes.ToString("0#.######");
+                        return SignedWholeDegrees(_myBaseReferenceLongitude) + " " + fMinutes.ToString("0#.######");
                     case 2:	// hh.hhhhhhhh
 						break;
                 }
