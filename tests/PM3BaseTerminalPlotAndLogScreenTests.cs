@@ -80,9 +80,9 @@ public class PM3BaseTerminalPlotAndLogScreenTests : PM3TestHost
 		reg.HeightTypeIndex = 1;
 		Run(() =>
 		{
-			var view = Show(new BaseControlView(link.Conn), "Base");
 			using (Culture("de-DE"))
 			{
+				var view = Show(new BaseControlView(link.Conn), "Base");
 				// Degrees, minutes and seconds; a longitude of exactly zero; a height in feet.
 				Get<TextBox>(view, "textBoxLatitude").Text = "-45 30 0";
 				Get<TextBox>(view, "textBoxLongitude").Text = "0 0 0";
@@ -96,6 +96,13 @@ public class PM3BaseTerminalPlotAndLogScreenTests : PM3TestHost
 				Click(view, "buttonSetNewReference");
 				Pump(500);
 				Assert.Equal(sent, rx.CommandsReceived.Count(l => l.StartsWith("$JRTK,1,-")));
+
+				// A stored position less than a degree south and west, shown in metres in the
+				// user's format, goes back as it was.
+				db.AddPointToBaseList("-0.5", "-0.25", "30.48", "$JRTK,17");
+				Get<ComboBox>(view, "comboBoxAltitude").SelectedIndex = 0;
+				Click(view, "buttonSetNewReference");
+				Assert.True(rx.WaitForCommand("$JRTK,1,-0.5,-0.25,30.48", 3000), string.Join(" ", rx.CommandsReceived.Where(l => l.StartsWith("$JRTK,1,"))));
 			}
 		});
 	}

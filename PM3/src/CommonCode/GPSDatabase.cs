@@ -3752,7 +3752,7 @@ namespace CommonCode
         /// <summary>
         /// The whole degrees of an angle with its sign, so -0.5 gives "-0" and 45.9 gives "45".
         /// </summary>
-        private static string SignedWholeDegrees(double degrees)
+        internal static string SignedWholeDegrees(double degrees)
         {
             return (degrees < 0 ? "-" : "") + (int)Math.Abs(degrees);
         }

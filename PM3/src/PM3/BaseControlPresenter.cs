@@ -105,22 +105,21 @@ namespace PM3
                 LatLonDMS = view.textBoxLatitude_Text.Split(new char[] { '\'', '\"', '°', ' ' });
                 IsNegative = 1;
                 // The sign of the degrees is applied to minutes and seconds too. For example, -45
-                // 30 0 gives -45.5, not -44.5. A value such as "-0 30" parses as zero degrees, so
-                // it ends up positive.
-                if (double.Parse(LatLonDMS[0], cr.defaultNFI) < 0)
+                // 30 0 gives -45.5, not -44.5, and -0 30 gives -0.5.
+                if (double.Parse(LatLonDMS[0], cr.userNFI) < 0 || LatLonDMS[0].StartsWith("-"))
                     IsNegative = -1;
                 // Index 0 is D M S, 1 is D M.m and 2 is decimal degrees. Any other index leaves
                 // the value at 0.0 without an error.
                 switch (PocketMaxRegistryHandler.Instance.DMSTypeIndex)
                 {
                     case 0:
-                        lat_base = double.Parse(LatLonDMS[0], cr.defaultNFI) + (IsNegative) * (double.Parse(LatLonDMS[1], cr.defaultNFI) / 60) + IsNegative * (double.Parse(LatLonDMS[2], cr.defaultNFI) / 3600);
+                        lat_base = double.Parse(LatLonDMS[0], cr.userNFI) + (IsNegative) * (double.Parse(LatLonDMS[1], cr.userNFI) / 60) + IsNegative * (double.Parse(LatLonDMS[2], cr.userNFI) / 3600);
                         break;
                     case 1:
-                        lat_base = double.Parse(LatLonDMS[0], cr.defaultNFI) + (IsNegative) * (double.Parse(LatLonDMS[1], cr.defaultNFI) / 60);
+                        lat_base = double.Parse(LatLonDMS[0], cr.userNFI) + (IsNegative) * (double.Parse(LatLonDMS[1], cr.userNFI) / 60);
                         break;
                     case 2:
-                        lat_base = double.Parse(LatLonDMS[0], cr.defaultNFI);
+                        lat_base = double.Parse(LatLonDMS[0], cr.userNFI);
                         break;
                 }
             }
@@ -135,18 +134,18 @@ namespace PM3
             {
                 LatLonDMS = view.textBoxLongitude_Text.Split(new char[] { '\'', '\"', '°', ' ' });
                 IsNegative = 1;
-                if (double.Parse(LatLonDMS[0], cr.defaultNFI) < 0)
+                if (double.Parse(LatLonDMS[0], cr.userNFI) < 0 || LatLonDMS[0].StartsWith("-"))
                     IsNegative = -1;
                 switch (PocketMaxRegistryHandler.Instance.DMSTypeIndex)
                 {
                     case 0:
-                        lon_base = double.Parse(LatLonDMS[0], cr.defaultNFI) + (IsNegative) * (double.Parse(LatLonDMS[1], cr.defaultNFI) / 60) + IsNegative * (double.Parse(LatLonDMS[2], cr.defaultNFI) / 3600);
+                        lon_base = double.Parse(LatLonDMS[0], cr.userNFI) + (IsNegative) * (double.Parse(LatLonDMS[1], cr.userNFI) / 60) + IsNegative * (double.Parse(LatLonDMS[2], cr.userNFI) / 3600);
                         break;
                     case 1:
-                        lon_base = double.Parse(LatLonDMS[0], cr.defaultNFI) + (IsNegative) * (double.Parse(LatLonDMS[1], cr.defaultNFI) / 60);
+                        lon_base = double.Parse(LatLonDMS[0], cr.userNFI) + (IsNegative) * (double.Parse(LatLonDMS[1], cr.userNFI) / 60);
                         break;
                     case 2:
-                        lon_base = double.Parse(LatLonDMS[0], cr.defaultNFI);
+                        lon_base = double.Parse(LatLonDMS[0], cr.userNFI);
                         break;
                 }
             }
@@ -159,7 +158,7 @@ namespace PM3
             // convert/validate height string
             try
             {
-                height_base = float.Parse(view.textBoxHeight_Text, cr.defaultNFI);
+                height_base = float.Parse(view.textBoxHeight_Text, cr.userNFI);
                 // Index 1 means the height was typed in feet. Dividing by 3.28084 gives metres, so
                 // 100 ft becomes about 30.48 m.
                 if (PocketMaxRegistryHandler.Instance.HeightTypeIndex == 1)
@@ -283,13 +282,11 @@ namespace PM3
                         temp1 = (Math.Abs(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLatitude) - (int)Math.Abs(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLatitude)) * 60;
                         temp2 = (temp1 - (int)temp1) * 60;
                         temp1 = (int)temp1;
-                        // A value between -1 and 0 casts to degree 0, so its sign is lost in both
-                        // DMS formats.
-                        view.textBoxLatitude_Text = ((int)db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLatitude).ToString() + " " + temp1.ToString("0#") + " " + temp2.ToString("0#.#####");
+                        view.textBoxLatitude_Text = GPSDatabase.SignedWholeDegrees(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLatitude) + " " + temp1.ToString("0#") + " " + temp2.ToString("0#.#####");
                         break;
                     case 1:
                         temp1 = (Math.Abs(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLatitude) - (int)Math.Abs(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLatitude)) * 60;
-                        view.textBoxLatitude_Text = ((int)db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLatitude).ToString() + " " + temp1.ToString("0#.######");
+                        view.textBoxLatitude_Text = GPSDatabase.SignedWholeDegrees(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLatitude) + " " + temp1.ToString("0#.######");
                         break;
                     case 2:
                     default:
@@ -302,11 +299,11 @@ namespace PM3
                         temp1 = (Math.Abs(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude) - (int)Math.Abs(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude)) * 60;
                         temp2 = (temp1 - (int)temp1) * 60;
                         temp1 = (int)temp1;
-                        view.textBoxLongitude_Text = ((int)db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude).ToString() + " " + temp1.ToString("0#") + " " + temp2.ToString("0#.#####");
+                        view.textBoxLongitude_Text = GPSDatabase.SignedWholeDegrees(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude) + " " + temp1.ToString("0#") + " " + temp2.ToString("0#.#####");
                         break;
                     case 1:
                         temp1 = (Math.Abs(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude) - (int)Math.Abs(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude)) * 60;
-                        view.textBoxLongitude_Text = ((int)db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude).ToString() + " " + temp1.ToString("0#.######");
+                        view.textBoxLongitude_Text = GPSDatabase.SignedWholeDegrees(db.BaseKnownCoordinatesList[(int)(view.numericUpDownBaseCoords_Value - 1)].dLongitude) + " " + temp1.ToString("0#.######");
                         break;
                     case 2:
                     default:
